@@ -102,7 +102,7 @@ namespace Obiadek43
         public static  async Task UstawZywnoscTechniczny()
         {
             // A missing parameter counts as "T".
-            ParametryDto p = await Parametry.DajObiekt("BazaŻywność");
+            ObiadekKlasyDto.Klient.ParametryDto p = await Parametry.DajObiekt("BazaŻywność");
             if (p == null || p.Wartosc == "T")
                 Module1.wybranoZywnosc = true;
             else

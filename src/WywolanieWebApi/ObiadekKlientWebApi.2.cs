@@ -11,7 +11,6 @@ namespace Obiadek43.WywolanieWebApi
 {
     internal partial class ObiadekKlientWebApi
     {
-        const string ObiadekApiBaseAddress = "https://webapi.example/api/ObiadekKlient";
         #region KATEGORIE_CPV
         /// <summary>
         /// Read pattern for single objects: never throws for a failed request, returns null

@@ -127,7 +127,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync(@"https://api.mealservice.example/api/ObiadekKlient/posilkiPowiazane");
+                var response = await client.GetAsync(ObiadekApiBaseAddress + @"/posilkiPowiazane");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
@@ -147,7 +147,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PostAsJsonAsync<PosilkiPowiazaneDto>(@"https://api.mealservice.example/api/ObiadekKlient/posilkiPowiazane", posilkiPowiazaneDto);
+                var response = await client.PostAsJsonAsync<PosilkiPowiazaneDto>(ObiadekApiBaseAddress + @"/posilkiPowiazane", posilkiPowiazaneDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Dopisywanie nie udało się (PosilkiPowiazane).");
@@ -159,7 +159,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PutAsJsonAsync<PosilkiPowiazaneDto>(@"https://api.mealservice.example/api/ObiadekKlient/posilkiPowiazane", posilkiPowiazaneDto);
+                var response = await client.PutAsJsonAsync<PosilkiPowiazaneDto>(ObiadekApiBaseAddress + @"/posilkiPowiazane", posilkiPowiazaneDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (PosilkiPowiazane).");
@@ -276,7 +276,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PostAsJsonAsync<ProduktyDto>(@"https://api.mealservice.example/api/ObiadekKlient/produkty", produktDto);
+                var response = await client.PostAsJsonAsync<ProduktyDto>(ObiadekApiBaseAddress + @"/produkty", produktDto);
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDto>();
@@ -297,7 +297,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PutAsJsonAsync<ProduktyDto>(@"https://api.mealservice.example/api/ObiadekKlient/produkty", produktyDto);
+                var response = await client.PutAsJsonAsync<ProduktyDto>(ObiadekApiBaseAddress + @"/produkty", produktyDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (Produkty_Modyfikuj).");
@@ -355,7 +355,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produkty");
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produkty");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
@@ -371,7 +371,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produktyZDostawami");
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyZDostawami");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
@@ -387,7 +387,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produktyDlaDostaw");
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyDlaDostaw");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
@@ -413,7 +413,7 @@ namespace Obiadek43.WywolanieWebApi
                 // The symbol is percent-escaped so characters such as &, # or spaces stay inside
                 // the query value. A null symbol makes EscapeDataString throw, which is caught, so
                 // the method returns false.
-                var response = await client.GetAsync(@"https://api.mealservice.example/api/ObiadekKlient/produktyCzySymbol?symbol=" + Uri.EscapeDataString(pSymbol));
+                var response = await client.GetAsync(ObiadekApiBaseAddress + @"/produktyCzySymbol?symbol=" + Uri.EscapeDataString(pSymbol));
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<bool>();
@@ -448,7 +448,7 @@ namespace Obiadek43.WywolanieWebApi
             HttpClient client = GetHttpClient(pIdObiadek, pId);
             try
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produktyCzyNazwa?nazwa=" + Uri.EscapeDataString(pNazwa));
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyCzyNazwa?nazwa=" + Uri.EscapeDataString(pNazwa));
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<bool>();
@@ -520,7 +520,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PutAsJsonAsync<string>(@"https://api.mealservice.example/api/ObiadekKlient/produktyCPV?nrCPV=" + Uri.EscapeDataString(pIdCPV), "");
+                var response = await client.PutAsJsonAsync<string>(ObiadekApiBaseAddress + @"/produktyCPV?nrCPV=" + Uri.EscapeDataString(pIdCPV), "");
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Usunięcie nie powiodło się (Produkty_UsunCPV).");
@@ -535,7 +535,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync(@"https://api.mealservice.example/api/ObiadekKlient/produktyCPVWZZ?idCPVWZZ=" + Uri.EscapeDataString(pIdCPVWZZ));
+                var response = await client.GetAsync(ObiadekApiBaseAddress + @"/produktyCPVWZZ?idCPVWZZ=" + Uri.EscapeDataString(pIdCPVWZZ));
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
@@ -558,7 +558,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produktyWgKategorii");
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyWgKategorii");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyKategorieCPVDto[]>();
@@ -602,7 +602,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PostAsJsonAsync<ProduktyDodInfoDto>(@"https://api.mealservice.example/api/ObiadekKlient/produktyDodInfo", produktDodInfoDto);
+                var response = await client.PostAsJsonAsync<ProduktyDodInfoDto>(ObiadekApiBaseAddress + @"/produktyDodInfo", produktDodInfoDto);
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto>();
@@ -619,7 +619,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PutAsJsonAsync<ProduktyDodInfoDto>(@"https://api.mealservice.example/api/ObiadekKlient/produktyDodInfo", produktyDodInfoDto);
+                var response = await client.PutAsJsonAsync<ProduktyDodInfoDto>(ObiadekApiBaseAddress + @"/produktyDodInfo", produktyDodInfoDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (ProduktyDodInfo_Modyfikuj).");
@@ -678,7 +678,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.GetAsync($@"https://api.mealservice.example/api/ObiadekKlient/produktyDodInfo");
+                var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyDodInfo");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto[]>();
@@ -705,7 +705,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PostAsJsonAsync<PrzydzialKategoriiDto>(@"https://api.mealservice.example/api/ObiadekKlient/przydzialKategorii", pPrzydzialKategoriiDto);
+                var response = await client.PostAsJsonAsync<PrzydzialKategoriiDto>(ObiadekApiBaseAddress + @"/przydzialKategorii", pPrzydzialKategoriiDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Dopisywanie nie udało się (PrzydzialKategorii_Dopisz).");
@@ -717,7 +717,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                var response = await client.PutAsJsonAsync<PrzydzialKategoriiDto>(@"https://api.mealservice.example/api/ObiadekKlient/przydzialKategorii", pPrzydzialKategoriiDto);
+                var response = await client.PutAsJsonAsync<PrzydzialKategoriiDto>(ObiadekApiBaseAddress + @"/przydzialKategorii", pPrzydzialKategoriiDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (PrzydzialKategorii_Modyfikuj).");

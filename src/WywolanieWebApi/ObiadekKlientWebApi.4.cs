@@ -53,7 +53,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://api.example/api/ObiadekKlient/przydzialKategorii");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/przydzialKategorii");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto[]>();
@@ -271,7 +271,7 @@ namespace Obiadek43.WywolanieWebApi
                 {
                     // The contract id goes into the path unescaped, so characters such as '/', '?'
                     // or '#' change the route that is requested.
-                    HttpResponseMessage response = await client.GetAsync("https://api.example/api/ObiadekKlient/umowaRamowa/"+pIdUmowy);
+                    HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa/"+pIdUmowy);
                     if (response.IsSuccessStatusCode)
                     {
                         var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto>();
@@ -291,7 +291,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://api.example/api/ObiadekKlient/umowaRamowa");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa");
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
@@ -310,7 +310,7 @@ namespace Obiadek43.WywolanieWebApi
             {
                 // Dates are sent as yyyy-MM-dd, so the time of day of both bounds is dropped; for
                 // example 2 March 14:30 is sent as the whole day of 2 March.
-                HttpResponseMessage response = await client.GetAsync("https://api.example/api/ObiadekKlient/umowaRamowa?&dataOd=" + pDataOd.ToString("yyyy-MM-dd") + "&dataDo=" + pdataDo.ToString("yyyy-MM-dd"));
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa?&dataOd=" + pDataOd.ToString("yyyy-MM-dd") + "&dataDo=" + pdataDo.ToString("yyyy-MM-dd"));
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
@@ -328,7 +328,7 @@ namespace Obiadek43.WywolanieWebApi
 
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync<UmowyRamoweDto>("https://api.example/api/ObiadekKlient/umowaRamowa", pUmowa);
+                HttpResponseMessage response = await client.PostAsJsonAsync<UmowyRamoweDto>(ObiadekApiBaseAddress + "/umowaRamowa", pUmowa);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Dopisywanie nie udało się");
@@ -343,7 +343,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PutAsJsonAsync<UmowyRamoweDto>("https://api.example/api/ObiadekKlient/umowaRamowa", pUmowa);
+                HttpResponseMessage response = await client.PutAsJsonAsync<UmowyRamoweDto>(ObiadekApiBaseAddress + "/umowaRamowa", pUmowa);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się");
@@ -357,7 +357,7 @@ namespace Obiadek43.WywolanieWebApi
             {
                 // The contract id is appended unescaped, so '&' or '=' inside it would split into
                 // further query parameters.
-                HttpResponseMessage response = await client.DeleteAsync("https://api.example/api/ObiadekKlient/umowaRamowa?&IdUmowy=" + pIdUmowy);
+                HttpResponseMessage response = await client.DeleteAsync(ObiadekApiBaseAddress + "/umowaRamowa?&IdUmowy=" + pIdUmowy);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Usunięcie nie powiodło się");
@@ -609,7 +609,7 @@ namespace Obiadek43.WywolanieWebApi
             {
                 // The bool is appended through its ToString, so the service receives "True" or
                 // "False" with a capital letter.
-                HttpResponseMessage response = await client.GetAsync("https://api.example/api/ObiadekKlient/wydanieNaDzien?&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow + "&prognoza=" + pPrognoza);
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/wydanieNaDzien?&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow + "&prognoza=" + pPrognoza);
 
                 if (response.IsSuccessStatusCode)
                 {

@@ -56,7 +56,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync($"https://service.example/api/ObiadekKlient/wydanieNext");
+                HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieNext");
                 if (response.IsSuccessStatusCode == true)
                 {
                     WydanieNextDto[]
@@ -97,7 +97,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
                 
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/stanMagazynuNaDzien?" + "&dostawyDoDnia=" + dostawyDoDnia.ToString("yyyy-MM-dd") + "&wydaniaDoDnia=" + wydaniaDoDnia.ToString("yyyy-MM-dd"));
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/stanMagazynuNaDzien?" + "&dostawyDoDnia=" + dostawyDoDnia.ToString("yyyy-MM-dd") + "&wydaniaDoDnia=" + wydaniaDoDnia.ToString("yyyy-MM-dd"));
                 if (response.IsSuccessStatusCode == true)
                 {
                     StanMagazynu[]
@@ -119,7 +119,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
                 
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/stanPoczatkowyKoncowy?" + "&dataOD=" + odDnia.ToString("yyyy-MM-dd") + "&DataDO=" + doDnia.ToString("yyyy-MM-dd") + "&idProduktu=" + idProduktu.ToString()) ;
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/stanPoczatkowyKoncowy?" + "&dataOD=" + odDnia.ToString("yyyy-MM-dd") + "&DataDO=" + doDnia.ToString("yyyy-MM-dd") + "&idProduktu=" + idProduktu.ToString()) ;
                 if (response.IsSuccessStatusCode == true)
                 {
                     StanPoczKonc[]
@@ -145,7 +145,7 @@ namespace Obiadek43.WywolanieWebApi
             {
                 // The parameters are sent as their XML text wrapped in a JSON string, not as an
                 // XML body.
-                var response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/Wydruk", parametry.OuterXml);
+                var response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/Wydruk", parametry.OuterXml);
                 // Throws before File.Create on a non-success status, so an existing output file
                 // stays untouched in that case.
                 response.EnsureSuccessStatusCode();
@@ -173,7 +173,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
                 
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/funWykonanieNormyWgKategorii?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/funWykonanieNormyWgKategorii?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
                 if (response.IsSuccessStatusCode == true)
                 {
                     WykonanieNormyWgKategorii[]
@@ -192,7 +192,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
 
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/funSkladnikiNormaWykonanie?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/funSkladnikiNormaWykonanie?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
                 if (response.IsSuccessStatusCode == true)
                 {
                     SkladnikiNormaWykonanie[]
@@ -215,7 +215,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
                 
-                HttpResponseMessage response = await client.PutAsync("https://service.example/api/ObiadekKlient/funSprawdzenieBazy", null);
+                HttpResponseMessage response = await client.PutAsync(ObiadekApiBaseAddress + "/funSprawdzenieBazy", null);
                 if (response.IsSuccessStatusCode == false)
                 {
                     throw new ApplicationException("Funkcja nie powiodła się (Funkcja SprawdzenieBazy)");
@@ -232,7 +232,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/wydanieNaPosilki", pDaneDoWydania);
+                HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/wydanieNaPosilki", pDaneDoWydania);
                 if (response.IsSuccessStatusCode == true)
                 {
                     string ret = await response.Content.ReadAsJsonAsync<string>();

@@ -11,7 +11,8 @@ namespace Obiadek43.WywolanieWebApi
 {
     partial class ObiadekKlientWebApi
     {
-        private const string ObiadekApiBaseAddress = "https://service.example/api/ObiadekKlient";
+        // Adres usługi z ustawienia "AdresUslugi" (App.config), czytany przy każdym wywołaniu.
+        private static string ObiadekApiBaseAddress => System.Configuration.ConfigurationManager.AppSettings["AdresUslugi"] + "/ObiadekKlient";
 
         #region Utwórz instancję klienta Http
 
@@ -124,7 +125,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/defOsobNaPosilkach", pDefOsobNaPosilkachDto);
+                HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/defOsobNaPosilkach", pDefOsobNaPosilkachDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Dopisywanie nie udało się (DefOsobNaPosilkach).");
@@ -142,7 +143,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
                 //  Aktualizacja obiektu
-                HttpResponseMessage response = await client.PutAsJsonAsync<DefOsobNaPosilkachDto>("https://service.example/api/ObiadekKlient/defOsobNaPosilkach", pDefOsobNaPosilkachDto);
+                HttpResponseMessage response = await client.PutAsJsonAsync<DefOsobNaPosilkachDto>(ObiadekApiBaseAddress + "/defOsobNaPosilkach", pDefOsobNaPosilkachDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (DefOsobNaPosilkach).");
@@ -187,7 +188,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/defPosilkow", defPosilkowDto);
+                HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/defPosilkow", defPosilkowDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Dopisywanie nie udało się (DefPosilkow_Dopisz).");
@@ -200,7 +201,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
 
-                HttpResponseMessage response = await client.PutAsJsonAsync("https://service.example/api/ObiadekKlient/defPosilkow", defPosilkowDto);
+                HttpResponseMessage response = await client.PutAsJsonAsync(ObiadekApiBaseAddress + "/defPosilkow", defPosilkowDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (DefPosilkow_Zmien).");
@@ -269,7 +270,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/defPosilkow");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/defPosilkow");
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -325,7 +326,7 @@ namespace Obiadek43.WywolanieWebApi
             HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId);
             try
             {
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/defPosilkowDajOstatniNrPosilku");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/defPosilkowDajOstatniNrPosilku");
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -400,7 +401,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/defProdInstZywZyw", defProdInstZywZywDto);
+                HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/defProdInstZywZyw", defProdInstZywZywDto);
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<DefProdInstZywZywDto>();
@@ -418,7 +419,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
                 //  Aktualizacja obiektu
-                HttpResponseMessage response = await client.PutAsJsonAsync("https://service.example/api/ObiadekKlient/defProdInstZywZyw", defProdInstZywZywDto);
+                HttpResponseMessage response = await client.PutAsJsonAsync(ObiadekApiBaseAddress + "/defProdInstZywZyw", defProdInstZywZywDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (DefProdInstZywZyw_Zmien).");
@@ -450,7 +451,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/defProdInstZywZyw");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/defProdInstZywZyw");
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -479,7 +480,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.PostAsJsonAsync("https://service.example/api/ObiadekKlient/dostawy", dostawyDto);
+                HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/dostawy", dostawyDto);
                 if (response.IsSuccessStatusCode)
                 {
                     var ret = await response.Content.ReadAsJsonAsync<DostawyDto>();
@@ -497,7 +498,7 @@ namespace Obiadek43.WywolanieWebApi
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
                 //  Aktualizacja obiektu
-                HttpResponseMessage response = await client.PutAsJsonAsync("https://service.example/api/ObiadekKlient/dostawy", dostawyDto);
+                HttpResponseMessage response = await client.PutAsJsonAsync(ObiadekApiBaseAddress + "/dostawy", dostawyDto);
                 if (!response.IsSuccessStatusCode)
                 {
                     throw new ApplicationException("Modyfikacja nie powiodła się (Dostawy_Zmien).");
@@ -557,7 +558,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/dostawy");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/dostawy");
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -580,7 +581,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (HttpClient client = ObiadekKlientWebApi.GetHttpClient(pIdObiadek, pId))
             {
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/dostawy/" + pDataOd.ToString("yyyy-MM-dd") + "/" + pDataDo.ToString("yyyy-MM-dd"));
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/dostawy/" + pDataOd.ToString("yyyy-MM-dd") + "/" + pDataDo.ToString("yyyy-MM-dd"));
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -728,7 +729,7 @@ namespace Obiadek43.WywolanieWebApi
                 // Escaping keeps characters such as '/' or '?' in an invoice number inside a
                 // single path segment. A null invoice makes EscapeDataString throw; the catch
                 // turns that into false.
-                HttpResponseMessage response = await client.GetAsync("https://service.example/api/ObiadekKlient/dostawyCzyIstniejeDlaFaktury/" + Uri.EscapeDataString(pFaktura));
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/dostawyCzyIstniejeDlaFaktury/" + Uri.EscapeDataString(pFaktura));
 
                 if (response.IsSuccessStatusCode)
                 {

@@ -9,7 +9,7 @@ namespace Obiadek43.WywolanieWebApi
 {
     class ObiadekWebApi
     {
-        private const string ObiadekApiBaseAddress = "https://service.example/api/obiadek";
+        private static string ObiadekApiBaseAddress => System.Configuration.ConfigurationManager.AppSettings["AdresUslugi"] + "/obiadek";
         /// <summary>
         /// Every request carries IdObiadek and NrEwid headers taken from the arguments. Each call
         /// gets a new client and handler, and the caller must dispose the client.
@@ -41,7 +41,7 @@ namespace Obiadek43.WywolanieWebApi
             HttpClient client = GetHttpClient(haslo, id);
             try
             {
-                HttpResponseMessage response = await client.GetAsync(@"https://service.example/api/obiadek/obiadek");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + @"/obiadek");
                 if (response.IsSuccessStatusCode == true)
                 {
                     ObiadekDto
@@ -67,7 +67,7 @@ namespace Obiadek43.WywolanieWebApi
             HttpClient client = GetHttpClient(haslo, id);
             try
             {
-                HttpResponseMessage response = await client.GetAsync(@"https://service.example/api/obiadek/aktywnosc");
+                HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + @"/aktywnosc");
             }
             catch { }
             finally
