@@ -4,6 +4,7 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using AspNetCore.Http.Extensions;
 using Obiadek43.ObiadekAPI;
+using ObiadekKlasyDto.Administrator;
 
 namespace Obiadek43.WywolanieWebApi
 {
@@ -104,5 +105,85 @@ namespace Obiadek43.WywolanieWebApi
 
         }
 
+
+        #region Komunikaty, odpowiedzi i pliki pomocy
+        /// <summary>
+        /// Komunikaty dostawcy programu dla podmiotu, bez treści; null przy błędzie.
+        /// </summary>
+        public static async Task<KomunikatyDto[]> Komunikaty_PodmiotBezKomunikatu(string haslo, int id)
+        {
+            return await DajObiektLubNull<KomunikatyDto[]>(haslo, id, $"{ObiadekApiBaseAddress}/komunikatyPodmiotBezKomunikatu");
+        }
+
+        /// <summary>
+        /// Jeden komunikat z treścią; null przy błędzie.
+        /// </summary>
+        public static async Task<KomunikatyDto> Komunikaty_DajObiekt(string haslo, int id, DateTime dataKomunikatu, int lp)
+        {
+            return await DajObiektLubNull<KomunikatyDto>(haslo, id, $"{ObiadekApiBaseAddress}/komunikatyObiekt?dataKomunikatu={dataKomunikatu:yyyy-MM-dd}&lp={lp}");
+        }
+
+        /// <summary>
+        /// Wcześniejsza odpowiedź podmiotu na komunikat; null, gdy jej nie ma.
+        /// </summary>
+        public static async Task<OdpowiedziDto> Odpowiedzi_DajObiekt(string haslo, int id, int lpOdpowiedzi, string tematOdpowiedzi)
+        {
+            return await DajObiektLubNull<OdpowiedziDto>(haslo, id, $"{ObiadekApiBaseAddress}/odpowiedziObiekt?lpOdpowiedzi={lpOdpowiedzi}&tematOdpowiedzi=" + Uri.EscapeDataString(tematOdpowiedzi ?? ""));
+        }
+
+        public static async Task Odpowiedzi_Dopisz(string haslo, int id, OdpowiedziDto odpowiedziDto)
+        {
+            using (HttpClient client = GetHttpClient(haslo, id))
+            {
+                HttpResponseMessage response = await client.PostAsJsonAsync($"{ObiadekApiBaseAddress}/odpowiedzi", odpowiedziDto);
+                if (!response.IsSuccessStatusCode)
+                    throw new ApplicationException("Dopisywanie nie udało się (Odpowiedzi_Dopisz).");
+            }
+        }
+
+        public static async Task Odpowiedzi_Modyfikuj(string haslo, int id, OdpowiedziDto odpowiedziDto)
+        {
+            using (HttpClient client = GetHttpClient(haslo, id))
+            {
+                HttpResponseMessage response = await client.PutAsJsonAsync($"{ObiadekApiBaseAddress}/odpowiedzi", odpowiedziDto);
+                if (!response.IsSuccessStatusCode)
+                    throw new ApplicationException("Modyfikacja nie powiodła się (Odpowiedzi_Modyfikuj).");
+            }
+        }
+
+        /// <summary>
+        /// Lista plików pomocy (symbol i opis); null przy błędzie.
+        /// </summary>
+        public static async Task<QAPlikiDto[]> QAPliki_Lista(string haslo, int id)
+        {
+            return await DajObiektLubNull<QAPlikiDto[]>(haslo, id, $"{ObiadekApiBaseAddress}/qaPliki");
+        }
+
+        /// <summary>
+        /// Plik pomocy z zawartością; null przy błędzie.
+        /// </summary>
+        public static async Task<QAPlikiDto> QAPliki_Obiekt(string haslo, int id, string symbol)
+        {
+            return await DajObiektLubNull<QAPlikiDto>(haslo, id, $"{ObiadekApiBaseAddress}/qaPlikiObiekt?symbol=" + Uri.EscapeDataString(symbol));
+        }
+
+        private static async Task<T> DajObiektLubNull<T>(string haslo, int id, string url) where T : class
+        {
+            HttpClient client = GetHttpClient(haslo, id);
+            try
+            {
+                HttpResponseMessage response = await client.GetAsync(url);
+                if (response.IsSuccessStatusCode == true)
+                    return await response.Content.ReadAsJsonAsync<T>();
+            }
+            catch { }
+            finally
+            {
+                client.CancelPendingRequests();
+                client.Dispose();
+            }
+            return null;
+        }
+        #endregion
     }
 }
