@@ -12,4 +12,6 @@ app.MapGet("/api/obiadek/obiadek", () => Results.StatusCode(403));
 app.MapGet("/api/obiadek/identyfikator", () => Results.StatusCode(403));
 app.MapGet("/api/obiadek/aktywnosc", () => Results.Ok());
 
+app.MapKomunikaty();
+
 app.Run();
