@@ -14,4 +14,7 @@ app.MapGet("/api/obiadek/aktywnosc", () => Results.Ok());
 
 app.MapKomunikaty();
 
+// Słowniki, produkty, grupy i definicje posiłków, umowy ramowe.
+app.MapSlowniki();
+
 app.Run();

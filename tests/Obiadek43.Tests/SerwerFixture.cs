@@ -38,7 +38,7 @@ namespace Obiadek43.Tests
             System.Xml.Linq.XDocument konfiguracja = System.Xml.Linq.XDocument.Load(plik);
             konfiguracja.Root.Element("appSettings").Element("add").SetAttributeValue("value", $"http://127.0.0.1:{port}/api");
             konfiguracja.Save(plik);
-            ConfigurationManager.RefreshSection("appSettings");
+            WczytajKonfiguracjePonownie();
             for (int i = 0; i < 100; i++)
             {
                 try
@@ -63,6 +63,18 @@ namespace Obiadek43.Tests
             Module1.podmiot = Interlocked.Increment(ref ostatniPodmiot);
             Module1.obiadekId = "klucz-testowy";
             return Module1.podmiot;
+        }
+
+        /// <summary>
+        /// Mono ma RefreshSection pusty, a runner xunit wczytuje konfigurację wcześniej (program
+        /// dostałby adres z poprzedniego uruchomienia): konfiguracja wczytana przez Mono jest
+        /// zapominana, więc następny odczyt bierze zapisany plik.
+        /// </summary>
+        private static void WczytajKonfiguracjePonownie()
+        {
+            object system = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(system, null);
+            ConfigurationManager.RefreshSection("appSettings");
         }
 
         private static int WolnyPort()

@@ -1,0 +1,327 @@
+// Stand-in for the program's web service: parameters, the entity record, categories, CPV
+// categories, products and their extra data, category shares, the IŻŻ product table, portion
+// weights, norm groups and norms, meal groups, meal definitions, head counts, linked meals and
+// framework contracts with their CPV-WZZ codes.
+using System.Globalization;
+using ObiadekKlasyDto.Klient;
+
+namespace SerwerWebApi;
+
+/// <summary>
+/// Punkty końcowe słowników, produktów, grup i definicji posiłków oraz umów ramowych.
+/// Tam, gdzie wystarcza wzór wspólny (lista, obiekt, dopisz, zmień, usuń), służy MapTabela;
+/// pozostałe (klucze w ścieżce, filtry, sumy, kaskady) są napisane tutaj.
+/// </summary>
+public static class Slowniki
+{
+    private const string P = "/api/ObiadekKlient/";
+
+    public static void MapSlowniki(this WebApplication app)
+    {
+        MapParametryPodmioty(app);
+        MapKategorieProdukty(app);
+        MapGrupyPosilki(app);
+        MapUmowy(app);
+    }
+
+    private static void MapParametryPodmioty(WebApplication app)
+    {
+        app.MapTabela<ParametryDto>(P + "parametry", ["Symbol"]);
+        app.MapGet(P + "parametry/{symbol}", (HttpContext c, string symbol) =>
+            Jeden(Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))));
+        // Klient czyta surową treść i obcina tylko cudzysłowy, bez rozkodowania JSON, więc
+        // wartość wraca bez zmian; nieznany symbol daje pusty tekst.
+        app.MapGet(P + "parametryWartosc/{symbol}", (HttpContext c, string symbol) =>
+            Results.Text("\"" + Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))?.Wartosc + "\"", "application/json"));
+        // Zmiana wartości dopisuje parametr, którego jeszcze nie ma.
+        app.MapPut(P + "parametryWartosc", (HttpContext c, ParametryDto r) =>
+        {
+            List<ParametryDto> t = Baza.Dla(c).Tabela<ParametryDto>();
+            lock (t)
+            {
+                ParametryDto p = t.FirstOrDefault(x => Rowne(x.Symbol, r.Symbol));
+                if (p == null)
+                {
+                    r.Podmiot = Baza.Dla(c).NrEwid;
+                    t.Add(r);
+                }
+                else
+                {
+                    p.Wartosc = r.Wartosc;
+                    p.Oper = r.Oper;
+                    p.DataCzas = r.DataCzas;
+                }
+            }
+            return Results.Ok();
+        });
+
+        // Podmioty: jeden rekord podmiotu z nagłówka NrEwid, zakładany przy pierwszym odczycie.
+        app.MapGet(P + "podmiotyObiekt", (HttpContext c) => Results.Json(Podmiot(c)));
+        app.MapPut(P + "podmioty", (HttpContext c, PodmiotyDto r) =>
+        {
+            List<PodmiotyDto> t = Baza.Dla(c).Tabela<PodmiotyDto>();
+            r.Podmiot = Baza.Dla(c).NrEwid;
+            lock (t)
+            {
+                t.Clear();
+                t.Add(r);
+            }
+            return Results.Ok();
+        });
+    }
+
+    private static void MapKategorieProdukty(WebApplication app)
+    {
+        app.MapTabela<KategorieDto>(P + "kategorie", ["IdKategorii"], "IdKategorii");
+        app.MapGet(P + "kategorieNr", (HttpContext c, int nr) =>
+            Jeden(Tabele.Lista<KategorieDto>(c).FirstOrDefault(x => x.Nr == nr)));
+        app.MapGet(P + "kategorieNazwa", (HttpContext c, string nazwa) =>
+            Jeden(Tabele.Lista<KategorieDto>(c).FirstOrDefault(x => Rowne(x.Nazwa, nazwa))));
+
+        app.MapTabela<KategorieCPVDto>(P + "kategorieCPV", ["NrCpv"]);
+
+        app.MapTabela<ProduktyDto>(P + "produkty", ["IdProduktu"], "IdProduktu");
+        app.MapGet(P + "produktyZDostawami", (HttpContext c) =>
+        {
+            HashSet<int> zDostawami = Tabele.Lista<DostawyDto>(c).Select(d => d.IdProduktu).ToHashSet();
+            return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => zDostawami.Contains(p.IdProduktu)));
+        });
+        // Do dostaw nie trafiają produkty oznaczone „pomijać na dostawach” w okresie obejmującym dziś.
+        app.MapGet(P + "produktyDlaDostaw", (HttpContext c) =>
+        {
+            DateTime dzis = DateTime.Today;
+            HashSet<int> pomijane = Tabele.Lista<ProduktyDodInfoDto>(c)
+                .Where(d => d.PomijacNaDostawach && (d.DataOd == null || d.DataOd.Value.Date <= dzis) && (d.DataDo == null || d.DataDo.Value.Date >= dzis))
+                .Select(d => d.IdProduktu).ToHashSet();
+            return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => !pomijane.Contains(p.IdProduktu)));
+        });
+        app.MapGet(P + "produktyCzySymbol", (HttpContext c, string symbol) =>
+            Results.Json(Tabele.Lista<ProduktyDto>(c).Any(p => Rowne(p.Symbol, symbol))));
+        app.MapGet(P + "produktyCzyNazwa", (HttpContext c, string nazwa) =>
+            Results.Json(Tabele.Lista<ProduktyDto>(c).Any(p => Rowne(p.Nazwa, nazwa))));
+        // pelnaNazwa: cała nazwa równa; inaczej odPoczatku: nazwa zaczyna się od tekstu; inaczej zawiera go.
+        app.MapGet(P + "produktyNazwa", (HttpContext c, string nazwa, bool pelnaNazwa, bool odPoczatku) =>
+            Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => p.Nazwa != null && (pelnaNazwa ? Rowne(p.Nazwa, nazwa)
+                : odPoczatku ? p.Nazwa.StartsWith(nazwa, StringComparison.OrdinalIgnoreCase)
+                : p.Nazwa.Contains(nazwa, StringComparison.OrdinalIgnoreCase)))));
+        app.MapGet(P + "produktyCPV", (HttpContext c, bool jestCPV) =>
+            Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => string.IsNullOrEmpty(p.NrCpv) != jestCPV)));
+        // Przed usunięciem kategorii CPV program zdejmuje ją ze wszystkich produktów.
+        app.MapPut(P + "produktyCPV", (HttpContext c, string nrCPV) =>
+        {
+            List<ProduktyDto> t = Baza.Dla(c).Tabela<ProduktyDto>();
+            lock (t)
+                foreach (ProduktyDto p in t.Where(p => Rowne(p.NrCpv, nrCPV)))
+                    p.NrCpv = null;
+            return Results.Ok();
+        });
+        app.MapGet(P + "produktyCPVWZZ", (HttpContext c, string idCPVWZZ) =>
+            Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => Rowne(p.IdCpvwzz, idCPVWZZ))));
+        // Wiersz na każdą parę kategoria-produkt z przydziału kategorii.
+        app.MapGet(P + "produktyWgKategorii", (HttpContext c) =>
+            Results.Json(Tabele.Lista<PrzydzialKategoriiDto>(c)
+                .Join(Tabele.Lista<ProduktyDto>(c), k => k.IdProduktu, p => p.IdProduktu,
+                    (k, p) => new ProduktyKategorieCPVDto { IdKategorii = k.IdKategorii, IdProduktu = p.IdProduktu, Nazwa = p.Nazwa, Zlozony = p.Zlozony })));
+        app.MapGet(P + "produktyDlaKategorii", (HttpContext c, int idKategorii) =>
+        {
+            HashSet<int> wKategorii = Tabele.Lista<PrzydzialKategoriiDto>(c).Where(k => k.IdKategorii == idKategorii).Select(k => k.IdProduktu).ToHashSet();
+            return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => wKategorii.Contains(p.IdProduktu)));
+        });
+
+        app.MapTabela<ProduktyDodInfoDto>(P + "produktyDodInfo", ["IdProduktu"]);
+
+        app.MapTabela<PrzydzialKategoriiDto>(P + "przydzialKategorii", ["IdProduktu", "IdKategorii"]);
+        app.MapGet(P + "przydzialKategoriiProdukt", (HttpContext c, int idProduktu) =>
+            Results.Json(Tabele.Lista<PrzydzialKategoriiDto>(c).Where(k => k.IdProduktu == idProduktu)));
+        app.MapDelete(P + "przydzialKategoriiProdukt", (HttpContext c, int idProduktu) =>
+            UsunGdzie<PrzydzialKategoriiDto>(c, k => k.IdProduktu == idProduktu));
+
+        // Tabela produktów Instytutu Żywności i Żywienia: IdProduktu nadaje usługa.
+        app.MapTabela<DefProdInstZywZywDto>(P + "defProdInstZywZyw", ["IdProduktu"], "IdProduktu");
+        app.MapDelete(P + "defProdInstZywZyw/{idProduktu:int}", (HttpContext c, int idProduktu) =>
+            UsunGdzie<DefProdInstZywZywDto>(c, d => d.IdProduktu == idProduktu, true));
+
+        app.MapTabela<GramaturyDto>(P + "gramatury", ["IdProduktu", "Typ"]);
+        app.MapGet(P + "gramaturyProdukt", (HttpContext c, int idProduktu) =>
+            Results.Json(Tabele.Lista<GramaturyDto>(c).Where(g => g.IdProduktu == idProduktu)));
+        app.MapDelete(P + "gramaturyProdukt", (HttpContext c, int idProduktu) =>
+            UsunGdzie<GramaturyDto>(c, g => g.IdProduktu == idProduktu));
+    }
+
+    private static void MapGrupyPosilki(WebApplication app)
+    {
+        app.MapTabela<GrupyNormDto>(P + "grupyNorm", ["GrupaNorm"]);
+
+        app.MapTabela<NormyDto>(P + "normy", ["IdNormy"]);
+        app.MapGet(P + "normyGrupaNorm", (HttpContext c, string grupaNorm) =>
+            Results.Json(Tabele.Lista<NormyDto>(c).Where(n => Rowne(n.GrupaNorm, grupaNorm))));
+        app.MapGet(P + "normyNastepnyId", (HttpContext c) =>
+            Results.Json(Tabele.Lista<NormyDto>(c).Select(n => n.IdNormy).DefaultIfEmpty(0).Max() + 1));
+
+        // Grupy posiłków: IdGrupy nadaje program (ostatni numer + 1); grupa inwentaryzacji ma -1.
+        app.MapTabela<GrupyPosilkowDto>(P + "grupyPosilkow", ["IdGrupy"]);
+        app.MapGet(P + "grupyPosilkowCzyGrupaNorm", (HttpContext c, string grupaNorm) =>
+            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Any(g => Rowne(g.GrupaNorm, grupaNorm))));
+        app.MapGet(P + "grupyPosilkowCzyNorma", (HttpContext c, string norma) =>
+            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Any(g => Rowne(g.GrupaNorm, norma))));
+        app.MapGet(P + "grupyPosilkowBezInwentaryzacji", (HttpContext c) =>
+            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Where(g => g.IdGrupy > 0)));
+        app.MapGet(P + "grupyPosilkowOstatniNrGrupy", (HttpContext c) =>
+            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Where(g => g.IdGrupy > 0).Select(g => g.IdGrupy).DefaultIfEmpty(0).Max()));
+        // Przejście na bazę techniczną: znikają wszystkie grupy i definicje posiłków.
+        app.MapDelete(P + "grupyPosilkowWszystko", (HttpContext c) =>
+        {
+            UsunGdzie<DefPosilkowDto>(c, d => true);
+            return UsunGdzie<GrupyPosilkowDto>(c, g => true);
+        });
+
+        // Definicje posiłków: klucz Typ (short) nadaje program, w ścieżce przy odczycie i usuwaniu.
+        app.MapTabela<DefPosilkowDto>(P + "defPosilkow", ["Typ"]);
+        app.MapGet(P + "defPosilkow/{typ:int}", (HttpContext c, int typ) =>
+            Jeden(Tabele.Lista<DefPosilkowDto>(c).FirstOrDefault(d => d.Typ == typ)));
+        app.MapDelete(P + "defPosilkow/{typ:int}", (HttpContext c, int typ) =>
+            UsunGdzie<DefPosilkowDto>(c, d => d.Typ == typ, true));
+        app.MapGet(P + "defPosilkowDajWszystkoGrupa/{idGrupy:int}", (HttpContext c, int idGrupy) =>
+            Results.Json(Tabele.Lista<DefPosilkowDto>(c).Where(d => d.IdGrupy == idGrupy)));
+        app.MapGet(P + "defPosilkowDajOstatniNrPosilku", (HttpContext c) =>
+            Results.Json(Tabele.Lista<DefPosilkowDto>(c).Where(d => d.Typ > 0).Select(d => (int)d.Typ).DefaultIfEmpty(0).Max()));
+        // Suma procentów dziennego spożycia posiłków grupy (w procentach, jak zapisuje program).
+        app.MapGet(P + "defPosilkowDajSumeSpozyciaWGrupie/{idGrupy:int}", (HttpContext c, int idGrupy) =>
+            Results.Json(Tabele.Lista<DefPosilkowDto>(c).Where(d => d.IdGrupy == idGrupy).Sum(d => d.ProcDziennegoSpozycia)));
+
+        // Liczba osób na posiłkach grupy od daty: klucz (IdGrupyPosilkow, DataOd).
+        app.MapGet(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
+            Jeden(Tabele.Lista<DefOsobNaPosilkachDto>(c).FirstOrDefault(d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == Data(dataOd))));
+        app.MapGet(P + "defOsobNaPosilkach/{idGrupyPosilkow:int}", (HttpContext c, int idGrupyPosilkow) =>
+            Results.Json(Tabele.Lista<DefOsobNaPosilkachDto>(c).Where(d => d.IdGrupyPosilkow == idGrupyPosilkow).OrderBy(d => d.DataOd)));
+        app.MapPost(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
+            Dopisz(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date));
+        app.MapPut(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
+            Zmien(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date));
+        app.MapDelete(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
+            UsunGdzie<DefOsobNaPosilkachDto>(c, d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == Data(dataOd), true));
+
+        // Posiłki powiązane: para (Typ1 = posiłek główny, wydawany z magazynu; Typ2 = powiązany).
+        app.MapTabela<PosilkiPowiazaneDto>(P + "posilkiPowiazane", ["Typ1", "Typ2"]);
+        app.MapGet(P + "posilkiPowiazane/{typ1:int}/{typ2:int}", (HttpContext c, int typ1, int typ2) =>
+            Jeden(Tabele.Lista<PosilkiPowiazaneDto>(c).FirstOrDefault(p => p.Typ1 == typ1 && p.Typ2 == typ2)));
+        app.MapGet(P + "posilkiPowiazane/{typ:int}", (HttpContext c, int typ) =>
+            Results.Json(Powiazania(Tabele.Lista<PosilkiPowiazaneDto>(c), typ)));
+        app.MapGet(P + "posilkiPowiazaneDnia/{typ:int}/{dzien}", (HttpContext c, int typ, string dzien) =>
+            Results.Json(Powiazania(Tabele.Lista<PosilkiPowiazaneDto>(c)
+                .Where(p => p.DataOd.Date <= Data(dzien) && (p.DataDo == null || p.DataDo.Value.Date >= Data(dzien))), typ)));
+        app.MapDelete(P + "posilkiPowiazane/{typ:int}", (HttpContext c, int typ) =>
+            UsunGdzie<PosilkiPowiazaneDto>(c, p => p.Typ1 == typ || p.Typ2 == typ));
+    }
+
+    private static void MapUmowy(WebApplication app)
+    {
+        // Umowy ramowe: IdUmowy w ścieżce bez kodowania, więc może zawierać '/'.
+        app.MapGet(P + "umowaRamowa", (HttpContext c, string dataOd, string dataDo) =>
+        {
+            IEnumerable<UmowyRamoweDto> umowy = Tabele.Lista<UmowyRamoweDto>(c);
+            // Z zakresem dat: umowy obowiązujące choć przez część okresu.
+            if (!string.IsNullOrEmpty(dataOd) && !string.IsNullOrEmpty(dataDo))
+                umowy = umowy.Where(u => (u.DataOd == null || u.DataOd.Value.Date <= Data(dataDo)) && (u.DataDo == null || u.DataDo.Value.Date >= Data(dataOd)));
+            return Results.Json(umowy);
+        });
+        app.MapGet(P + "umowaRamowa/{**idUmowy}", (HttpContext c, string idUmowy) =>
+            Jeden(Tabele.Lista<UmowyRamoweDto>(c).FirstOrDefault(u => Rowne(u.IdUmowy, idUmowy))));
+        app.MapPost(P + "umowaRamowa", (HttpContext c, UmowyRamoweDto r) =>
+            Dopisz(c, r, x => Rowne(x.IdUmowy, r.IdUmowy)));
+        app.MapPut(P + "umowaRamowa", (HttpContext c, UmowyRamoweDto r) =>
+            Zmien(c, r, x => Rowne(x.IdUmowy, r.IdUmowy)));
+        // Usunięcie umowy usuwa też jej powiązania z kodami CPV-WZZ.
+        app.MapDelete(P + "umowaRamowa", (HttpContext c, string idUmowy) =>
+        {
+            IResult wynik = UsunGdzie<UmowyRamoweDto>(c, u => Rowne(u.IdUmowy, idUmowy), true);
+            UsunGdzie<UmowyCPVWZZDto>(c, u => Rowne(u.IdUmowy, idUmowy));
+            return wynik;
+        });
+
+        app.MapTabela<UmowyCPVWZZDto>(P + "umowyCPVWZZ", ["IdUmowy", "IdCpvwzz"]);
+        app.MapGet(P + "umowyCPVWZZUmowa", (HttpContext c, string idUmowy) =>
+            Results.Json(Tabele.Lista<UmowyCPVWZZDto>(c).Where(u => Rowne(u.IdUmowy, idUmowy))));
+        app.MapGet(P + "umowyCPVWZZIdCPVWZZ", (HttpContext c, string idCPVWZZ) =>
+            Results.Json(Tabele.Lista<UmowyCPVWZZDto>(c).Where(u => Rowne(u.IdCpvwzz, idCPVWZZ))));
+    }
+
+    /// <summary>
+    /// Grupa powiązań posiłku tak, jak czyta ją program: element 0 to posiłek główny (Typ1,
+    /// IdGrupy1), dalej po jednym elemencie na posiłek powiązany, z tym posiłkiem w Typ1/IdGrupy1.
+    /// Pusta, gdy posiłek nie jest powiązany.
+    /// </summary>
+    private static PosilkiPowiazaneDto[] Powiazania(IEnumerable<PosilkiPowiazaneDto> pary, int typ)
+    {
+        List<PosilkiPowiazaneDto> l = pary.ToList();
+        PosilkiPowiazaneDto para = l.FirstOrDefault(p => p.Typ1 == typ) ?? l.FirstOrDefault(p => p.Typ2 == typ);
+        if (para == null)
+            return [];
+        List<PosilkiPowiazaneDto> grupa = l.Where(p => p.Typ1 == para.Typ1).OrderBy(p => p.Typ2).ToList();
+        return grupa.Take(1).Select(p => Jako(p, p.Typ1, p.IdGrupy1))
+            .Concat(grupa.Select(p => Jako(p, p.Typ2, p.IdGrupy2))).ToArray();
+    }
+
+    private static PosilkiPowiazaneDto Jako(PosilkiPowiazaneDto p, short typ1, int idGrupy1) => new PosilkiPowiazaneDto
+    {
+        Podmiot = p.Podmiot, Typ1 = typ1, IdGrupy1 = idGrupy1, Typ2 = p.Typ2, IdGrupy2 = p.IdGrupy2,
+        DataOd = p.DataOd, DataDo = p.DataDo, Oper = p.Oper, DataCzas = p.DataCzas
+    };
+
+    private static PodmiotyDto Podmiot(HttpContext c)
+    {
+        List<PodmiotyDto> t = Baza.Dla(c).Tabela<PodmiotyDto>();
+        lock (t)
+        {
+            if (t.Count == 0)
+                t.Add(new PodmiotyDto { Podmiot = Baza.Dla(c).NrEwid, DataCzas = DateTime.Now });
+            return t[0];
+        }
+    }
+
+    private static IResult Dopisz<T>(HttpContext c, T r, Func<T, bool> tenSam)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
+        {
+            if (t.Any(tenSam))
+                return Results.Conflict();
+            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
+            t.Add(r);
+        }
+        return Results.Json(r);
+    }
+
+    private static IResult Zmien<T>(HttpContext c, T r, Func<T, bool> tenSam)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
+        {
+            int i = t.FindIndex(x => tenSam(x));
+            if (i < 0)
+                return Results.NotFound();
+            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
+            t[i] = r;
+        }
+        return Results.Ok();
+    }
+
+    /// <summary>
+    /// Usuwa rekordy spełniające warunek. Gdy usuwany jest jeden rekord według klucza
+    /// (pojedynczy), jego brak daje 404; usuwanie zbiorcze kończy się zawsze powodzeniem.
+    /// </summary>
+    private static IResult UsunGdzie<T>(HttpContext c, Func<T, bool> warunek, bool pojedynczy = false)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        int ile;
+        lock (t)
+            ile = t.RemoveAll(x => warunek(x));
+        return ile == 0 && pojedynczy ? Results.NotFound() : Results.Ok();
+    }
+
+    private static IResult Jeden<T>(T r) where T : class => r == null ? Results.NotFound() : Results.Json(r);
+
+    private static bool Rowne(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+
+    private static DateTime Data(string s) => DateTime.ParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+}
