@@ -14,21 +14,24 @@ namespace Obiadek43.Tests
         [Fact]
         public void LogowanieOdrzuconeBezLicencjiPytaORejestracje()
         {
-            ObslugaRejestru.ZapiszWartoscKlucza("Obiadek", "ConnStr431", "klucz-instalacji");
-            using (IntroFrm intro = new IntroFrm())
+            Okna.Uruchom(() =>
             {
-                intro.Show();
-                Okna.Czekaj(() => intro.Visible);
-                Okna.Pole<TextBox>(intro, "tbxPodmiot").Text = "1";
-                Okna.Pole<TextBox>(intro, "HasloTxt").Text = "haslo";
-                Okna.Odpowiadaj(DialogResult.Yes);
+                ObslugaRejestru.ZapiszWartoscKlucza("Obiadek", "ConnStr431", "klucz-instalacji");
+                using (IntroFrm intro = new IntroFrm())
+                {
+                    intro.Show();
+                    Okna.Czekaj(() => intro.Visible);
+                    Okna.Pole<TextBox>(intro, "tbxPodmiot").Text = "1";
+                    Okna.Pole<TextBox>(intro, "HasloTxt").Text = "haslo";
+                    Okna.Odpowiadaj(DialogResult.Yes);
 
-                intro.DalejBtn.PerformClick();
-                Okna.Czekaj(() => intro.rejestruj);
+                    intro.DalejBtn.PerformClick();
+                    Okna.Czekaj(() => intro.rejestruj);
 
-                Assert.False(intro.logowanieOK);
-                Assert.Contains("Czy chcesz zarejestrować bazę danych dla podmiotu nr 1?", Okna.Komunikaty[0]);
-            }
+                    Assert.False(intro.logowanieOK);
+                    Assert.Contains("Czy chcesz zarejestrować bazę danych dla podmiotu nr 1?", Okna.Komunikaty[0]);
+                }
+            });
         }
     }
 }

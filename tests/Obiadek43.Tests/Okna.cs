@@ -19,14 +19,51 @@ namespace Obiadek43.Tests
 
         private static readonly Queue<DialogResult> odpowiedzi = new Queue<DialogResult>();
         private static Timer zegar;
+        private static System.Collections.Concurrent.BlockingCollection<Action> kolejkaOkien;
 
         /// <summary>
-        /// Kolejne komunikaty dostaną te odpowiedzi (pozostałe: OK/Cancel).
+        /// Wykonuje test z oknami na jednym, stałym wątku okien (Mono WinForms wiąże okna i zegary
+        /// z wątkiem, a xunit uruchamia testy na różnych); dalsze części asynchronicznych obsług
+        /// zdarzeń wracają na ten wątek.
+        /// </summary>
+        public static void Uruchom(Action test)
+        {
+            if (kolejkaOkien == null)
+            {
+                kolejkaOkien = new System.Collections.Concurrent.BlockingCollection<Action>();
+                System.Threading.Thread watek = new System.Threading.Thread(() =>
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    foreach (Action a in kolejkaOkien.GetConsumingEnumerable())
+                        a();
+                }) { IsBackground = true };
+                watek.SetApartmentState(System.Threading.ApartmentState.STA);
+                watek.Start();
+            }
+            Exception blad = null;
+            using (var koniec = new System.Threading.ManualResetEventSlim())
+            {
+                kolejkaOkien.Add(() =>
+                {
+                    try { test(); }
+                    catch (Exception e) { blad = e; }
+                    finally { koniec.Set(); }
+                });
+                koniec.Wait();
+            }
+            if (blad != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(blad).Throw();
+        }
+
+        /// <summary>
+        /// Kolejne komunikaty dostaną te odpowiedzi (pozostałe: OK/Cancel); zeruje też obsługę okien
+        /// (GdyOtwarte), więc wywołuje się je przed nią.
         /// </summary>
         public static void Odpowiadaj(params DialogResult[] pOdpowiedzi)
         {
             Komunikaty.Clear();
             odpowiedzi.Clear();
+            obslugaOkien.Clear();
             foreach (DialogResult o in pOdpowiedzi)
                 odpowiedzi.Enqueue(o);
             if (zegar == null)
@@ -37,8 +74,27 @@ namespace Obiadek43.Tests
             }
         }
 
+        private static readonly List<Func<Form, bool>> obslugaOkien = new List<Func<Form, bool>>();
+
+        /// <summary>
+        /// Gdy otworzy się okno typu T (np. modalne), wykona na nim akcję (raz).
+        /// </summary>
+        public static void GdyOtwarte<T>(Action<T> akcja) where T : Form
+        {
+            obslugaOkien.Add(f =>
+            {
+                if (!(f is T okno) || !okno.Visible)
+                    return false;
+                akcja(okno);
+                return true;
+            });
+        }
+
         private static void ZamknijKomunikat()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                obslugaOkien.RemoveAll(o => o(f));
+
             Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
             if (okno == null)
                 return;

@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Obiadek43.OProgramie;
+using Obiadek43.Supervisor;
+using ObiadekKlasyDto.Administrator;
+using ObiadekKlasyDto.Klient;
+using Xunit;
+
+namespace Obiadek43.Tests
+{
+    /// <summary>
+    /// Zmiana hasła, ustawienia nadzorcy, pliki pomocy.
+    /// </summary>
+    [Collection("Serwer")]
+    public class UstawieniaTests
+    {
+        [Fact]
+        public void ZmianaHaslaSprawdzaStareHaslo()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                PodmiotyDto podmiot = Okna.Wykonaj(Podmioty.DajObiekt());
+                podmiot.HasloPodm = "stare";
+                Okna.Wykonaj(Podmioty.Modyfikuj(podmiot));
+
+                using (ZmianaHasla frm = new ZmianaHasla())
+                {
+                    frm.Show();
+                    Okna.Pole<TextBox>(frm, "StareHasloTxt").Text = "zle";
+                    Okna.Pole<TextBox>(frm, "NoweHasloTxt").Text = "nowe";
+                    Okna.Pole<TextBox>(frm, "PowtorzHasloTxt").Text = "nowe";
+                    Okna.Odpowiadaj(DialogResult.OK);
+                    Okna.Pole<Button>(frm, "ZapiszBtn").PerformClick();
+                    Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
+                    Assert.Contains("Niepoprawne hasło", Okna.Komunikaty[0]);
+                    Assert.Equal("stare", Okna.Wykonaj(Podmioty.DajObiekt()).HasloPodm);
+
+                    Okna.Pole<TextBox>(frm, "StareHasloTxt").Text = "stare";
+                    Okna.Odpowiadaj(DialogResult.OK);
+                    Okna.Pole<Button>(frm, "ZapiszBtn").PerformClick();
+                    Okna.Czekaj(() => !frm.Visible);
+                    Assert.Equal("nowe", Okna.Wykonaj(Podmioty.DajObiekt()).HasloPodm);
+                }
+            });
+        }
+
+        [Fact]
+        public void ZmianaBazyNaTechniczna()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                Okna.Wykonaj(Parametry.Dopisz(new ParametryDto { Symbol = "BazaŻywność", Wartosc = "T" }));
+                Okna.Wykonaj(GrupyPosilkow.Dopisz(new GrupyPosilkowDto { IdGrupy = 1, NazwaGrupy = "Obiady" }));
+                Okna.Wykonaj(GrupyPosilkow.Dopisz(new GrupyPosilkowDto { IdGrupy = 2, NazwaGrupy = "Kolacje" }));
+                Okna.Wykonaj(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = 1, IdGrupy = 1, NazwaPosilku = "Zupa" }));
+                Okna.Wykonaj(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = 2, IdGrupy = 2, NazwaPosilku = "Kolacja" }));
+                Module1.wybranoZywnosc = true;
+
+                Okna.Odpowiadaj(DialogResult.Yes);
+                Okna.GdyOtwarte<FrmUstawienia>(f =>
+                {
+                    Okna.Pole<CheckBox>(f, "cbxTechniczna").Checked = true;
+                    Okna.Pole<Button>(f, "btnOK").PerformClick();
+                });
+                Okna.Wykonaj(new CtrlSupervisor().Pokaz());
+
+                Assert.Contains("Zmieniasz bazę z żywnościowej na techniczną", Okna.Komunikaty.Single());
+                Assert.Equal("N", Okna.Wykonaj(Parametry.DajWartoscParametru("BazaŻywność")));
+                Assert.False(Module1.wybranoZywnosc);
+                GrupyPosilkowDto grupa = Okna.Wykonaj(GrupyPosilkow.DajWszystko()).Single();
+                Assert.Equal("Wydania", grupa.NazwaGrupy);
+                Assert.Equal(1, Okna.Wykonaj(DefPosilkow.DajWszystkoGrupa(grupa.IdGrupy)).Single().Typ);
+                Module1.wybranoZywnosc = true;
+            });
+        }
+
+        [Fact]
+        public void PlikiPomocy()
+        {
+            Okna.Uruchom(() =>
+            {
+                int nr = SerwerFixture.NowyPodmiot();
+                Okna.Wykonaj(Wstaw(nr, "qaPliki", new QAPlikiDto { Symbol = "Instrukcja", Opis = "Instrukcja obsługi", Plik = Encoding.ASCII.GetBytes("%PDF-1") }));
+                Okna.Wykonaj(Wstaw(nr, "qaPliki", new QAPlikiDto { Symbol = "Jpk", Opis = "Jak wysłać JPK", Plik = Encoding.ASCII.GetBytes("%PDF-2") }));
+
+                Okna.Odpowiadaj();
+                using (FrmQA frm = new FrmQA())
+                {
+                    frm.Show();
+                    ListBox lista = Okna.Pole<ListBox>(frm, "lbxLista");
+                    Okna.Czekaj(() => lista.Items.Count == 2);
+                    lista.SelectedIndex = 1;
+                    QAPlikiDto plik = Okna.Wykonaj(WywolanieWebApi.ObiadekWebApi.QAPliki_Obiekt(Module1.obiadekId, Module1.podmiot, (string)lista.SelectedValue));
+                    // Mono nie otwiera pliku .pdf (Process.Start); plik jest już zapisany.
+                    try { frm.PokazPlik(plik.Symbol + ".pdf", plik.Plik); } catch (Win32Exception) { }
+                }
+                string zapisany = Directory.GetFiles(Path.GetTempPath(), "*Jpk.pdf").OrderBy(File.GetLastWriteTime).Last();
+                Assert.Equal("%PDF-2", File.ReadAllText(zapisany));
+            });
+        }
+
+        /// <summary>
+        /// Własne wywołanie testu: wstawia komunikat lub plik pomocy do zastępnika usługi (program
+        /// tylko je czyta).
+        /// </summary>
+        internal static async Task Wstaw(int nrEwid, string tabela, object rekord)
+        {
+            using (HttpClient klient = new HttpClient())
+            {
+                klient.DefaultRequestHeaders.Add("NrEwid", nrEwid.ToString());
+                var tresc = new StringContent(JsonConvert.SerializeObject(rekord), Encoding.UTF8, "application/json");
+                (await klient.PostAsync(System.Configuration.ConfigurationManager.AppSettings["AdresUslugi"] + "/obiadek/" + tabela, tresc)).EnsureSuccessStatusCode();
+            }
+        }
+    }
+}
