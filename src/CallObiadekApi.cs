@@ -133,6 +133,14 @@ namespace Obiadek43
         public static Task DostawyKorekty_Usun(int pIdentDostawcy, string pFakturaBaza, int pNrKorekty, int pLpFaktury) => ObiadekKlientWebApi.DostawyKorekty_Usun(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaBaza, pNrKorekty, pLpFaktury);
         public static Task<DostawyKorektyDto> DostawyKorekty_DajObiekt(int pIdentDostawcy, string pFakturaBaza, int pNrKorekty, int pLpFaktury) => ObiadekKlientWebApi.DostawyKorekty_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaBaza, pNrKorekty, pLpFaktury);
         public static Task<DostawyKorektyDto[]> DostawyKorekty_DajWszystko() => ObiadekKlientWebApi.DostawyKorekty_DajWszystko(Module1.obiadekId, Module1.podmiot);
+        public static Task<DostawyDto> Dostawy_Dopisz(DostawyDto dostawyDto) => ObiadekKlientWebApi.Dostawy_Dopisz(Module1.obiadekId, Module1.podmiot, dostawyDto);
+        public static Task Dostawy_Zmien(DostawyDto dostawyDto) => ObiadekKlientWebApi.Dostawy_Zmien(Module1.obiadekId, Module1.podmiot, dostawyDto);
+        public static Task Dostawy_Usun(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_Usun(Module1.obiadekId, Module1.podmiot, pIdDostawy);
+        public static Task<DostawyDto> Dostawy_DajObiekt(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdDostawy);
+        public static Task<DostawyDto[]> Dostawy_ZaOkres(DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
+        public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
+        public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
+        public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
         public static Task Faktury_Dopisz(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Dopisz(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_Modyfikuj(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Modyfikuj(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_ModyfikujKlucz(int pIdentDostawcy, string pFakturaOld, FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_ModyfikujKlucz(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaOld, fakturyDto);

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using ObiadekKlasyDto.Klient;
-using Obiadek43.WywolanieWebApi;
 
 namespace Obiadek43
 {
@@ -15,24 +14,24 @@ namespace Obiadek43
         /// </summary>
         public static async Task<DostawyDto> Dopisz(DostawyDto pDostawyDto)
         {
-            return await ObiadekKlientWebApi.Dostawy_Dopisz(Module1.obiadekId, Module1.podmiot, pDostawyDto);
+            return await CallObiadekApi.Dostawy_Dopisz(pDostawyDto);
         }
 
         public static async Task<bool> Modyfikuj(DostawyDto pDostawyDto)
         {
-            await ObiadekKlientWebApi.Dostawy_Zmien(Module1.obiadekId, Module1.podmiot, pDostawyDto);
+            await CallObiadekApi.Dostawy_Zmien(pDostawyDto);
             return true;
         }
 
         public static async Task<bool> Usun(DostawyDto pDostawyDto)
         {
-            await ObiadekKlientWebApi.Dostawy_Usun(Module1.obiadekId, Module1.podmiot, pDostawyDto.IdDostawy);
+            await CallObiadekApi.Dostawy_Usun(pDostawyDto.IdDostawy);
             return true;
         }
 
         public static async Task<DostawyDto> DajObiekt(int pIdDostawy)
         {
-            return await ObiadekKlientWebApi.Dostawy_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdDostawy);
+            return await CallObiadekApi.Dostawy_DajObiekt(pIdDostawy);
         }
 
         /// <summary>
@@ -40,7 +39,7 @@ namespace Obiadek43
         /// </summary>
         public static async Task<DostawyDto[]> DajZaOkres(DateTime pDataOd, DateTime pDataDo)
         {
-            return await ObiadekKlientWebApi.Dostawy_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
+            return await CallObiadekApi.Dostawy_ZaOkres(pDataOd, pDataDo);
         }
 
         /// <summary>
@@ -48,17 +47,17 @@ namespace Obiadek43
         /// </summary>
         public static async Task<decimal> WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo)
         {
-            return await ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
+            return await CallObiadekApi.Dostawy_WartoscCPVWZZ(pIdProduktu, pDataOd, pDataDo);
         }
 
         public static async Task<bool> CzyIstniejeDlaDostawcy(int pIdentDostawcy)
         {
-            return await ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
+            return await CallObiadekApi.Dostawy_CzyIstniejeDlaDostawcy(pIdentDostawcy);
         }
 
         public static async Task<bool> CzyIstniejeDlaFaktury(string pFaktura)
         {
-            return await ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
+            return await CallObiadekApi.Dostawy_CzyIstniejeDlaFaktury(pFaktura);
         }
     }
 }

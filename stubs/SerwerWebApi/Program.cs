@@ -12,6 +12,10 @@ app.MapGet("/api/obiadek/obiadek", () => Results.StatusCode(403));
 app.MapGet("/api/obiadek/identyfikator", () => Results.StatusCode(403));
 app.MapGet("/api/obiadek/aktywnosc", () => Results.Ok());
 
+// Dostawcy, faktury, dostawy, posiłki, wydania i obliczenia na zapisanych danych.
+app.MapMagazyn();
+app.MapObliczenia();
+
 app.MapKomunikaty();
 
 // Słowniki, produkty, grupy i definicje posiłków, umowy ramowe.
