@@ -178,8 +178,8 @@ namespace C1.Win.C1FlexGrid
         public int Fixed { get; set; } = 1;
         /// <summary>Fixed rows plus data rows. The count follows the bound data, so a value set is ignored.</summary>
         public int Count { get => Fixed + grid.DataCount; set { } }
-        /// <summary>Row height in pixels.</summary>
-        public int DefaultSize { get => grid.RowTemplate.Height; set => grid.RowTemplate.Height = value; }
+        /// <summary>Row height in pixels (at least what the grid's font needs).</summary>
+        public int DefaultSize { get => grid.defaultSize; set { grid.defaultSize = value; grid.FitRows(); } }
 
         public Row this[int index]
         {
@@ -196,9 +196,12 @@ namespace C1.Win.C1FlexGrid
     {
         private object dataSource;
         private BindingSource bs, parent;
-        private bool ownSource, syncing, resolving, extendLastCol;
+        private bool ownSource, syncing, resolving, extendLastCol, extending;
         private PropertyDescriptorCollection props;
         private string columnInfo;
+        private DataGridViewColumn extended;
+        internal int defaultSize = 19;
+        private int extendedWidth;
 
         public C1FlexGrid()
         {
@@ -282,6 +285,8 @@ namespace C1.Win.C1FlexGrid
                     bs.DataSourceChanged += Source_Changed;
                     HookParent();
                 }
+                foreach (DataGridViewColumn c in Columns)
+                    c.HeaderCell.SortGlyphDirection = SortOrder.None;
                 Rebind();
             }
         }
@@ -462,7 +467,7 @@ namespace C1.Win.C1FlexGrid
                     dc.Name = pd.Name;
                     dc.HeaderText = pd.DisplayName;
                     dc.Tag = pd;
-                    dc.ReadOnly = pd.IsReadOnly;
+                    dc.ReadOnly = pd.IsReadOnly || dc is DataGridViewCheckBoxColumn;
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     if (t != typeof(string) && t != typeof(bool) && t != typeof(DateTime) && (t.IsPrimitive || t == typeof(decimal)))
                         dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -526,17 +531,74 @@ namespace C1.Win.C1FlexGrid
             finally { syncing = false; }
         }
 
+        /// <summary>Gives the last visible column the rest of the width (Mono's Fill mode sizes columns wrongly).</summary>
         internal void ExtendLast()
         {
-            DataGridViewColumn last = null;
-            foreach (DataGridViewColumn c in Columns)
+            if (extending)
+                return;
+            extending = true;
+            try
             {
-                c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                if (c.Visible)
-                    last = c;
+                DataGridViewColumn last = null;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible)
+                        last = c;
+                if (extended != null && (extended != last || !extendLastCol))
+                {
+                    // The column that was extended before gets its own width back.
+                    if (extended.DataGridView == this)
+                        extended.Width = extendedWidth;
+                    extended = null;
+                }
+                if (!extendLastCol || last == null)
+                    return;
+                if (extended == null)
+                {
+                    extended = last;
+                    extendedWidth = last.Width;
+                }
+                int used = RowHeadersVisible ? RowHeadersWidth : 0;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && c != last)
+                        used += c.Width;
+                last.Width = Math.Max(extendedWidth, ClientSize.Width - used - 2 - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0));
             }
-            if (extendLastCol && last != null)
-                last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            finally
+            {
+                extending = false;
+            }
+        }
+
+        /// <summary>Cells take the grid's font, and rows and headers are tall enough for it (Mono draws no text that does not fit).</summary>
+        internal void FitRows()
+        {
+            DefaultCellStyle.Font = ColumnHeadersDefaultCellStyle.Font = Font;
+            RowTemplate.Height = Math.Max(defaultSize, Font.Height + 5);
+            ColumnHeadersHeight = Math.Max(ColumnHeadersHeight, Font.Height + 7);
+            if (base.RowCount > 0)
+            {
+                syncing = true;
+                try { base.RowCount = 0; } finally { syncing = false; }
+                Refill();
+            }
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitRows();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ExtendLast();
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            ExtendLast();
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
@@ -585,12 +647,31 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        // A checkbox is switched here and written to the data at once: Mono's own checkbox editing
+        // needs two clicks and writes the old value back when the cell is left.
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            // A checkbox writes to the data at once, not when the row is left.
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellMouseClick(e);
+            if (e.Button == MouseButtons.Left)
+                ToggleCheck(e.RowIndex, e.ColumnIndex);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Space && CurrentCell != null && ToggleCheck(CurrentCell.RowIndex, CurrentCell.ColumnIndex))
+                e.Handled = true;
+        }
+
+        private bool ToggleCheck(int row, int col)
+        {
+            object item = ItemAt(row + Rows.Fixed);
+            if (ReadOnly || item == null || col < 0 || !(Columns[col] is DataGridViewCheckBoxColumn) || !(Columns[col].Tag is PropertyDescriptor pd) || pd.IsReadOnly)
+                return false;
+            pd.SetValue(item, !(pd.GetValue(item) is bool b && b));
+            (item as IEditableObject)?.EndEdit();
+            InvalidateCell(col, row);
+            return true;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -203,11 +203,12 @@ namespace C1.Win.C1Input
     public class C1DateEdit : C1TextBox
     {
         private readonly Button button;
+        private ToolStripDropDown drop;
+        private MonthCalendar calendar;
 
         public C1DateEdit()
         {
-            button = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false, Cursor = Cursors.Default, Text = "▾", FlatStyle = FlatStyle.Flat };
-            button.FlatAppearance.BorderSize = 0;
+            button = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false, Cursor = Cursors.Default, Text = "▼", Font = new Font(FontFamily.GenericSansSerif, 6f) };
             button.Click += (s, e) => OpenCalendar();
             Controls.Add(button);
         }
@@ -256,23 +257,31 @@ namespace C1.Win.C1Input
         {
             if (ReadOnly || !Enabled)
                 return;
-            var calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            if (Value is DateTime d)
-                calendar.SetDate(d);
-            var drop = new ToolStripDropDown();
-            drop.Items.Add(new ToolStripControlHost(calendar));
-            drop.Items.Add(UIText(0, "Dziś"), null, (s, e) => Choose(DateTime.Today, drop));
-            drop.Items.Add(UIText(1, "Wyczyść"), null, (s, e) => Choose(DBNull.Value, drop));
-            calendar.DateSelected += (s, e) => Choose(e.Start, drop);
-            drop.Closed += (s, e) => BeginInvoke((Action)drop.Dispose);
+            if (drop == null)
+            {
+                calendar = new MonthCalendar { MaxSelectionCount = 1 };
+                calendar.DateSelected += (s, e) => Choose(e.Start);
+                drop = new ToolStripDropDown();
+                drop.Items.Add(new ToolStripControlHost(calendar));
+                drop.Items.Add(UIText(0, "Dziś"), null, (s, e) => Choose(DateTime.Today));
+                drop.Items.Add(UIText(1, "Wyczyść"), null, (s, e) => Choose(DBNull.Value));
+            }
+            calendar.SetDate(Value is DateTime d ? d : DateTime.Today);
             drop.Show(this, 0, Height);
         }
 
-        private void Choose(object v, ToolStripDropDown drop)
+        private void Choose(object v)
         {
             Value = v;
             drop.Close();
             Focus();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                drop?.Dispose();
+            base.Dispose(disposing);
         }
 
         private string UIText(int i, string fallback)
