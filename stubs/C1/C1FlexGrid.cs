@@ -42,14 +42,12 @@ namespace C1.Win.C1FlexGrid
         private Color? foreColor, backColor;
         private Font font;
 
-        internal CellStyle(string name, CellStyle basedOn, C1FlexGrid grid)
+        internal CellStyle(CellStyle basedOn, C1FlexGrid grid)
         {
-            Name = name;
             this.basedOn = basedOn;
             this.grid = grid;
         }
 
-        public string Name { get; }
         public Color ForeColor { get => foreColor ?? basedOn?.ForeColor ?? grid.ForeColor; set => foreColor = value; }
         public Color BackColor { get => backColor ?? basedOn?.BackColor ?? grid.DefaultCellStyle.BackColor; set => backColor = value; }
         public Font Font { get => font ?? basedOn?.Font ?? grid.Font; set => font = value; }
@@ -81,13 +79,13 @@ namespace C1.Win.C1FlexGrid
         internal CellStyleCollection(C1FlexGrid grid)
         {
             this.grid = grid;
-            Normal = new CellStyle("Normal", null, grid);
+            Normal = new CellStyle(null, grid);
         }
 
         public CellStyle Normal { get; }
 
         /// <summary>A new style based on another one; adding a name again gives a fresh style.</summary>
-        public CellStyle Add(string name, CellStyle basedOn) => new CellStyle(name, basedOn, grid);
+        public CellStyle Add(string name, CellStyle basedOn) => new CellStyle(basedOn, grid);
     }
 
     /// <summary>A column, found by the name of the bound field; its settings outlive a rebuild of the columns.</summary>
@@ -156,16 +154,16 @@ namespace C1.Win.C1FlexGrid
     public class Row
     {
         private readonly C1FlexGrid grid;
+        private readonly int index;
 
         internal Row(C1FlexGrid grid, int index)
         {
             this.grid = grid;
-            Index = index;
+            this.index = index;
         }
 
-        public int Index { get; }
         /// <summary>The bound item of the row (a DataRowView or the list's object); null for a fixed row.</summary>
-        public object DataSource => grid.ItemAt(Index);
+        public object DataSource => grid.ItemAt(index);
     }
 
     public class RowCollection
@@ -318,8 +316,7 @@ namespace C1.Win.C1FlexGrid
             get
             {
                 object item = ItemAt(row);
-                PropertyDescriptor pd = item == null ? null : FindProperty(col);
-                return pd?.GetValue(item);
+                return item == null ? null : props?.Find(col, true)?.GetValue(item);
             }
         }
 
@@ -335,13 +332,6 @@ namespace C1.Win.C1FlexGrid
         {
             int i = row - Rows.Fixed;
             return bs != null && i >= 0 && i < bs.Count ? bs[i] : null;
-        }
-
-        private PropertyDescriptor FindProperty(string name)
-        {
-            if (props == null)
-                return null;
-            return props.Find(name, true);
         }
 
         private void Unhook()
