@@ -199,6 +199,7 @@ namespace C1.Win.C1FlexGrid
         private string columnInfo;
         private DataGridViewColumn extended;
         internal int defaultSize = 19;
+        private static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
         private int extendedWidth;
 
         public C1FlexGrid()
@@ -281,6 +282,7 @@ namespace C1.Win.C1FlexGrid
                     bs.ListChanged += List_Changed;
                     bs.PositionChanged += Position_Changed;
                     bs.DataSourceChanged += Source_Changed;
+                    bs.DataMemberChanged += Source_Changed;
                     HookParent();
                 }
                 foreach (DataGridViewColumn c in Columns)
@@ -341,6 +343,7 @@ namespace C1.Win.C1FlexGrid
                 bs.ListChanged -= List_Changed;
                 bs.PositionChanged -= Position_Changed;
                 bs.DataSourceChanged -= Source_Changed;
+                bs.DataMemberChanged -= Source_Changed;
                 if (ownSource)
                     bs.Dispose();
             }
@@ -358,8 +361,18 @@ namespace C1.Win.C1FlexGrid
                 parent.PositionChanged += Parent_PositionChanged;
         }
 
+        // Mono's BindingSource resolves its list only in EndInit (and only once its DataSet has ended
+        // its own init), yet applies a Sort set in between at once and fails on its placeholder list;
+        // the designer code sets Sort right after DataSource. So the list is resolved as soon as the
+        // source is known. A second EndInit from the designer code does no harm.
         private void Source_Changed(object sender, EventArgs e)
         {
+            if (Mono && bs.DataSource != null && bs is ISupportInitializeNotification n && !n.IsInitialized)
+            {
+                if ((bs.DataSource is DataSet || bs.DataSource is BindingSource) && bs.DataSource is ISupportInitializeNotification src && !src.IsInitialized)
+                    ((ISupportInitialize)src).EndInit();
+                ((ISupportInitialize)bs).EndInit();
+            }
             HookParent();
             Rebind();
         }
@@ -397,6 +410,14 @@ namespace C1.Win.C1FlexGrid
         {
             if (resolving)
                 return;
+            // Mono's BindingSource loses its sort when it builds its list again (its own EndInit).
+            if (Mono && e.ListChangedType == ListChangedType.Reset && bs.List is DataView dv && string.IsNullOrEmpty(dv.Sort) && !string.IsNullOrEmpty(bs.Sort))
+            {
+                resolving = true;
+                try { bs.Sort = bs.Sort; }
+                catch (Exception) { }
+                finally { resolving = false; }
+            }
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < base.RowCount)
                 InvalidateRow(e.NewIndex);
             else if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
