@@ -285,7 +285,7 @@ namespace Obiadek43
                 return;
             }
             ObslugaSettingsFile.ZapiszKlucz("Obiadek", "Obiadek43", "podmiot", Module1.podmiot.ToString());
-            Module1.DATA_WYDRUK = datData.Value.Date;
+            Module1.BIEZACA_DATA = datData.Value.Date;
             Close();
         }
         private void ZamknijBtn_Click(System.Object sender, System.EventArgs e)
