@@ -207,5 +207,7 @@ namespace Obiadek43
         public static Task KategorieCPV_Dopisz(KategorieCPVDto kategorieCPVDto) => ObiadekKlientWebApi.KategorieCPV_Dopisz(Module1.obiadekId, Module1.podmiot, kategorieCPVDto);
         public static Task KategorieCPV_Modyfikuj(KategorieCPVDto kategorieCPVDto) => ObiadekKlientWebApi.KategorieCPV_Modyfikuj(Module1.obiadekId, Module1.podmiot, kategorieCPVDto);
         public static Task KategorieCPV_Usun(string pNrCPV) => ObiadekKlientWebApi.KategorieCPV_Usun(Module1.obiadekId, Module1.podmiot, pNrCPV);
+        public static Task<SkladnikiNormaWykonanie[]> funSkladnikiNormaWykonanie(DateTime naDzien, int pGrupaPosilkow) => ObiadekKlientWebApi.funSkladnikiNormaWykonanie(Module1.obiadekId, Module1.podmiot, naDzien, pGrupaPosilkow);
+        public static Task<StanMagazynu[]> DajStanMagazynuNaDzien(DateTime dostawyDoDnia, DateTime wydaniaDoDnia) => ObiadekKlientWebApi.DajStanMagazynuNaDzien(Module1.obiadekId, Module1.podmiot, dostawyDoDnia, wydaniaDoDnia);
     }
 }
