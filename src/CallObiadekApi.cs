@@ -16,6 +16,32 @@ namespace Obiadek43
         public static Task<DefProdInstZywZywDto> DefProdInstZywZyw_Dopisz(DefProdInstZywZywDto defProdInstZywZywDto) => ObiadekKlientWebApi.DefProdInstZywZyw_Dopisz(Module1.obiadekId, Module1.podmiot, defProdInstZywZywDto);
         public static Task DefProdInstZywZyw_Modyfikuj(DefProdInstZywZywDto defProdInstZywZywDto) => ObiadekKlientWebApi.DefProdInstZywZyw_Zmien(Module1.obiadekId, Module1.podmiot, defProdInstZywZywDto);
         public static Task DefProdInstZywZyw_Usun(int pIdProduktu) => ObiadekKlientWebApi.DefProdInstZywZyw_Usun(Module1.obiadekId, Module1.podmiot, pIdProduktu);
+        public static Task DefPosilkow_Dopisz(DefPosilkowDto defPosilkowDto) => ObiadekKlientWebApi.DefPosilkow_Dopisz(Module1.obiadekId, Module1.podmiot, defPosilkowDto);
+        public static Task DefPosilkow_Zmien(DefPosilkowDto defPosilkowDto) => ObiadekKlientWebApi.DefPosilkow_Zmien(Module1.obiadekId, Module1.podmiot, defPosilkowDto);
+        public static Task DefPosilkow_Usun(short pTyp) => ObiadekKlientWebApi.DefPosilkow_Usun(Module1.obiadekId, Module1.podmiot, pTyp);
+        public static Task<DefPosilkowDto> DefPosilkow_DajObiekt(short pTyp) => ObiadekKlientWebApi.DefPosilkow_DajObiekt(Module1.obiadekId, Module1.podmiot, pTyp);
+        public static Task<DefPosilkowDto[]> DefPosilkow_DajWszystko() => ObiadekKlientWebApi.DefPosilkow_DajWszystko(Module1.obiadekId, Module1.podmiot);
+        public static Task<DefPosilkowDto[]> DefPosilkow_DajWszystkoGrupa(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajWszystkoGrupa(Module1.obiadekId, Module1.podmiot, pIdGrupy);
+        public static Task<int> DefPosilkow_DajOstatniNrPosilku() => ObiadekKlientWebApi.DefPosilkow_DajOstatniNrPosilku(Module1.obiadekId, Module1.podmiot);
+        public static Task<decimal> DefPosilkow_DajSumeSpozyciaWGrupie(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajSumeSpozyciaWGrupie(Module1.obiadekId, Module1.podmiot, pIdGrupy);
+        public static Task<ProduktyDto> Produkty_Dopisz(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Dopisz(Module1.obiadekId, Module1.podmiot, produktyDto);
+        public static Task Produkty_Modyfikuj(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Modyfikuj(Module1.obiadekId, Module1.podmiot, produktyDto);
+        public static Task Produkty_Usun(int pIdProduktu) => ObiadekKlientWebApi.Produkty_Usun(Module1.obiadekId, Module1.podmiot, pIdProduktu);
+        public static Task<ProduktyDto> Produkty_DajObiekt(int pIdProduktu) => ObiadekKlientWebApi.Produkty_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdProduktu);
+        public static Task<ProduktyDto[]> Produkty_DajWszystko() => ObiadekKlientWebApi.Produkty_DajWszystko(Module1.obiadekId, Module1.podmiot);
+        public static Task<ProduktyDto[]> Produkty_DajZDostawami() => ObiadekKlientWebApi.Produkty_DajZDostawami(Module1.obiadekId, Module1.podmiot);
+        public static Task<ProduktyDto[]> Produkty_DajDlaDostaw() => ObiadekKlientWebApi.Produkty_DajDlaDostaw(Module1.obiadekId, Module1.podmiot);
+        public static Task<bool> Produkty_CzyIstniejeSymbol(string pSymbol) => ObiadekKlientWebApi.Produkty_CzyIstniejeSymbol(Module1.obiadekId, Module1.podmiot, pSymbol);
+        public static Task<bool> Produkty_CzyIstniejeNazwa(string pNazwa) => ObiadekKlientWebApi.Produkty_CzyIstniejeNazwa(Module1.obiadekId, Module1.podmiot, pNazwa);
+        public static Task<ProduktyDto[]> Produkty_Nazwa(string pNazwa, bool pDokladneDopasowanie, bool pOdPoczatku) => ObiadekKlientWebApi.Produkty_Nazwa(Module1.obiadekId, Module1.podmiot, pNazwa, pDokladneDopasowanie, pOdPoczatku);
+        public static Task<ProduktyDto[]> Produkty_CPV(bool pJestCPV) => ObiadekKlientWebApi.Produkty_CPV(Module1.obiadekId, Module1.podmiot, pJestCPV);
+        public static Task Produkty_UsunCPV(string pNrCPV) => ObiadekKlientWebApi.Produkty_UsunCPV(Module1.obiadekId, Module1.podmiot, pNrCPV);
+        public static Task<ProduktyDto[]> Produkty_CPVWZZ(string pIdCPVWZZ) => ObiadekKlientWebApi.Produkty_CPVWZZ(Module1.obiadekId, Module1.podmiot, pIdCPVWZZ);
+        public static Task<ProduktyKategorieCPVDto[]> Produkty_WgKategorii() => ObiadekKlientWebApi.Produkty_WgKategorii(Module1.obiadekId, Module1.podmiot);
+        public static Task<ProduktyDto[]> Produkty_DlaKategorii(int pIdKategorii) => ObiadekKlientWebApi.Produkty_DlaKategorii(Module1.obiadekId, Module1.podmiot, pIdKategorii);
+        public static Task<UmowyRamoweDto[]> UmowyRamoweDajWszystko() => ObiadekKlientWebApi.UmowyRamoweDajWszystko(Module1.obiadekId, Module1.podmiot);
+        public static Task UmowyRamoweDopisz(UmowyRamoweDto pUmowa) => ObiadekKlientWebApi.UmowyRamoweDopisz(Module1.obiadekId, Module1.podmiot, pUmowa);
+        public static Task UmowyRamoweZmien(UmowyRamoweDto pUmowa) => ObiadekKlientWebApi.UmowyRamoweZmien(Module1.obiadekId, Module1.podmiot, pUmowa);
         public static Task<KategorieCPVDto> KategorieCPV_DajObiekt(string pNrCPV) => ObiadekKlientWebApi.KategorieCPV_DajObiekt(Module1.obiadekId, Module1.podmiot, pNrCPV);
         public static Task<KategorieCPVDto[]> KategorieCPV_DajWszystko() => ObiadekKlientWebApi.KategorieCPV_DajWszystko(Module1.obiadekId, Module1.podmiot);
         public static Task<KategorieCPVWartosciDto[]> KategorieCPV_WartosciWgKategorii(DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.KategorieCPV_WartosciWgKategorii(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
@@ -107,6 +133,14 @@ namespace Obiadek43
         public static Task DostawyKorekty_Usun(int pIdentDostawcy, string pFakturaBaza, int pNrKorekty, int pLpFaktury) => ObiadekKlientWebApi.DostawyKorekty_Usun(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaBaza, pNrKorekty, pLpFaktury);
         public static Task<DostawyKorektyDto> DostawyKorekty_DajObiekt(int pIdentDostawcy, string pFakturaBaza, int pNrKorekty, int pLpFaktury) => ObiadekKlientWebApi.DostawyKorekty_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaBaza, pNrKorekty, pLpFaktury);
         public static Task<DostawyKorektyDto[]> DostawyKorekty_DajWszystko() => ObiadekKlientWebApi.DostawyKorekty_DajWszystko(Module1.obiadekId, Module1.podmiot);
+        public static Task<DostawyDto> Dostawy_Dopisz(DostawyDto dostawyDto) => ObiadekKlientWebApi.Dostawy_Dopisz(Module1.obiadekId, Module1.podmiot, dostawyDto);
+        public static Task Dostawy_Zmien(DostawyDto dostawyDto) => ObiadekKlientWebApi.Dostawy_Zmien(Module1.obiadekId, Module1.podmiot, dostawyDto);
+        public static Task Dostawy_Usun(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_Usun(Module1.obiadekId, Module1.podmiot, pIdDostawy);
+        public static Task<DostawyDto> Dostawy_DajObiekt(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdDostawy);
+        public static Task<DostawyDto[]> Dostawy_ZaOkres(DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
+        public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
+        public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
+        public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
         public static Task Faktury_Dopisz(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Dopisz(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_Modyfikuj(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Modyfikuj(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_ModyfikujKlucz(int pIdentDostawcy, string pFakturaOld, FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_ModyfikujKlucz(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaOld, fakturyDto);
@@ -173,5 +207,7 @@ namespace Obiadek43
         public static Task KategorieCPV_Dopisz(KategorieCPVDto kategorieCPVDto) => ObiadekKlientWebApi.KategorieCPV_Dopisz(Module1.obiadekId, Module1.podmiot, kategorieCPVDto);
         public static Task KategorieCPV_Modyfikuj(KategorieCPVDto kategorieCPVDto) => ObiadekKlientWebApi.KategorieCPV_Modyfikuj(Module1.obiadekId, Module1.podmiot, kategorieCPVDto);
         public static Task KategorieCPV_Usun(string pNrCPV) => ObiadekKlientWebApi.KategorieCPV_Usun(Module1.obiadekId, Module1.podmiot, pNrCPV);
+        public static Task<SkladnikiNormaWykonanie[]> funSkladnikiNormaWykonanie(DateTime naDzien, int pGrupaPosilkow) => ObiadekKlientWebApi.funSkladnikiNormaWykonanie(Module1.obiadekId, Module1.podmiot, naDzien, pGrupaPosilkow);
+        public static Task<StanMagazynu[]> DajStanMagazynuNaDzien(DateTime dostawyDoDnia, DateTime wydaniaDoDnia) => ObiadekKlientWebApi.DajStanMagazynuNaDzien(Module1.obiadekId, Module1.podmiot, dostawyDoDnia, wydaniaDoDnia);
     }
 }
