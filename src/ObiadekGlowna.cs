@@ -1,9 +1,16 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using ObiadekKlasyDto.Klient;
+using Obiadek43.OProgramie;
+using Obiadek43.Supervisor;
 
 namespace Obiadek43
 {
     /// <summary>
-    /// Okno główne programu.
+    /// Okno główne programu: data robocza, bieżąca grupa posiłków i posiłek, drzewo magazynu
+    /// ze stanami produktów na datę roboczą oraz menu wszystkich ekranów.
     /// </summary>
     public partial class ObiadekGlowna : Form
     {
@@ -12,9 +19,176 @@ namespace Obiadek43
         /// </summary>
         public static bool produktyAlfabet = false;
 
+        internal readonly GlownaCntrl glownaCntrl = new GlownaCntrl();
+        private readonly ProduktyCntrl produktyCntrl = new ProduktyCntrl();
+        private readonly ParametryCntrl parametryCntrl = new ParametryCntrl();
+        private readonly DostawcyCntrl dostawcyCntrl;
+
+        // Wypełnianie list grup i posiłków nie zmienia bieżącej grupy ani posiłku.
+        private bool wypelnianie;
+
         public ObiadekGlowna()
         {
-            Text = "Obiadek " + Module1.WERSJA_PROGRAMU;
+            InitializeComponent();
+            dostawcyCntrl = new DostawcyCntrl(glownaCntrl);
+            Text = "Obiadek " + Module1.WERSJA_PROGRAMU + " - podmiot nr " + Module1.podmiot;
+            mnuNadzor.Visible = Module1.INFRA;
         }
+
+        private async void ObiadekGlowna_Shown(object sender, EventArgs e)
+        {
+            await Start();
+        }
+
+        /// <summary>
+        /// Start okna: praca programu po zalogowaniu, grupy posiłków i drzewo magazynu.
+        /// </summary>
+        public async Task Start()
+        {
+            await glownaCntrl.Start();
+            wypelnianie = true;
+            datRobocza.Value = Module1.BIEZACA_DATA;
+            wypelnianie = false;
+            await WczytajGrupy();
+            await OdswiezMagazyn();
+        }
+
+        private async Task WczytajGrupy()
+        {
+            GrupyPosilkowDto[] grupy = await GrupyPosilkow.DajWszystkoBezInwentaryzacji();
+            wypelnianie = true;
+            cbxGrupa.DataSource = grupy;
+            cbxGrupa.DisplayMember = "NazwaGrupy";
+            wypelnianie = false;
+            await UstawGrupe(grupy.FirstOrDefault(g => g.IdGrupy == Module1.aktGrupaPosilkow?.IdGrupy) ?? grupy.FirstOrDefault());
+        }
+
+        private async Task UstawGrupe(GrupyPosilkowDto pGrupa)
+        {
+            DefPosilkowDto[] posilki = await glownaCntrl.UstawGrupe(pGrupa);
+            wypelnianie = true;
+            cbxGrupa.SelectedItem = pGrupa;
+            cbxPosilek.DataSource = posilki;
+            cbxPosilek.DisplayMember = "NazwaPosilku";
+            wypelnianie = false;
+        }
+
+        /// <summary>
+        /// Drzewo magazynu od nowa: kategorie i produkty, przy produkcie jego stan na datę roboczą.
+        /// </summary>
+        public async Task OdswiezMagazyn()
+        {
+            await produktyCntrl.PokazDrzewoProdukty(MagTree);
+            await glownaCntrl.WczytajStanMagazynu();
+            foreach (TreeNode kategoria in MagTree.Nodes["ROOT"].Nodes)
+                foreach (TreeNode produkt in kategoria.Nodes)
+                    PokazStan(produkt);
+        }
+
+        /// <summary>
+        /// Nazwa produktu (zapamiętana w Tag) i stan z magazynu; produkt bez dostaw trafia do
+        /// magazynu ze stanem 0 i pokazuje samą nazwę.
+        /// </summary>
+        private void PokazStan(TreeNode pWezel)
+        {
+            int id = Module1.IndeksProd(pWezel.Name);
+            pWezel.Tag = pWezel.Tag ?? pWezel.Text;
+            pWezel.Text = Module1.MagObj.DodajProdukt(id, 0, "", false)
+                ? (string)pWezel.Tag
+                : pWezel.Tag + "   " + Module1.MagObj.DajStanP("p" + id);
+        }
+
+        private async void datRobocza_ValueChanged(object sender, EventArgs e)
+        {
+            if (wypelnianie)
+                return;
+            Module1.BIEZACA_DATA = datRobocza.Value.Date;
+            await OdswiezMagazyn();
+        }
+
+        private async void cbxGrupa_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!wypelnianie)
+                await UstawGrupe((GrupyPosilkowDto)cbxGrupa.SelectedItem);
+        }
+
+        private void cbxPosilek_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!wypelnianie && cbxPosilek.SelectedItem is DefPosilkowDto posilek)
+                Module1.TypPosilku = posilek.Typ;
+        }
+
+        #region Menu
+        private async void mnuBazaProduktow_Click(object sender, EventArgs e)
+        {
+            produktyCntrl.PokazProdukty(this);
+            await OdswiezMagazyn();
+        }
+
+        private void mnuSzukajProduktu_Click(object sender, EventArgs e)
+        {
+            produktyCntrl.SzukajProduktu(MagTree, false, this, "");
+            foreach (TreeNode kategoria in MagTree.Nodes["ROOT"].Nodes)
+                foreach (TreeNode produkt in kategoria.Nodes)
+                    if (Module1.IndeksProd(produkt.Name) == produktyCntrl.idProduktu)
+                        MagTree.SelectedNode = produkt;
+        }
+
+        private void mnuGramatury_Click(object sender, EventArgs e) => produktyCntrl.PokazGramatury(this);
+
+        private async void mnuKategorieCPV_Click(object sender, EventArgs e)
+        {
+            produktyCntrl.PokazCPV(this);
+            await OdswiezMagazyn();
+        }
+
+        private void mnuUmowyRamowe_Click(object sender, EventArgs e) => produktyCntrl.PokazUmowyRamowe(this);
+
+        private async void mnuGrupyPosilkow_Click(object sender, EventArgs e)
+        {
+            parametryCntrl.PokazGrupy();
+            await WczytajGrupy();
+        }
+
+        private void mnuPrognozowaneIlosci_Click(object sender, EventArgs e) => parametryCntrl.PokazDefOsobNaPosilkach(glownaCntrl);
+
+        private void mnuPosilkiPolaczone_Click(object sender, EventArgs e) => parametryCntrl.PokazPosilkiPolaczone(this);
+
+        private async void mnuDostawcy_Click(object sender, EventArgs e)
+        {
+            dostawcyCntrl.PokazDostawcy(this);
+            await OdswiezMagazyn();
+        }
+
+        private void mnuUmowyDostawcow_Click(object sender, EventArgs e) => dostawcyCntrl.PokazUmowy(this);
+
+        private void mnuObrotyDostawcow_Click(object sender, EventArgs e) => new CtrlRaporty(glownaCntrl).ObrotyWgDostawcowFaktur(this);
+
+        private void mnuJPKMagazyn_Click(object sender, EventArgs e)
+        {
+            using (JPKMagazynFrm frm = new JPKMagazynFrm())
+                frm.ShowDialog(this);
+        }
+
+        private void mnuKomunikaty_Click(object sender, EventArgs e)
+        {
+            using (FrmKomunikaty frm = new FrmKomunikaty(glownaCntrl))
+                frm.ShowDialog(this);
+        }
+
+        private void mnuPytania_Click(object sender, EventArgs e)
+        {
+            using (FrmQA frm = new FrmQA())
+                frm.ShowDialog(this);
+        }
+
+        private async void mnuUstawienia_Click(object sender, EventArgs e)
+        {
+            await new CtrlSupervisor().Pokaz();
+            await WczytajGrupy();
+        }
+
+        private void mnuZakoncz_Click(object sender, EventArgs e) => Close();
+        #endregion
     }
 }
