@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Infra.Narzedzia;
 using ObiadekKlasyDto.Klient;
 
@@ -85,9 +87,108 @@ namespace Obiadek43
             posilek.IloscPozost = (short)pGrupa.DomyslnaIloscPozost;
             posilek.RozkladOsob = pGrupa.DomyslnyRozklad;
             posilek.Menu = "";
+            // Posiłek tworzony z planu (Module1.nextPosilek) ma liczby jedzących i menu z planu.
+            PosilkiNextDto plan = Module1.nextPosilek ? await PosilkiNext.DajObiekt(Module1.BIEZACA_DATA, pTyp) : null;
+            if (plan != null)
+            {
+                posilek.IloscDzieci = plan.IloscDzieci;
+                posilek.IloscPersonelu = plan.IloscPersonelu;
+                posilek.IloscPozost = plan.IloscPozost;
+                posilek.RozkladOsob = plan.RozkladOsob;
+                posilek.Menu = plan.Menu ?? "";
+            }
             posilek.Oper = "Obiadek";
             posilek.DataCzas = DateTime.Now;
             await Posilki.Dopisz(posilek);
+        }
+
+        /// <summary>
+        /// Dostawy produktu z towarem na datę roboczą, od najstarszej, wszystkie zaznaczone.
+        /// </summary>
+        public static async Task<DSDostawyDoWydania> DostawyDoWydania(int pIdProduktu)
+        {
+            DSDostawyDoWydania ds = new DSDostawyDoWydania();
+            StanMagazynu[] stan = await CallObiadekApi.DajStanMagazynuNaDzien(Module1.BIEZACA_DATA, Module1.BIEZACA_DATA);
+            foreach (StanMagazynu s in stan.Where(s => s.IdProduktu == pIdProduktu && s.Stan > 0).OrderBy(s => s.DataDostawy).ThenBy(s => s.IdDostawy))
+                ds.SWyd.AddSWydRow(s.IdDostawy, s.DataDostawy, s.CenaJedn, s.Stan, true);
+            return ds;
+        }
+
+        /// <summary>
+        /// Wydanie ilości produktu z zaznaczonych dostaw na bieżący posiłek (i posiłki z nim
+        /// powiązane) w dniu roboczym; stan produktu w Module1.MagObj maleje o tę ilość.
+        /// </summary>
+        public static async Task WydajZMagazynu(int pIdProduktu, decimal pIlosc, decimal pProcOdpadu, DSDostawyDoWydania ds)
+        {
+            PosilkiPowiazaneDto[] powiazane = await PosilkiPowiazane.DajPowiazaniaDoPosilkuDtoWDniu((short)Module1.TypPosilku, Module1.BIEZACA_DATA);
+            decimal stan = ds.SWyd.Rows.Cast<DSDostawyDoWydania.SWydRow>().Sum(w => w.Stan);
+            await Module1.MagObj.WydanieZMagazynu(pIdProduktu, stan, pIlosc, pProcOdpadu, Module1.BIEZACA_DATA, ds, powiazane, false);
+            Module1.MagObj.ZmienStan("p" + pIdProduktu, -pIlosc);
+        }
+
+        /// <summary>
+        /// Posiłki dnia roboczego z planu (PosilkiNext) i wydanie z magazynu zaplanowanych ilości
+        /// (WydanieNext), które nie są jeszcze wydane; braki towaru idą do raportu różnic od planu,
+        /// który na końcu jest pokazany.
+        /// </summary>
+        public async Task UtworzPosilkiZPlanu()
+        {
+            int typ = Module1.TypPosilku;
+            GrupyPosilkowDto grupa = Module1.aktGrupaPosilkow;
+            Module1.nextPosilek = true;
+            Module1.otwartoPlikRoznicOdPlanu = false;
+            try
+            {
+                foreach (PosilkiNextDto plan in await PosilkiNext.NaDzien(Module1.BIEZACA_DATA))
+                {
+                    DefPosilkowDto def = await DefPosilkow.DajObiekt(plan.Typ);
+                    Module1.TypPosilku = plan.Typ;
+                    Module1.aktGrupaPosilkow = await GrupyPosilkow.DajObiekt(def.IdGrupy ?? 0);
+                    await UtworzPosilek(plan.Typ, Module1.aktGrupaPosilkow);
+                    foreach (WydanieNextDto w in await WydanieNext.DlaPosilku(Module1.BIEZACA_DATA, plan.Typ))
+                    {
+                        if ((await Wydanie.DlaPosilkuProduktu(Module1.BIEZACA_DATA, plan.Typ, w.IdProduktu)).Length > 0)
+                            continue;
+                        DSDostawyDoWydania ds = await DostawyDoWydania(w.IdProduktu);
+                        decimal ilosc = Math.Min(w.Ilosc, ds.SWyd.Rows.Cast<DSDostawyDoWydania.SWydRow>().Sum(d => d.Stan));
+                        if (ilosc > 0)
+                            await WydajZMagazynu(w.IdProduktu, ilosc, (1 - w.ProcSpozycia) * 100, ds);
+                        if (ilosc < w.Ilosc)
+                        {
+                            ProduktyDto p = await Produkty.DajObiekt(w.IdProduktu);
+                            Module1.ZapiszRozniceOdPlanu(p.Nazwa, def.NazwaPosilku, w.Ilosc, ilosc, p.Jedn);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Module1.nextPosilek = false;
+                Module1.TypPosilku = typ;
+                Module1.aktGrupaPosilkow = grupa;
+            }
+
+            if (!Module1.otwartoPlikRoznicOdPlanu)
+                return;
+            try
+            {
+                Module1.WyswietlRozniceOdPlanu();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show("Raport braków zapisano w pliku " + Path.Combine(Path.GetTempPath(), "RaportRoznic.txt") + Environment.NewLine + exc.Message,
+                    "Raport braków", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Stan początkowy (INWENT(0)) produktu na datę roboczą, ze stawką VAT produktu.
+        /// </summary>
+        public async Task DodajStanPoczatkowy(int pIdProduktu, IWin32Window okno)
+        {
+            ProduktyDto p = await Produkty.DajObiekt(pIdProduktu);
+            using (FrmDodajInwent0 frm = new FrmDodajInwent0())
+                frm.Dodaj(Module1.BIEZACA_DATA, p.Vatprocent, pIdProduktu, p.Vatnazwa, okno);
         }
 
         /// <summary>
