@@ -21,6 +21,10 @@ namespace Obiadek43
             this.mnuKartoteki = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDostawy = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMagazyn = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuWydanie = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPosilkiZPlanu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStanPoczatkowy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPoprawZaokraglenia = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRaporty = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPomoc = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNadzor = new System.Windows.Forms.ToolStripMenuItem();
@@ -115,6 +119,19 @@ namespace Obiadek43
             // 
             this.mnuMagazyn.Name = "mnuMagazyn";
             this.mnuMagazyn.Text = "Magazyn";
+            this.mnuMagazyn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuWydanie, this.mnuPosilkiZPlanu, this.mnuStanPoczatkowy, this.mnuPoprawZaokraglenia });
+            this.mnuWydanie.Name = "mnuWydanie";
+            this.mnuWydanie.Text = "Wydanie z magazynu...";
+            this.mnuWydanie.Click += new System.EventHandler(this.mnuWydanie_Click);
+            this.mnuPosilkiZPlanu.Name = "mnuPosilkiZPlanu";
+            this.mnuPosilkiZPlanu.Text = "Posiłki z planu";
+            this.mnuPosilkiZPlanu.Click += new System.EventHandler(this.mnuPosilkiZPlanu_Click);
+            this.mnuStanPoczatkowy.Name = "mnuStanPoczatkowy";
+            this.mnuStanPoczatkowy.Text = "Stan początkowy produktu...";
+            this.mnuStanPoczatkowy.Click += new System.EventHandler(this.mnuStanPoczatkowy_Click);
+            this.mnuPoprawZaokraglenia.Name = "mnuPoprawZaokraglenia";
+            this.mnuPoprawZaokraglenia.Text = "Popraw zaokrąglenia...";
+            this.mnuPoprawZaokraglenia.Click += new System.EventHandler(this.mnuPoprawZaokraglenia_Click);
             // 
             // mnuRaporty
             // 
@@ -249,6 +266,10 @@ namespace Obiadek43
         private System.Windows.Forms.ToolStripMenuItem mnuKartoteki;
         private System.Windows.Forms.ToolStripMenuItem mnuDostawy;
         private System.Windows.Forms.ToolStripMenuItem mnuMagazyn;
+        private System.Windows.Forms.ToolStripMenuItem mnuWydanie;
+        private System.Windows.Forms.ToolStripMenuItem mnuPosilkiZPlanu;
+        private System.Windows.Forms.ToolStripMenuItem mnuStanPoczatkowy;
+        private System.Windows.Forms.ToolStripMenuItem mnuPoprawZaokraglenia;
         private System.Windows.Forms.ToolStripMenuItem mnuRaporty;
         private System.Windows.Forms.ToolStripMenuItem mnuPomoc;
         private System.Windows.Forms.ToolStripMenuItem mnuNadzor;

@@ -162,6 +162,49 @@ namespace Obiadek43
 
         private void mnuUmowyDostawcow_Click(object sender, EventArgs e) => dostawcyCntrl.PokazUmowy(this);
 
+        /// <summary>
+        /// Identyfikator produktu wybranego w drzewie magazynu albo 0 (z komunikatem), gdy wybrano kategorię.
+        /// </summary>
+        private int WybranyProdukt()
+        {
+            if (MagTree.SelectedNode != null && MagTree.SelectedNode.Name.StartsWith("p"))
+                return Module1.IndeksProd(MagTree.SelectedNode.Name);
+            MessageBox.Show("Wybierz produkt w drzewie magazynu.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            return 0;
+        }
+
+        private void mnuWydanie_Click(object sender, EventArgs e)
+        {
+            int id = WybranyProdukt();
+            if (id == 0)
+                return;
+            using (WydanieFrm frm = new WydanieFrm(id))
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    PokazStan(MagTree.SelectedNode);
+        }
+
+        private async void mnuPosilkiZPlanu_Click(object sender, EventArgs e)
+        {
+            await glownaCntrl.UtworzPosilkiZPlanu();
+            await OdswiezMagazyn();
+        }
+
+        private async void mnuStanPoczatkowy_Click(object sender, EventArgs e)
+        {
+            int id = WybranyProdukt();
+            if (id == 0)
+                return;
+            await glownaCntrl.DodajStanPoczatkowy(id, this);
+            await OdswiezMagazyn();
+        }
+
+        private async void mnuPoprawZaokraglenia_Click(object sender, EventArgs e)
+        {
+            using (PoprawZaokraglenFrm frm = new PoprawZaokraglenFrm())
+                frm.ShowDialog(this);
+            await OdswiezMagazyn();
+        }
+
         private void mnuObrotyDostawcow_Click(object sender, EventArgs e) => new CtrlRaporty(glownaCntrl).ObrotyWgDostawcowFaktur(this);
 
         private void mnuJPKMagazyn_Click(object sender, EventArgs e)
