@@ -209,5 +209,6 @@ namespace Obiadek43
         public static Task KategorieCPV_Usun(string pNrCPV) => ObiadekKlientWebApi.KategorieCPV_Usun(Module1.obiadekId, Module1.podmiot, pNrCPV);
         public static Task<SkladnikiNormaWykonanie[]> funSkladnikiNormaWykonanie(DateTime naDzien, int pGrupaPosilkow) => ObiadekKlientWebApi.funSkladnikiNormaWykonanie(Module1.obiadekId, Module1.podmiot, naDzien, pGrupaPosilkow);
         public static Task<StanMagazynu[]> DajStanMagazynuNaDzien(DateTime dostawyDoDnia, DateTime wydaniaDoDnia) => ObiadekKlientWebApi.DajStanMagazynuNaDzien(Module1.obiadekId, Module1.podmiot, dostawyDoDnia, wydaniaDoDnia);
+        public static Task Wydruk(System.Xml.XmlDocument parametry, string plikWynikowy) => ObiadekKlientWebApi.Wydruk(Module1.obiadekId, Module1.podmiot, parametry, plikWynikowy);
     }
 }

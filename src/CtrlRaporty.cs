@@ -1,17 +1,19 @@
 using C1.Win.C1FlexGrid;
 using Infra;
-using Infra.CyraRel;
 using Infra.Narzedzia;
 using ObiadekKlasy;
 using ObiadekKlasyDto.Klient;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System;
+using System.ComponentModel;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.Deployment.Application;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace Obiadek43
 {
@@ -118,6 +120,7 @@ namespace Obiadek43
             typRaportu = pTypRaportu;
             identDostawcy = pIdentDostawcy;
             faktura = pFaktura;
+            this.glownaCntrl = glownaCntrl;
 
             nieKasuj = glownaCntrl.wydrukiDoPliku;
         }
@@ -143,16 +146,16 @@ namespace Obiadek43
             {
                 // With no period, a very wide date range and the true flag fetch every summary,
                 // and all invoices are loaded without date filtering.
-                var dd1 = await Infra.CyraRel.FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(new DateTime(1900, 1, 1), new DateTime(2200, 12, 31), true);
+                var dd1 = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(new DateTime(1900, 1, 1), new DateTime(2200, 12, 31), true);
                 Pomoc.ConvertToDataSet(dd1, ds, "FakturyZbiorcze");
-                var ff = await Infra.CyraRel.Faktury.DajWszystko();
+                var ff = await Faktury.DajWszystko();
                 Pomoc.ConvertToDataSet(ff, ds, "Faktury");
             }
             else
             {
-                var dd1 = await Infra.CyraRel.FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(pDataOd, pDataDo, false);
+                var dd1 = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(pDataOd, pDataDo, false);
                 Pomoc.ConvertToDataSet(dd1, ds, "FakturyZbiorcze");
-                var dd2 = await Infra.CyraRel.Faktury.DostawyOdDo(pDataOd, pDataDo);
+                var dd2 = await Faktury.DostawyOdDo(pDataOd, pDataDo);
                 Pomoc.ConvertToDataSet(dd2, ds, "Faktury");
             }
 
@@ -174,6 +177,7 @@ namespace Obiadek43
                     {
                         fz = ds.FakturyZbiorcze.NewFakturyZbiorczeRow();
                         fz.Podmiot = pPodmiot;
+                        fz.IdentDostawcy = f.IdentDostawcy;
                         fz.IdDostawcy = f.IdDostawcy;
                         fz.FakturaZbiorcza = f.Faktura;
                         if (f.IsDataWystawieniaNull()) fz.SetDataWystawieniaNull();
@@ -228,7 +232,7 @@ namespace Obiadek43
 
         public async Task<GrupyDefPosilkow> DajGrupy(GrupyDefPosilkow ds)
         {
-            var grup = await Infra.CyraRel.GrupyPosilkow.DajWszystkoBezInwentaryzacji();
+            var grup = await GrupyPosilkow.DajWszystkoBezInwentaryzacji();
             Pomoc.ConvertToDataSet(grup, ds, "GrupyPosilkow");
             return ds;
         }
@@ -333,6 +337,52 @@ namespace Obiadek43
 
             // No extension is added; callers append their own.
             return Path.Combine(plikPath, wygenerowanaNazwa);
+        }
+
+        /// <summary>
+        /// Wybór parametrów raportu typu pTypRaportu (okno FrmParametryRaportu) i jego wydruk.
+        /// </summary>
+        public static async Task Pokaz(int pTypRaportu, GlownaCntrl glownaCntrl, IWin32Window okno)
+        {
+            CtrlRaporty ctrl = new CtrlRaporty(pTypRaportu, Module1.BIEZACA_DATA, glownaCntrl);
+            using (FrmParametryRaportu f = new FrmParametryRaportu(ctrl))
+            {
+                f.ShowDialog(okno);
+            }
+            if (!ctrl.anuluj) await ctrl.Drukuj(okno);
+        }
+
+        /// <summary>
+        /// Wysyła wybory jako parametry XML do usługi wydruku, zapisuje zwrócony plik (PDF) pod
+        /// nazwą z DajNazwePlikuWydruku i otwiera go.
+        /// </summary>
+        public async Task Drukuj(IWin32Window okno)
+        {
+            XmlDocument parametry = new XmlDocument();
+            XmlElement raport = (XmlElement)parametry.AppendChild(parametry.CreateElement("Raport"));
+            raport.SetAttribute("Typ", typRaportu.ToString());
+            void Parametr(string nazwa, string wartosc) => raport.AppendChild(parametry.CreateElement(nazwa)).InnerText = wartosc;
+            Parametr("Data", vData.ToString("yyyy-MM-dd"));
+            Parametr("DataOd", vDataOd.ToString("yyyy-MM-dd"));
+            Parametr("DataDo", vDataDo.ToString("yyyy-MM-dd"));
+            Parametr("GrupaPosilkow", wybranaGrupa.ToString());
+            Parametr("IdProduktu", idProduktu.ToString());
+            Parametr("IdentDostawcy", identDostawcy.ToString());
+            Parametr("Faktura", faktura);
+
+            string plik = await DajNazwePlikuWydruku() + ".pdf";
+            // Wydruk sam pokazuje błąd usługi i wtedy nie zapisuje pliku.
+            File.Delete(plik);
+            await CallObiadekApi.Wydruk(parametry, plik);
+            if (nieDrukuj || !File.Exists(plik)) return;
+            try
+            {
+                Process.Start(plik);
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show(okno, "Wydruk zapisano w pliku " + plik + ", ale nie można go otworzyć: " + ex.Message, "Wydruk", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
     }
 }
