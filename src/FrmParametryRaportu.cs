@@ -53,6 +53,7 @@ namespace Obiadek43
                 cbxProdukt.ValueMember = "IdProduktu";
                 cbxProdukt.DataSource = (await Produkty.DajWszystko()).OrderBy(p => p.Nazwa).ToList();
             }
+            btnOK.Enabled = true;
         }
 
         private void clbGrupy_ItemCheck(object sender, ItemCheckEventArgs e)
