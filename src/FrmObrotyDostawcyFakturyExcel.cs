@@ -60,7 +60,7 @@ namespace Obiadek43
                 using (XmlWriter w = XmlWriter.Create(plik, new XmlWriterSettings { Indent = true }))
                 {
                     w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                    w.WriteStartElement("Workbook", SS);
+                    w.WriteStartElement("", "Workbook", SS);
                     w.WriteAttributeString("xmlns", "ss", null, SS);
                     Arkusz(w, "Faktury zbiorcze", dsDostawcyFaktury.FakturyZbiorcze, gridFakturyZbiorcze.ColumnInfo);
                     Arkusz(w, "Faktury", dsDostawcyFaktury.Faktury, gridFaktury.ColumnInfo);
@@ -80,9 +80,9 @@ namespace Obiadek43
         private static void Arkusz(XmlWriter w, string nazwa, DataTable t, string kolumny)
         {
             string[][] k = kolumny.Split(';').Select(x => x.Split('|')).ToArray();
-            w.WriteStartElement("Worksheet", SS);
-            w.WriteAttributeString("Name", SS, nazwa);
-            w.WriteStartElement("Table", SS);
+            w.WriteStartElement("", "Worksheet", SS);
+            w.WriteAttributeString("ss", "Name", SS, nazwa);
+            w.WriteStartElement("", "Table", SS);
             Wiersz(w, k.Select(x => (object)x[1]));
             foreach (DataRow r in t.Rows)
                 Wiersz(w, k.Select(x => r[x[0]]));
@@ -92,12 +92,12 @@ namespace Obiadek43
 
         private static void Wiersz(XmlWriter w, IEnumerable<object> wartosci)
         {
-            w.WriteStartElement("Row", SS);
+            w.WriteStartElement("", "Row", SS);
             foreach (object o in wartosci)
             {
-                w.WriteStartElement("Cell", SS);
-                w.WriteStartElement("Data", SS);
-                w.WriteAttributeString("Type", SS, o is decimal ? "Number" : "String");
+                w.WriteStartElement("", "Cell", SS);
+                w.WriteStartElement("", "Data", SS);
+                w.WriteAttributeString("ss", "Type", SS, o is decimal ? "Number" : "String");
                 w.WriteString(o is decimal d ? d.ToString(CultureInfo.InvariantCulture) : o is DateTime dt ? dt.ToString("yyyy-MM-dd") : Convert.ToString(o));
                 w.WriteEndElement();
                 w.WriteEndElement();

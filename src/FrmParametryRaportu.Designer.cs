@@ -64,14 +64,14 @@ namespace Obiadek43
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 292);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(464, 56);
+            this.panel1.Size = new System.Drawing.Size(494, 56);
             this.panel1.TabIndex = 10;
             // 
             // btnOK
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.Enabled = false;
-            this.btnOK.Location = new System.Drawing.Point(248, 12);
+            this.btnOK.Location = new System.Drawing.Point(278, 12);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(95, 30);
             this.btnOK.TabIndex = 0;
@@ -83,7 +83,7 @@ namespace Obiadek43
             // 
             this.btnZamknij.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnZamknij.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnZamknij.Location = new System.Drawing.Point(352, 12);
+            this.btnZamknij.Location = new System.Drawing.Point(382, 12);
             this.btnZamknij.Name = "btnZamknij";
             this.btnZamknij.Size = new System.Drawing.Size(95, 30);
             this.btnZamknij.TabIndex = 1;
@@ -112,7 +112,7 @@ namespace Obiadek43
             // dtpDataOd
             // 
             this.dtpDataOd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpDataOd.Location = new System.Drawing.Point(110, 45);
+            this.dtpDataOd.Location = new System.Drawing.Point(140, 45);
             this.dtpDataOd.Name = "dtpDataOd";
             this.dtpDataOd.Size = new System.Drawing.Size(130, 24);
             this.dtpDataOd.TabIndex = 2;
@@ -120,7 +120,7 @@ namespace Obiadek43
             // lblDataDo
             // 
             this.lblDataDo.AutoSize = true;
-            this.lblDataDo.Location = new System.Drawing.Point(260, 48);
+            this.lblDataDo.Location = new System.Drawing.Point(285, 48);
             this.lblDataDo.Name = "lblDataDo";
             this.lblDataDo.Size = new System.Drawing.Size(60, 18);
             this.lblDataDo.TabIndex = 3;
@@ -129,7 +129,7 @@ namespace Obiadek43
             // dtpDataDo
             // 
             this.dtpDataDo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpDataDo.Location = new System.Drawing.Point(320, 45);
+            this.dtpDataDo.Location = new System.Drawing.Point(350, 45);
             this.dtpDataDo.Name = "dtpDataDo";
             this.dtpDataDo.Size = new System.Drawing.Size(130, 24);
             this.dtpDataDo.TabIndex = 4;
@@ -146,7 +146,7 @@ namespace Obiadek43
             // clbGrupy
             // 
             this.clbGrupy.CheckOnClick = true;
-            this.clbGrupy.Location = new System.Drawing.Point(110, 84);
+            this.clbGrupy.Location = new System.Drawing.Point(140, 84);
             this.clbGrupy.Name = "clbGrupy";
             this.clbGrupy.Size = new System.Drawing.Size(340, 130);
             this.clbGrupy.TabIndex = 6;
@@ -164,7 +164,7 @@ namespace Obiadek43
             // cbxProdukt
             // 
             this.cbxProdukt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbxProdukt.Location = new System.Drawing.Point(110, 231);
+            this.cbxProdukt.Location = new System.Drawing.Point(140, 231);
             this.cbxProdukt.Name = "cbxProdukt";
             this.cbxProdukt.Size = new System.Drawing.Size(340, 26);
             this.cbxProdukt.TabIndex = 8;
@@ -175,7 +175,7 @@ namespace Obiadek43
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.CancelButton = this.btnZamknij;
-            this.ClientSize = new System.Drawing.Size(464, 348);
+            this.ClientSize = new System.Drawing.Size(494, 348);
             this.Controls.Add(this.cbxProdukt);
             this.Controls.Add(this.lblProdukt);
             this.Controls.Add(this.clbGrupy);
