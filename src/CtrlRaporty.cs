@@ -372,7 +372,7 @@ namespace Obiadek43
 
             string plik = await DajNazwePlikuWydruku() + ".pdf";
             // Wydruk sam pokazuje błąd usługi i wtedy nie zapisuje pliku.
-            File.Delete(plik);
+            if (File.Exists(plik)) File.Delete(plik);
             await CallObiadekApi.Wydruk(parametry, plik);
             if (nieDrukuj || !File.Exists(plik)) return;
             try
