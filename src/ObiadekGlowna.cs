@@ -33,6 +33,26 @@ namespace Obiadek43
             dostawcyCntrl = new DostawcyCntrl(glownaCntrl);
             Text = "Obiadek " + Module1.WERSJA_PROGRAMU + " - podmiot nr " + Module1.podmiot;
             mnuNadzor.Visible = Module1.INFRA;
+            // Raporty: jedna pozycja na typ raportu, przed arkuszem obrotów i JPK.
+            int i = 0;
+            foreach (var (typ, tekst) in new[] {
+                (CtrlRaporty.RAPORT_DZIENNY_ZBIORCZY, "Raport dzienny zbiorczy..."),
+                (CtrlRaporty.RAPORT_DZIENNY_SZCZEGOLOWY, "Raport dzienny szczegółowy..."),
+                (CtrlRaporty.RAPORT_SPRAWDZAJACY_JADLOSPIS_DZIENNY, "Sprawdzenie jadłospisu dziennego..."),
+                (CtrlRaporty.KARTA_MATERIALOWA, "Karta materiałowa..."),
+                (CtrlRaporty.WYKAZ_MIESIECZNY_WARTOSCIOWY, "Wykaz miesięczny wartościowy..."),
+                (CtrlRaporty.BIEZACY_STAN_MAGAZYNU, "Bieżący stan magazynu..."),
+                (CtrlRaporty.NIEZAFAKTUROWANE_DOSTAWY, "Niezafakturowane dostawy..."),
+                (CtrlRaporty.PRZYCHODY_ROZCHODY, "Przychody i rozchody..."),
+                (CtrlRaporty.OBROTY_WG_KATEGORII_CPV, "Obroty wg kategorii CPV..."),
+                (CtrlRaporty.OBROTY_WG_DOSTAWCOW, "Obroty wg dostawców..."),
+                (CtrlRaporty.SPRAWDZENIE_FAKTUR_I_DOSTAW, "Sprawdzenie faktur i dostaw..."),
+                (CtrlRaporty.OBROTY_WG_ARTYKULOW, "Obroty wg artykułów..."),
+                (CtrlRaporty.INWENTARYZACJA_PROTOKOL, "Protokół inwentaryzacji..."),
+                (CtrlRaporty.JADLOSPIS_OKRESOWY, "Jadłospis okresowy..."),
+                (CtrlRaporty.DOKUMENTY_DOSTAWY, "Dokumenty dostawy...") })
+                mnuRaporty.DropDownItems.Insert(i++, new ToolStripMenuItem(tekst, null, mnuRaport_Click) { Tag = typ });
+            mnuRaporty.DropDownItems.Insert(i, new ToolStripSeparator());
         }
 
         private async void ObiadekGlowna_Shown(object sender, EventArgs e)
@@ -205,7 +225,15 @@ namespace Obiadek43
             await OdswiezMagazyn();
         }
 
-        private void mnuObrotyDostawcow_Click(object sender, EventArgs e) => new CtrlRaporty(glownaCntrl).ObrotyWgDostawcowFaktur(this);
+        /// <summary>
+        /// Pozycje menu raportów niosą w Tag typ raportu (stałe CtrlRaporty).
+        /// </summary>
+        private async void mnuRaport_Click(object sender, EventArgs e)
+        {
+            await CtrlRaporty.Pokaz((int)((ToolStripItem)sender).Tag, glownaCntrl, this);
+        }
+
+        private void mnuObrotyDostawcow_Click(object sender, EventArgs e) => new CtrlRaporty(CtrlRaporty.OBROTY_WG_DOSTAWCOW, glownaCntrl).ObrotyWgDostawcowFaktur(this);
 
         private void mnuJPKMagazyn_Click(object sender, EventArgs e)
         {
