@@ -141,6 +141,7 @@ namespace Obiadek43
         public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
         public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
         public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
+        public static Task<bool> Dostawy_CzyIstniejeDlaProduktu(int pIdProduktu) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaProduktu(Module1.obiadekId, Module1.podmiot, pIdProduktu);
         public static Task Faktury_Dopisz(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Dopisz(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_Modyfikuj(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Modyfikuj(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_ModyfikujKlucz(int pIdentDostawcy, string pFakturaOld, FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_ModyfikujKlucz(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaOld, fakturyDto);

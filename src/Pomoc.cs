@@ -59,18 +59,17 @@ namespace Obiadek43
         }
 
         /// <summary>
-        /// The dt argument is discarded, so a new table is always built; an empty or null list
-        /// returns null.
+        /// Appends one row per item to the given table (a new one when null), adding one column per
+        /// property when it has none yet; an empty or null list leaves it unchanged.
         /// </summary>
         public static DataTable ConvertToDataTable<T>(IList<T> list, DataTable dt)
         {
             Type type = typeof(T);
             var props = TypeDescriptor.GetProperties(type);
-            dt = null;
+            if (dt == null) dt = new DataTable();
             if (list == null || list.Count == 0) return dt;
-            if (dt == null)
+            if (dt.Columns.Count == 0)
             {
-                dt = new DataTable();
                 foreach (PropertyDescriptor prop in props)
                 {
                     dt.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);

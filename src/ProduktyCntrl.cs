@@ -142,7 +142,7 @@ namespace Obiadek43
             try
             {
                 TreeNode[] tn = BazaTree.Nodes["ROOT"].Nodes[pKategoria].Nodes.Find(pProdukt, true);
-                if (tn.Length > 0) BazaTree.Nodes.Remove(tn[0]);
+                if (tn.Length > 0) tn[0].Remove();
             } catch { }
         }
 
@@ -235,7 +235,7 @@ namespace Obiadek43
 
                     DataSet ds = new DataSet();
                     
-                    var recUPTab = await UmowyCPVWZZ.DajWszystko();
+                    var recUPTab = await UmowyCPVWZZ.DajDlaUmowy(klucz);
                     Pomoc.ConvertToDataSet(recUPTab, ds, "Umowy_CPVWZZ");
                     decimal obroty = 0;
                     if (recUPTab.Length>0)

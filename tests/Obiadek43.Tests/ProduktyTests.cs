@@ -1,0 +1,368 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Infra.Formy;
+using ObiadekKlasyDto.Klient;
+using Xunit;
+
+namespace Obiadek43.Tests
+{
+    /// <summary>
+    /// Baza produktów, gramatury, szukanie produktu, import z bazy IŻŻ, kategorie CPV i umowy ramowe
+    /// przez okna programu (ProduktyCntrl i jego okna) i zastępnik usługi.
+    /// </summary>
+    [Collection("Serwer")]
+    public class ProduktyTests
+    {
+        private static T W<T>(Task<T> t) => Okna.Wykonaj(t);
+
+        private static int Kategoria(int nr, string nazwa) => W(Kategorie.Dopisz(new KategorieDto { Nr = nr, Nazwa = nazwa })).IdKategorii;
+
+        private static int Produkt(string nazwa, int idKategorii, string idCpvwzz = null, decimal wartoscDostaw = 0, decimal netto = 0)
+        {
+            int id = W(Produkty.Dopisz(new ProduktyDto { Nazwa = nazwa, Jedn = "kg", Przelicz = 1, IdCpvwzz = idCpvwzz })).IdProduktu;
+            if (idKategorii > 0)
+                W(PrzydzialKategorii.Dopisz(new PrzydzialKategoriiDto { IdProduktu = id, IdKategorii = idKategorii, Procent = 1 }));
+            if (wartoscDostaw > 0)
+                W(Dostawy.Dopisz(new DostawyDto { IdProduktu = id, DataDostawy = DateTime.Today, Faktura = "F/1", Ilosc = 1, Wartosc = wartoscDostaw, WartoscNetto = netto }));
+            return id;
+        }
+
+        private static void Kliknij(Form f, string przycisk) => Okna.Pole<Button>(f, przycisk).PerformClick();
+
+        /// <summary>
+        /// Akcja, gdy warunek się spełni (okna dialogowe wczytują dane po pokazaniu).
+        /// </summary>
+        private static void Gdy(Func<bool> warunek, Action akcja)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!warunek())
+                    return;
+                t.Stop();
+                akcja();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void BazaProduktowDopisujeKategorieIProduktZUdzialami()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                Module1.wybranoZywnosc = true;
+                int warzywa = Kategoria(1, "Warzywa");
+                int owoce = Kategoria(2, "Owoce");
+                Produkt("Marchew", warzywa);
+                using (BazaProduktowFrm frm = new BazaProduktowFrm(new ProduktyCntrl()))
+                {
+                    frm.Show();
+                    TreeView tree = Okna.Pole<TreeView>(frm, "tree");
+                    Okna.Czekaj(() => tree.Nodes.Count == 1 && tree.Nodes["ROOT"].Nodes.Count == 2);
+
+                    Okna.Odpowiadaj();
+                    Kliknij(frm, "btnNowaKategoria");
+                    Okna.Pole<TextBox>(frm, "txtKatNazwa").Text = "Nabiał";
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes.Count == 3);
+                    Assert.Equal("(03) NABIAŁ", tree.Nodes["ROOT"].Nodes["k" + W(Kategorie.Nr(3)).IdKategorii].Text);
+
+                    tree.SelectedNode = tree.Nodes["ROOT"].Nodes["k" + warzywa];
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpKategoria").Visible);
+                    Kliknij(frm, "btnNowyProdukt");
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible);
+                    DataTable udzialy = (DataTable)Okna.Pole<InfraFlexGrid>(frm, "gridUdzialy").DataSource;
+                    Assert.Equal(100m, udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"]);
+
+                    // pusta nazwa i nazwa już użyta: komunikat, nic nie zapisane
+                    Okna.Odpowiadaj();
+                    foreach (string nazwa in new[] { " ", "marchew" })
+                    {
+                        int n = Okna.Komunikaty.Count;
+                        Okna.Pole<TextBox>(frm, "txtNazwa").Text = nazwa;
+                        Kliknij(frm, "btnZapisz");
+                        Okna.Czekaj(() => Okna.Komunikaty.Count > n);
+                    }
+                    Assert.Contains("Podaj nazwę produktu", Okna.Komunikaty[0]);
+                    Assert.Contains("już istnieje", Okna.Komunikaty[1]);
+                    Assert.Single(W(Produkty.DajWszystko()));
+
+                    Okna.Pole<TextBox>(frm, "txtNazwa").Text = "Dynia";
+                    udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 40m;
+                    udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 60m;
+                    ((DataTable)Okna.Pole<InfraFlexGrid>(frm, "gridSkladniki").DataSource).Select("Pole = 'Kalorie'")[0]["Wartosc"] = 260m;
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + owoce].Nodes.Count == 1);
+
+                    ProduktyDto dynia = W(Produkty.Nazwa("Dynia", true, true)).Single();
+                    Assert.Equal(260, dynia.Kalorie);
+                    Assert.Equal(new[] { 0.4m, 0.6m }, W(PrzydzialKategorii.DlaProduktu(dynia.IdProduktu)).OrderBy(p => p.Procent).Select(p => p.Procent));
+                    Assert.Equal("Dynia", tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes["p" + dynia.IdProduktu + "k" + warzywa].Text);
+
+                    // cały udział w owocach: produkt znika z warzyw w drzewie i w bazie
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible && udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] is decimal u && u == 40m);
+                    udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 0m;
+                    udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 100m;
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 1);
+                    Assert.Equal(owoce, W(PrzydzialKategorii.DlaProduktu(dynia.IdProduktu)).Single().IdKategorii);
+                }
+            });
+        }
+
+        [Fact]
+        public void GramaturaZapisanaDlaProduktuIPosilku()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                Produkt("Chleb", 0);
+                int maslo = Produkt("Masło", 0);
+                W(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = 1, IdGrupy = 1, NazwaPosilku = "Śniadanie" }));
+                W(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = 2, IdGrupy = 1, NazwaPosilku = "Kolacja" }));
+                // produkt wybrany wcześniej w bazie produktów
+                ProduktyCntrl cntrl = new ProduktyCntrl { idProduktu = maslo };
+                using (FrmGramatury frm = new FrmGramatury(cntrl))
+                {
+                    frm.Show();
+                    DataTable dt = (DataTable)Okna.Pole<InfraFlexGrid>(frm, "grid").DataSource;
+                    Okna.Czekaj(() => dt.Rows.Count == 2);
+                    dt.Rows[1]["Gramatura"] = -10m;
+                    Okna.Odpowiadaj();
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
+                    Assert.Empty(W(Gramatury.DajWszystko()));
+
+                    dt.Rows[1]["Gramatura"] = 15m;
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => Okna.Pole<Label>(frm, "lblZapisano").Text != "");
+                }
+                GramaturyDto g = W(Gramatury.DajWszystko()).Single();
+                Assert.Equal((maslo, (short)2, 15m), (g.IdProduktu, g.Typ, g.Gramatura));
+            });
+        }
+
+        [Fact]
+        public void ZnajdzProduktWDrzewieMagazynuBezStanowZerowych()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                int k = Kategoria(1, "Nabiał");
+                int mleko = Produkt("Mleko", k);
+                int maslanka = Produkt("Maślanka", k);
+                Produkt("Ser", k);
+                MagazynCls magazyn = Module1.MagObj;
+                Module1.MagObj = new MagazynCls(null);
+                Module1.MagObj.DodajProdukt(mleko, 5, "l", false);
+                Module1.MagObj.DodajProdukt(maslanka, 0, "l", false);
+                try
+                {
+                    ProduktyCntrl cntrl = new ProduktyCntrl();
+                    TreeView magTree = new TreeView();
+                    W(cntrl.PokazDrzewoProdukty(magTree));
+                    string[] znalezione = null;
+                    Okna.Odpowiadaj();
+                    Okna.GdyOtwarte<ZnajdzProduktFrm>(f =>
+                    {
+                        ListBox wyniki = Okna.Pole<ListBox>(f, "lstWyniki");
+                        znalezione = wyniki.Items.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                        Kliknij(f, "btnWybierz");
+                    });
+                    cntrl.SzukajProduktu(magTree, false, null, "m");
+                    // Maślanka ma stan zero
+                    Assert.Equal(new[] { "Mleko" }, znalezione);
+                    Assert.Equal(mleko, cntrl.idProduktu);
+                    Assert.Equal("p" + mleko + "k" + k, magTree.SelectedNode.Name);
+                }
+                finally
+                {
+                    Module1.MagObj = magazyn;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Import do kategorii: produkt o tej samej nazwie dostaje składniki z IŻŻ (×10), nowy jest
+        /// dopisywany z udziałem w kategorii, przy podobnej nazwie użytkownik wybiera produkt.
+        /// </summary>
+        [Fact]
+        public void ImportIZZAktualizujeIstniejacyIDopisujeNowy()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                int warzywa = Kategoria(1, "Warzywa");
+                int marchew = Produkt("Marchew", warzywa);
+                int ziemniaki = Produkt("Ziemniaki młode", warzywa);
+                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Marchew", Kalorie = 33, Bialka = 1.1m }));
+                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Burak", Kalorie = 38, Bialka = 1.8m }));
+                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Ziemniaki", Kalorie = 77, Bialka = 1.9m }));
+                using (ImportFrm frm = new ImportFrm(new ProduktyCntrl(), warzywa))
+                {
+                    frm.Show();
+                    DSProdukty ds = Okna.Pole<DSProdukty>(frm, "ds");
+                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Count == 3 && ds.Kategorie.Rows.Count == 1);
+                    foreach (DSProdukty.DefProdInstZywZywRow w in ds.DefProdInstZywZyw.Rows)
+                        w.Wybrano = true;
+                    Okna.Odpowiadaj();
+                    // "Ziemniaki": podobny "Ziemniaki młode" w kategorii, do aktualizacji
+                    Okna.GdyOtwarte<ImportWybierzProduktFrm>(f =>
+                    {
+                        ((DataTable)Okna.Pole<InfraFlexGrid>(f, "grid").DataSource).Rows[0]["Wybrano"] = true;
+                        Kliknij(f, "btnAktualizuj");
+                    });
+                    Kliknij(frm, "ImportujBtn");
+                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Cast<DSProdukty.DefProdInstZywZywRow>().All(w => !w.Wybrano));
+                    Assert.True(frm.aktualizowano);
+                }
+                ProduktyDto[] produkty = W(Produkty.DajWszystko());
+                Assert.Equal(new[] { "Burak", "Marchew", "Ziemniaki młode" }, produkty.Select(p => p.Nazwa).OrderBy(n => n));
+                Assert.Equal(11m, produkty.Single(p => p.IdProduktu == marchew).BialkaR);
+                Assert.Equal(19m, produkty.Single(p => p.IdProduktu == ziemniaki).BialkaR);
+                ProduktyDto burak = produkty.Single(p => p.Nazwa == "Burak");
+                Assert.Equal(380, burak.Kalorie);
+                Assert.True(W(PrzydzialKategorii.CzyIstnieje(burak.IdProduktu, warzywa)));
+            });
+        }
+
+        [Fact]
+        public void KategoriaCPVPokazujeObrotWzgledemKwotyCPV()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                decimal kwota = Module1.KwotaCPV, procent = Module1.ProcentCPV;
+                Module1.KwotaCPV = 50000;
+                Module1.ProcentCPV = 80;
+                int mleko = Produkt("Mleko", 0, null, 48600, 45000);
+                Produkt("Chleb", 0, null, 1000, 900);
+                W(KategorieCPV.Dopisz(new KategorieCPVDto { NrCpv = "03200000-3", Nazwa = "Zboża" }));
+                try
+                {
+                    using (CPVFrm frm = new CPVFrm(new ProduktyCntrl()))
+                    {
+                        frm.Show();
+                        TreeView tree = Okna.Pole<TreeView>(frm, "treeCPV");
+                        // drzewo wczytane (pobranie kategorii kończy się włączeniem sortowania)
+                        Okna.Czekaj(() => tree.Sorted);
+                        Okna.Odpowiadaj();
+                        Okna.GdyOtwarte<CPVKatFrm>(f =>
+                        {
+                            Okna.Pole<TextBox>(f, "txtNrCpv").Text = "15510000-6";
+                            Okna.Pole<TextBox>(f, "txtNazwa").Text = "Mleko";
+                            Kliknij(f, "btnZapisz");
+                        });
+                        Kliknij(frm, "btnDodaj");
+                        Okna.Czekaj(() => tree.Nodes.Count == 2 && tree.Nodes["k15510000-6"].Text.Contains("PLN"));
+
+                        // ten sam numer drugi raz: komunikat
+                        Okna.Odpowiadaj();
+                        using (CPVKatFrm kat = new CPVKatFrm(true, tree))
+                        {
+                            kat.Show();
+                            Okna.Pole<TextBox>(kat, "txtNrCpv").Text = "15510000-6";
+                            Okna.Pole<TextBox>(kat, "txtNazwa").Text = "Mleko";
+                            Kliknij(kat, "btnZapisz");
+                            Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
+                            Assert.Contains("już istnieje", Okna.Komunikaty[0]);
+                        }
+
+                        tree.SelectedNode = tree.Nodes["k15510000-6"];
+                        Okna.Odpowiadaj();
+                        Okna.GdyOtwarte<CPVProduktyFrm>(f =>
+                        {
+                            CheckedListBox lista = Okna.Pole<CheckedListBox>(f, "lstProdukty");
+                            Gdy(() => lista.Items.Count == 2, () =>
+                            {
+                                lista.SetItemChecked(lista.Items.Cast<ProduktyDto>().ToList().FindIndex(p => p.Nazwa == "Mleko"), true);
+                                Kliknij(f, "btnPrzydziel");
+                            });
+                        });
+                        Kliknij(frm, "btnPrzydziel");
+                        TreeNode kategoria = tree.Nodes["k15510000-6"];
+                        Okna.Czekaj(() => kategoria.Text.Contains(45000m.ToString("n2") + " PLN"));
+
+                        // netto 45 000 z 50 000 = 90 % > 80 %
+                        Assert.Contains($"({90m:n2}%)", kategoria.Text);
+                        Assert.Equal(System.Drawing.Color.Red, kategoria.ForeColor);
+                        Assert.Equal("Mleko", kategoria.Nodes["p" + mleko].Text);
+                        Assert.Equal("15510000-6", W(Produkty.DajObiekt(mleko)).NrCpv);
+                    }
+                }
+                finally
+                {
+                    Module1.KwotaCPV = kwota;
+                    Module1.ProcentCPV = procent;
+                }
+            });
+        }
+
+        [Fact]
+        public void UmowaRamowaPokazujeObrotSwoichKodowWzgledemWartosci()
+        {
+            Okna.Uruchom(() =>
+            {
+                SerwerFixture.NowyPodmiot();
+                Produkt("Mleko", 0, "W1", 300);
+                Produkt("Jogurt", 0, "W2", 500);
+                DateTime od = new DateTime(DateTime.Today.Year, 1, 1), doDnia = new DateTime(DateTime.Today.Year, 12, 31);
+                W(UmowyRamowe.Dopisz(new UmowyRamoweDto { IdUmowy = "ZP/2", NazwaSkr = "Jogurty", WartBrutto = 1000, DataOd = od, DataDo = doDnia }));
+                W(UmowyCPVWZZ.Dopisz(new UmowyCPVWZZDto { IdUmowy = "ZP/2", IdCpvwzz = "W2" }));
+                using (UmowyRamoweFrm frm = new UmowyRamoweFrm(new ProduktyCntrl()))
+                {
+                    frm.Show();
+                    TreeView tree = Okna.Pole<TreeView>(frm, "tree");
+                    Okna.Czekaj(() => tree.Nodes.Count == 1 && tree.Nodes[0].Text.Contains("%"));
+
+                    Okna.Odpowiadaj();
+                    Okna.GdyOtwarte<UmowyRamoweDMFrm>(f =>
+                    {
+                        Okna.Pole<TextBox>(f, "txtIdUmowy").Text = "ZP/1";
+                        Okna.Pole<TextBox>(f, "txtNazwaSkr").Text = "Mleko";
+                        Okna.Pole<InfraNumericEdit>(f, "numWartBrutto").Value = 1000m;
+                        Kliknij(f, "btnZapisz");
+                    });
+                    Kliknij(frm, "btnDodaj");
+                    Okna.Czekaj(() => tree.Nodes.Count == 2 && tree.Nodes["kZP/1"].Text.Contains("%"));
+
+                    // numer już użyty: komunikat
+                    Okna.Odpowiadaj();
+                    using (UmowyRamoweDMFrm dm = new UmowyRamoweDMFrm(true, null, tree))
+                    {
+                        dm.Show();
+                        Okna.Pole<TextBox>(dm, "txtIdUmowy").Text = "ZP/2";
+                        Kliknij(dm, "btnZapisz");
+                        Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
+                        Assert.Contains("już istnieje", Okna.Komunikaty[0]);
+                    }
+
+                    tree.SelectedNode = tree.Nodes["kZP/1"];
+                    Okna.Odpowiadaj();
+                    Okna.GdyOtwarte<UmowyRamoweProduktyFrm>(f =>
+                    {
+                        CheckedListBox lista = Okna.Pole<CheckedListBox>(f, "lstKody");
+                        Gdy(() => lista.Items.Count == 2, () =>
+                        {
+                            lista.SetItemChecked(lista.Items.Cast<Tuple<string, string>>().ToList().FindIndex(k => k.Item1 == "W1"), true);
+                            Kliknij(f, "btnPrzydziel");
+                        });
+                    });
+                    Kliknij(frm, "btnPrzydziel");
+                    Okna.Czekaj(() => tree.Nodes["kZP/1"]?.Nodes.Count == 1 && tree.Nodes["kZP/1"].Text.Contains(300m.ToString("n2")) && tree.Nodes["kZP/2"].Text.Contains("%"));
+
+                    // każda umowa liczy obroty tylko swoich kodów: 300 z 1000 i 500 z 1000
+                    Assert.Contains($"({30m:n2}%)", tree.Nodes["kZP/1"].Text);
+                    Assert.Contains($"({50m:n2}%)", tree.Nodes["kZP/2"].Text);
+                    Assert.Equal("W1:Mleko", tree.Nodes["kZP/1"].Nodes["pW1"].Text);
+                }
+                UmowyRamoweDto umowa = W(UmowyRamowe.DajObiekt("ZP/1"));
+                Assert.Equal((1000m, new DateTime(DateTime.Today.Year, 12, 31)), (umowa.WartBrutto, umowa.DataDo.Value));
+            });
+        }
+    }
+}
