@@ -138,6 +138,7 @@ namespace Obiadek43
         public static Task Dostawy_Usun(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_Usun(Module1.obiadekId, Module1.podmiot, pIdDostawy);
         public static Task<DostawyDto> Dostawy_DajObiekt(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdDostawy);
         public static Task<DostawyDto[]> Dostawy_ZaOkres(DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
+        public static Task<DostawyNazwaDto[]> DostawyNazwa_ZaOkres(DateTime pDataOd, DateTime pDataDo, bool pSortWgDaty) => ObiadekKlientWebApi.DostawyNazwa_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo, pSortWgDaty);
         public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
         public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
         public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);

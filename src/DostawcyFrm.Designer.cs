@@ -452,6 +452,7 @@ namespace Obiadek43
 			this.gridFakturyZbiorcze.TabIndex = 3;
 			this.gridFakturyZbiorcze.Visible = false;
 			this.gridFakturyZbiorcze.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(this.gridFakturyZbiorcze_OwnerDrawCell);
+			this.gridFakturyZbiorcze.RowColChange += new System.EventHandler(this.gridFakturyZbiorcze_RowColChange);
 			// 
 			// bdsFakturyZbiorcze
 			// 
@@ -607,7 +608,6 @@ namespace Obiadek43
 			// 
 			this.bdsFaktury.DataMember = "Dostawcy_Faktury";
 			this.bdsFaktury.DataSource = this.bdsDostawcy;
-			this.bdsFaktury.Sort = "DataWystawienia desc";
 			// 
 			// DostawcyFrm
 			// 

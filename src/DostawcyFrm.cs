@@ -14,6 +14,8 @@ using System.Drawing;
 using C1.Win.C1Report;
 using Obiadek43;
 using C1.Win.C1FlexGrid;
+using ObiadekKlasyDto.Klient;
+using System.Threading.Tasks;
 
 namespace Obiadek43
 {
@@ -37,11 +39,13 @@ namespace Obiadek43
 			// first load.
 			datOD.Value = new DateTime(DateTime.Today.Year, 1, 1);
 		}
-		private void DostawcyFrm_Shown(object sender, EventArgs e)
+		private async void DostawcyFrm_Shown(object sender, EventArgs e)
 		{
 			// Collapsed to the radio-button strip. The totals and filter controls only get room in
 			// the collective view.
 			panel6.Height = 32;
+			// Sortowanie faktur dostawcy (bdsFaktury) da się ustawić dopiero na pobranych danych.
+			await pobieranie;
 			DostawcyFakturyZbiorcze();
 		}
 		#endregion
@@ -239,31 +243,33 @@ namespace Obiadek43
 				lblNazwa.Text = "";
 			}
 		}
-		private void UsunDostBtn_Click(object sender, EventArgs e)
+		private async void UsunDostBtn_Click(object sender, EventArgs e)
 		{
 			if (rbnDostawcy.Checked)
 			{
-				UsunDostawce();
+				await UsunDostawce();
 			}
 			else
 			{
-				UsunFaktureZbiorcza();
+				await UsunFaktureZbiorcza();
 			}
 			
 		}
-		private void UsunFaktBtn_Click(object sender, EventArgs e)
+		private async void UsunFaktBtn_Click(object sender, EventArgs e)
 		{
-			UsunFakture();
+			await UsunFakture();
 			
 		}
-		private void DodajDostBtn_Click(object sender, EventArgs e)
+		private async void DodajDostBtn_Click(object sender, EventArgs e)
 		{
 			if (rbnDostawcy.Checked)
 			{
 				int wiersz = gridDostawcy.Row;
-				DodajDostawceFrm frm = new DodajDostawceFrm(true, "");
+				// Dialogi są zwalniane (using): pod Mono finalizator niezwolnionego okna sięga do
+				// zamkniętego już okna-właściciela i wywraca program.
+				using DodajDostawceFrm frm = new DodajDostawceFrm(true, "");
 				frm.ShowDialog(this);
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				gridDostawcy.Select(); // Dostawcy
 				try
 				{
@@ -295,9 +301,9 @@ namespace Obiadek43
 			else
 			{
 				int wiersz = gridFakturyZbiorcze.Row;
-				FakturaFrm frm = new FakturaFrm(true, vIdDostawcyFZ, "", true);
+				using FakturaFrm frm = new FakturaFrm(true, IdentDostawcy(dsDostawcyFaktury.Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, vIdDostawcyFZ)), "", true);
 				frm.ShowDialog(this);
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				gridFakturyZbiorcze.Select(); // FakturyZbiorcze
 				try
 				{
@@ -323,7 +329,7 @@ namespace Obiadek43
 				}
 			}
 		}
-		private void ZmienDostBtn_Click(object sender, EventArgs e)
+		private async void ZmienDostBtn_Click(object sender, EventArgs e)
 		{
 			if (rbnDostawcy.Checked)
 			{
@@ -334,7 +340,7 @@ namespace Obiadek43
 				}
 				int wiersz = gridDostawcy.Row;
 				string dostawca = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
-				DodajDostawceFrm frm = new DodajDostawceFrm(false, dostawca);
+				using DodajDostawceFrm frm = new DodajDostawceFrm(false, dostawca);
 				frm.ShowDialog();
 				if (!string.IsNullOrWhiteSpace(frm.idDostawcy))
 				{
@@ -344,7 +350,7 @@ namespace Obiadek43
 				{
 					vIdDostawcyFZ = dostawca;
 				}
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy._UstawNaWierszu("IdDostawcy", vIdDostawcyFZ); // Dostawcy
@@ -370,16 +376,16 @@ namespace Obiadek43
 				}
 				// An id that exists as an ordinary invoice is a one-member group created in
 				// Dopisz0BRAKDoFakturZbiorczych. It cannot be edited as a collective invoice.
-				if (Faktury.CzyIstnieje(Module1.podmiot, gridFakturyZbiorcze._BiezacyRekord["IdDostawcy"].ToString(), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString()))
+				if (await Faktury.CzyIstnieje(IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString()))
 				{
 					MessageBox.Show("To nie jest faktura zbiorcza do kilku dokumentów dostawy.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				
 				int wiersz = gridFakturyZbiorcze.Row;
-				FakturaFrm frm = new FakturaFrm(false, gridFakturyZbiorcze._BiezacyRekord["IdDostawcy"].ToString(), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString(), true);
+				using FakturaFrm frm = new FakturaFrm(false, IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString(), true);
 				frm.ShowDialog(this);
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				gridFakturyZbiorcze.Select(); // FakturyZbiorcze
 				try
 				{
@@ -407,37 +413,37 @@ namespace Obiadek43
 			}
 		}
 		
-		private void chNetto_CheckedChanged(object sender, EventArgs e)
+		private async void chNetto_CheckedChanged(object sender, EventArgs e)
 		{
-			PobierzDostawcowFakturyZbiorcze();
+			await PobierzDostawcowFakturyZbiorcze();
 		}
-		private void datOD_ValueChanged(object sender, EventArgs e)
+		private async void datOD_ValueChanged(object sender, EventArgs e)
 		{
-			PobierzDostawcowFakturyZbiorcze();
+			await (pobieranie = PobierzDostawcowFakturyZbiorcze());
 		}
-		private void datDO_ValueChanged(object sender, EventArgs e)
+		private async void datDO_ValueChanged(object sender, EventArgs e)
 		{
-			PobierzDostawcowFakturyZbiorcze();
+			await PobierzDostawcowFakturyZbiorcze();
 		}
 		private void ZamknijBtn_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
-		private void DodajFaktBtn_Click(object sender, EventArgs e)
+		private async void DodajFaktBtn_Click(object sender, EventArgs e)
 		{
-			DodajZmienFakture(true);
+			await DodajZmienFakture(true);
 		}
-		private void ZmienFaktBtn_Click(object sender, EventArgs e)
+		private async void ZmienFaktBtn_Click(object sender, EventArgs e)
 		{
-			DodajZmienFakture(false);
+			await DodajZmienFakture(false);
 		}
-		private void gridFaktury_DoubleClick(object sender, EventArgs e)
+		private async void gridFaktury_DoubleClick(object sender, EventArgs e)
 		{
-			SzczegolyFaktury();
+			await SzczegolyFaktury();
 		}
-		private void btnSzczegoly_Click(object sender, EventArgs e)
+		private async void btnSzczegoly_Click(object sender, EventArgs e)
 		{
-			SzczegolyFaktury();
+			await SzczegolyFaktury();
 		}
 		private void btnDrukPZ_Click(object sender, EventArgs e)
 		{
@@ -447,8 +453,15 @@ namespace Obiadek43
 		
 		#region Metody pobierania danych
 		// Pobiera wszystkich dostawców i faktury
-		private void PobierzDostawcowFakturyZbiorcze()
+		private async Task PobierzDostawcowFakturyZbiorcze()
 		{
+			// Dane pobierane przed czyszczeniem tabel: dalej nic nie czeka, więc nakładające się
+			// odświeżenia nie mieszają wierszy.
+			DostawcyDto[] dostawcy = await Dostawcy.DajWszystko();
+			FakturyZbiorczeSumyDto[] zbiorcze = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(datOD.Value, DateTime.MaxValue, false);
+			// The last argument flag asks for rows with a delivery date only, unless the checkbox
+			// asks to include undated ones.
+			FakturySumyDto[] faktury = await Faktury.WszystkoISumy(datOD.Value, datDO.Value, !cbxPokazDatyNull.Checked);
 			// Remembers the selected supplier before the tables are cleared, so the grid can
 			// return to it after the reload.
 			if (rbnDostawcy.Checked && gridDostawcy._BiezacyRekord != null)
@@ -458,8 +471,13 @@ namespace Obiadek43
 			dsDostawcyFaktury.Dostawcy.Clear();
 			dsDostawcyFaktury.FakturyZbiorcze.Clear();
 			// Pobierz z bazy wszystkie zdefiniowane rekordy Dostawcy - umieść w dataset'cie
-			Dostawcy.DajWszystko(dsDostawcyFaktury);
-			FakturyZbiorcze.DajWszystkoZPrzedzialDat(Module1.podmiot, datOD.Value, dsDostawcyFaktury);
+			Pomoc.ConvertToDataSet(dostawcy, dsDostawcyFaktury, "Dostawcy");
+			// Sumy pozycji grup liczy niżej program z pozycji faktur (BruttoPoz, NettoPoz).
+			foreach (FakturyZbiorczeSumyDto z in zbiorcze)
+			{
+				z.WartoscPoz = z.WartoscNettoPoz = 0;
+			}
+			Pomoc.ConvertToDataSet(zbiorcze, dsDostawcyFaktury, "FakturyZbiorcze");
 			// The virtual "0BRAK" supplier is added locally when the database has none. This lets
 			// invoices with no supplier still find a parent row.
 			if (dsDostawcyFaktury.Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, "0BRAK") == null) // wirtualnego
@@ -487,7 +505,7 @@ namespace Obiadek43
 				gridDostawcy.Cols["ProcentBrutto"].Visible = true;
 				gridDostawcy.Cols["ProcentNetto"].Visible = false;
 			}
-			PobierzObroty();
+			PobierzObroty(faktury);
 			// This must run before the loop below. That loop looks up each invoice's group with
 			// FindBy and dereferences the result. Groups created here are what make that lookup
 			// non-null for invoices without a collective invoice.
@@ -530,7 +548,7 @@ namespace Obiadek43
 		/// percentage of Module1.KwotaCPV. For example, 25,000 net against KwotaCPV 100,000 gives
 		/// ProcentNetto 25.
 		/// </summary>
-		private void PobierzObroty()
+		private void PobierzObroty(FakturySumyDto[] faktury)
 		{
 			stylCzerwony = gridDostawcy.Styles.Add("stylCzerwony", gridDostawcy.Styles.Normal);
 			stylCzerwony.ForeColor = Color.Red;
@@ -541,7 +559,7 @@ namespace Obiadek43
 			stylPogrubiony = gridDostawcy.Styles.Add("stylPogrubiony", gridDostawcy.Styles.Normal);
 			stylPogrubiony.Font = new Font(stylPogrubiony.Font.Name, stylPogrubiony.Font.Size, FontStyle.Bold);
 			
-			PobierzFaktury();
+			PobierzFaktury(faktury);
 			
 			foreach (DSDostawcyFaktury.FakturyRow item in dsDostawcyFaktury.Faktury)
 			{
@@ -590,6 +608,7 @@ namespace Obiadek43
 						{
 							row4dodania = dsDostawcyFaktury.FakturyZbiorcze.NewFakturyZbiorczeRow();
 							row4dodania.Podmiot = Module1.podmiot;
+							row4dodania.IdentDostawcy = item.IdentDostawcy;
 							row4dodania.IdDostawcy = item.IdDostawcy;
 							row4dodania.FakturaZbiorcza = item.Faktura;
 							if (item.IsDataWystawieniaNull())
@@ -634,7 +653,8 @@ namespace Obiadek43
 							// document's amounts. Later documents accumulate into it in the else
 							// branch. For example, deliveries of 100 and 50 gross give a "0BRAK"
 							// Wartosc of 150.
-							dsDostawcyFaktury.FakturyZbiorcze.AddFakturyZbiorczeRow(Module1.podmiot, item.IdDostawcy, "0BRAK", datDO.Value.Date, datDO.Value.Date, item.Wartosc, item.WartoscNetto, item.WartoscVAT, "", DateTime.Today, 0, 0, false, 0, "", 0);
+							// Wartości w kolejności kolumn tabeli FakturyZbiorcze.
+							dsDostawcyFaktury.FakturyZbiorcze.Rows.Add(Module1.podmiot, item.IdentDostawcy, item.IdDostawcy, "0BRAK", datDO.Value.Date, datDO.Value.Date, item.Wartosc, item.WartoscNetto, item.WartoscVAT, 0, 0, 0, false, 0, "", "", DateTime.Today);
 							item.FakturaZbiorcza = "0BRAK";
 						}
 						else
@@ -650,7 +670,7 @@ namespace Obiadek43
 			
 		}
 		
-		private void PobierzFaktury()
+		private void PobierzFaktury(FakturySumyDto[] faktury)
 		{
 			stylCzerwonyF = gridFaktury.Styles.Add("stylCzerwony", gridFaktury.Styles.Normal);
 			stylCzerwonyF.ForeColor = Color.Red;
@@ -703,24 +723,20 @@ namespace Obiadek43
 			stylZielonyZB.BackColor = Color.LightGray;
 			
 			dsDostawcyFaktury.Faktury.Clear();
-			// The last argument flag asks for rows with a delivery date only, unless the checkbox
-			// asks to include undated ones.
-			Faktury.DajWszystkoISumyFakturyPrzedzialDatDostawy(Module1.podmiot, datOD.Value, datDO.Value, !cbxPokazDatyNull.Checked, dsDostawcyFaktury);
+			Pomoc.ConvertToDataSet(faktury, dsDostawcyFaktury, "Faktury");
 			
 			prgLoad.Visible = false;
 		}
 		#endregion
 		#region Usuwanie
-		private void UsunDostawce()
+		private async Task UsunDostawce()
 		{
-			// The record is read before the -1 index check, so with no current record this line
-			// runs first.
-			var pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 			if (gridDostawcy._BiezacyRekordIndeks == -1)
 			{
 				OknaDialogowe.AsteriskSzablon("Nie zaznaczono dostawcy", "Uwaga!");
 				return;
 			}
+			var pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 			// These ids are reserved pseudo-suppliers, so they cannot be deleted.
 			if (pIdDostawcy == "0BRAK" || pIdDostawcy == "INWENT(0)" || pIdDostawcy == "INWENT+")
 			{
@@ -729,7 +745,7 @@ namespace Obiadek43
 			}
 			// Suppliers with deliveries are refused before confirmation. Deleting a supplier also
 			// removes its invoices, as the prompt warns.
-			if (Dostawy.CzyIstniejeDlaDostawcy(Module1.podmiot, pIdDostawcy) == true)
+			if (await Dostawy.CzyIstniejeDlaDostawcy(IdentDostawcy(gridDostawcy._BiezacyRekord)) == true)
 			{
 				MessageBox.Show("Nie można usunąć dostawcy ponieważ przypisano dostawy temu dostawcy!", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -741,10 +757,10 @@ namespace Obiadek43
 			
 			try
 			{
-				Dostawcy biezacy = Dostawcy.DajObiekt(Module1.podmiot, pIdDostawcy);
+				DostawcyDto biezacy = await Dostawcy.DajObiektNazwa(pIdDostawcy);
 				int wiersz = gridDostawcy.Row;
-				biezacy.Usun();
-				PobierzDostawcowFakturyZbiorcze();
+				await Dostawcy.Usun(biezacy);
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy.Row = wiersz;
@@ -759,7 +775,7 @@ namespace Obiadek43
 				MessageBox.Show("Usunięcie nie powiodło się." + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
-		private void UsunFaktureZbiorcza()
+		private async Task UsunFaktureZbiorcza()
 		{
 			if (gridFakturyZbiorcze._BiezacyRekordIndeks == -1)
 			{
@@ -767,6 +783,7 @@ namespace Obiadek43
 				return;
 			}
 			string pIdDostawcy = gridFakturyZbiorcze._BiezacyRekord["IdDostawcy"].ToString();
+			int pIdentDostawcy = IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord);
 			string pFakturaZbiorcza = gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString();
 			if (pIdDostawcy == "0BRAK" || pIdDostawcy == "INWENT(0)" || pIdDostawcy == "INWENT+")
 			{
@@ -776,7 +793,7 @@ namespace Obiadek43
 			
 			// Same test as in editing. Only groups that are not also ordinary invoices can be
 			// deleted here.
-			if (Faktury.CzyIstnieje(Module1.podmiot, pIdDostawcy, pFakturaZbiorcza))
+			if (await Faktury.CzyIstnieje(pIdentDostawcy, pFakturaZbiorcza))
 			{
 				MessageBox.Show("To nie jest faktura zbiorcza do kilku dokumentów dostawy.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -787,28 +804,22 @@ namespace Obiadek43
 				return;
 			}
 			
-			DataSet dataSetFakturyDoUsuniecia = new DataSet();
-			Faktury.DajDlaFakturyZbiorczej(Module1.podmiot, pIdDostawcy, pFakturaZbiorcza, dataSetFakturyDoUsuniecia);
+			FakturyDto[] fakturyDoUsuniecia = await Faktury.DoFakturyZbiorczej(pIdentDostawcy, pFakturaZbiorcza);
 			int wiersz = gridFakturyZbiorcze.Row;
-			// The invoices are detached and the group row is removed in one transaction. If any
-			// step fails, everything is rolled back.
-			Module1.db.OtworzPolaczenie();
-			Module1.db.OtworzTransakcje();
+			// The invoices are detached first, then the group row is removed (the service has no
+			// transaction across the calls).
 			try
 			{
-				foreach (DataRow item in dataSetFakturyDoUsuniecia.Tables[0].Rows)
+				foreach (FakturyDto biezaca in fakturyDoUsuniecia)
 				{
-					Faktury biezaca = Faktury.DataRow2Faktury(item);
 					// A null group link returns each delivery document to the ungrouped pool
 					// instead of deleting it.
-					biezaca.fakturaZbiorcza = null;
-					biezaca.Modyfikuj();
+					biezaca.FakturaZbiorcza = null;
+					await Faktury.Modyfikuj(biezaca);
 				}
-				FakturyZbiorcze zb = FakturyZbiorcze.DajObiekt(Module1.podmiot, pIdDostawcy, pFakturaZbiorcza);
-				zb.Usun();
-				Module1.db.ZamknijTransakcje(true);
-				Module1.db.ZamknijPolaczenie();
-				PobierzDostawcowFakturyZbiorcze();
+				FakturyZbiorczeDto zb = await FakturyZbiorcze.DajObiekt(pIdentDostawcy, pFakturaZbiorcza);
+				await FakturyZbiorcze.Usun(zb);
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridFakturyZbiorcze.Row = wiersz;
@@ -820,12 +831,10 @@ namespace Obiadek43
 			}
 			catch (Exception ex)
 			{
-				Module1.db.ZamknijTransakcje(false);
-				Module1.db.ZamknijPolaczenie();
 				MessageBox.Show("Usunięcie nie powiodło się." + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
-		private void UsunFakture()
+		private async Task UsunFakture()
 		{
 			string pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 			string pIdFaktura = gridFaktury._BiezacyRekord["Faktura"].ToString();
@@ -840,7 +849,7 @@ namespace Obiadek43
 				MessageBox.Show("To nie jest faktura", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (Dostawy.CzyIstniejeDlaFaktury(Module1.podmiot, pIdFaktura) == true)
+			if (await Dostawy.CzyIstniejeDlaFaktury(pIdFaktura) == true)
 			{
 				MessageBox.Show("Nie można usunąć faktury ponieważ przypisano do niej dostawy!", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -853,11 +862,11 @@ namespace Obiadek43
 			
 			try
 			{
-				Faktury biezacy = Faktury.DajObiekt(Module1.podmiot, pIdDostawcy, pIdFaktura);
+				FakturyDto biezacy = await Faktury.DajObiekt(IdentDostawcy(gridFaktury._BiezacyRekord), pIdFaktura);
 				int wiersz = gridDostawcy.Row;
 				int wiersz2 = gridFaktury.Row;
-				biezacy.Usun();
-				PobierzDostawcowFakturyZbiorcze();
+				await Faktury.Usun(biezacy);
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy.Row = wiersz;
@@ -882,7 +891,7 @@ namespace Obiadek43
 		}
 		#endregion
 		#region Dodawanie i edycja
-		private void DodajZmienFakture(bool pNowaFaktura)
+		private async Task DodajZmienFakture(bool pNowaFaktura)
 		{
 			string pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 			string pFaktura = "";
@@ -907,9 +916,9 @@ namespace Obiadek43
 			{
 				int wiersz = gridDostawcy.Row;
 				int wiersz2 = gridFaktury.Row;
-				FakturaFrm frm = new FakturaFrm(pNowaFaktura, pIdDostawcy, pFaktura, false);
+				using FakturaFrm frm = new FakturaFrm(pNowaFaktura, IdentDostawcy(gridDostawcy._BiezacyRekord), pFaktura, false);
 				frm.ShowDialog();
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy.Row = wiersz;
@@ -933,7 +942,7 @@ namespace Obiadek43
 		}
 		#endregion
 		#region Szczegóły
-		private void SzczegolyFaktury()
+		private async Task SzczegolyFaktury()
 		{
 			string pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 			string pFaktura = "";
@@ -942,9 +951,9 @@ namespace Obiadek43
 			{
 				int wiersz = gridDostawcy.Row;
 				int wiersz2 = gridFaktury.Row;
-				PozycjeFakturFrm frm = new PozycjeFakturFrm(pIdDostawcy, pFaktura);
+				using PozycjeFakturFrm frm = new PozycjeFakturFrm(pIdDostawcy, pFaktura);
 				frm.ShowDialog();
-				PobierzDostawcowFakturyZbiorcze();
+				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy.Row = wiersz;
@@ -1020,11 +1029,13 @@ namespace Obiadek43
 				// The collective view is limited to the supplier remembered in vIdDostawcyFZ. It
 				// shows only real collective invoices plus the "0BRAK" pool.
 				// cbxFiltr_CheckedChanged removes or restores the second condition.
+				// Mono przenosi filtr bdsFaktury na jej nowe źródło, dopóki DataMember wskazuje
+				// relację poprzedniego: podpięcie przed filtrami faktur zbiorczych.
+				bdsFaktury.DataSource = bdsFakturyZbiorcze;
+				bdsFaktury.DataMember = "FakturyZbiorcze_Faktury";
 				bdsDostawcy.Filter = "IdDostawcy='" + vIdDostawcyFZ.Replace("'", "''") + "'";
 				bdsFakturyZbiorcze.Filter = "IdDostawcy='" + vIdDostawcyFZ.Replace("'", "''") + "' and (WskFaktZb=1 or FakturaZbiorcza='0BRAK')";
 				bdsFakturyZbiorcze.Sort = "DataWystawienia desc";
-				bdsFaktury.DataSource = bdsFakturyZbiorcze;
-				bdsFaktury.DataMember = "FakturyZbiorcze_Faktury";
 				bdsFaktury.Sort = "DataWystawienia desc";
 				gridFakturyZbiorcze.OriginalFilter = bdsFakturyZbiorcze.Filter;
 				panel6.Height = 106;
@@ -1081,8 +1092,48 @@ namespace Obiadek43
 			lblBrutto.Refresh();
 			lblNetto.Refresh();
 		}
-		private void btnPrzydzialDoFaktZbiorczej_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Przydziela wybranej fakturze zbiorczej dokumenty WZ dostawcy z okresu, które nie mają
+		/// jeszcze faktury zbiorczej (pula "0BRAK"); pyta, pokazując sumy już przydzielonych i nowych.
+		/// </summary>
+		private async void btnPrzydzialDoFaktZbiorczej_Click(object sender, EventArgs e)
 		{
+			DataRow zb = gridFakturyZbiorcze._BiezacyRekord;
+			if (zb == null || !(bool)zb["WskFaktZb"])
+			{
+				MessageBox.Show("Wybierz fakturę zbiorczą.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			int pIdentDostawcy = IdentDostawcy(zb);
+			string pFakturaZbiorcza = zb["FakturaZbiorcza"].ToString();
+			DataRow pula = dsDostawcyFaktury.FakturyZbiorcze.FindByPodmiotIdentDostawcyFakturaZbiorcza(Module1.podmiot, pIdentDostawcy, "0BRAK");
+			DataRow[] wolne = pula == null ? new DataRow[0] : pula.GetChildRows("FakturyZbiorcze_Faktury");
+			if (wolne.Length == 0)
+			{
+				MessageBox.Show("Brak dokumentów WZ bez faktury zbiorczej w wybranym okresie.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			FakturyDto[] przydzielone = await Faktury.WZDoFakturyZbiorczej(pIdentDostawcy, pFakturaZbiorcza);
+			if (MessageBox.Show("Faktura zbiorcza " + pFakturaZbiorcza + ": przydzielone dokumenty WZ " + przydzielone.Length + " na " + przydzielone.Sum(f => f.Wartosc).ToString("n2") + " zł." + Environment.NewLine
+				+ "Przydzielić dokumenty WZ bez faktury zbiorczej (" + wolne.Length + ") na " + wolne.Sum(w => (decimal)w["Wartosc"]).ToString("n2") + " zł?", "Zdecyduj", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			{
+				return;
+			}
+			try
+			{
+				foreach (DataRow w in wolne)
+				{
+					FakturyDto biezaca = await Faktury.DajObiekt(pIdentDostawcy, w["Faktura"].ToString());
+					biezaca.FakturaZbiorcza = pFakturaZbiorcza;
+					await Faktury.Modyfikuj(biezaca);
+				}
+				await PobierzDostawcowFakturyZbiorcze();
+				gridFakturyZbiorcze._UstawNaWierszu("FakturaZbiorcza", pFakturaZbiorcza);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Przydział nie powiódł się." + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 		#endregion
 		/// <summary>
@@ -1111,9 +1162,13 @@ namespace Obiadek43
 			bdsFakturyZbiorcze.Filter = p;
 		}
 		private string vIdDostawcyFZ = "";
-		private void cbxPokazDatyNull_CheckedChanged(object sender, EventArgs e)
+		// Pobieranie danych po zmianie datOD (pierwsze w Load).
+		private Task pobieranie = Task.CompletedTask;
+		// Klucz dostawcy (IdentDostawcy) wiersza; 0 dla wirtualnego "0BRAK" bez klucza.
+		private static int IdentDostawcy(DataRow pRekord) => pRekord["IdentDostawcy"] as int? ?? 0;
+		private async void cbxPokazDatyNull_CheckedChanged(object sender, EventArgs e)
 		{
-			PobierzFaktury();
+			PobierzFaktury(await Faktury.WszystkoISumy(datOD.Value, datDO.Value, !cbxPokazDatyNull.Checked));
 		}	
 	}
 }

@@ -75,7 +75,7 @@ namespace Obiadek43
         // supplier list.
         umowa.NazwaSkr = (from x in dosty
                           where x.IdentDostawcy == umowa.IdentDostawcy
-                          select x).FirstOrDefault().Nazwa;
+                          select x).FirstOrDefault()?.Nazwa;
       }
       this.grid.DataSource = new ObjectBindingList<UmowyRamoweDto>(umowy);
       this.loadingCircle.Active = false;

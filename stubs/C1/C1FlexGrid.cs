@@ -223,6 +223,8 @@ namespace C1.Win.C1FlexGrid
         public double AutoSearchDelay { get; set; }
         public string StyleInfo { get; set; }
         public event OwnerDrawCellEventHandler OwnerDrawCell;
+        /// <summary>The current row or column has changed (by the user or through Row); the data position already follows it.</summary>
+        public event EventHandler RowColChange;
 
         public bool AllowEditing
         {
@@ -309,6 +311,7 @@ namespace C1.Win.C1FlexGrid
                 }
                 MoveCurrentCell(value - Rows.Fixed, -1);
                 bs.Position = value - Rows.Fixed;
+                RowColChange?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -620,6 +623,8 @@ namespace C1.Win.C1FlexGrid
                 syncing = true;
                 try { bs.Position = CurrentCell.RowIndex; } finally { syncing = false; }
             }
+            if (!syncing)
+                RowColChange?.Invoke(this, EventArgs.Empty);
             // The owner-drawn style of a row may depend on the current row.
             Invalidate();
         }
