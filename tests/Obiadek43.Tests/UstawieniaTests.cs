@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
+using Obiadek43.DataSety;
 using Obiadek43.OProgramie;
 using Obiadek43.Supervisor;
 using ObiadekKlasyDto.Administrator;
@@ -105,6 +106,59 @@ namespace Obiadek43.Tests
                 }
                 string zapisany = Directory.GetFiles(Path.GetTempPath(), "*Jpk.pdf").OrderBy(File.GetLastWriteTime).Last();
                 Assert.Equal("%PDF-2", File.ReadAllText(zapisany));
+            });
+        }
+
+        [Fact]
+        public void KomunikatyIOdpowiedz()
+        {
+            Okna.Uruchom(() =>
+            {
+                int nr = SerwerFixture.NowyPodmiot();
+                Okna.Wykonaj(Wstaw(nr, "komunikaty", new KomunikatyDto { DataKomunikatu = new DateTime(2024, 3, 1), Lp = 1, TypKomunikatu = "Szkolenie", Komunikat = Encoding.UTF8.GetBytes("<p>Szkolenie</p>") }));
+                Okna.Wykonaj(Wstaw(nr, "komunikaty", new KomunikatyDto { DataKomunikatu = new DateTime(2024, 3, 5), Lp = 2, TypKomunikatu = "Nowa wersja", Komunikat = Encoding.UTF8.GetBytes("<a href='obiadek://odp?odp=tak'>TAK</a>") }));
+                GlownaCntrl cntrl = new GlownaCntrl { komunikatyOstatniData = new DateTime(2024, 3, 1), komunikatyOstatniLp = 1 };
+
+                using (FrmKomunikaty frm = new FrmKomunikaty(cntrl))
+                {
+                    frm.Show();
+                    Okna.Czekaj(() => Okna.Pole<Panel>(frm, "panel1").Enabled);
+                    DSKomunikaty.KomunikatyDataTable tabela = Okna.Pole<DSKomunikaty>(frm, "dsKomunikaty").Komunikaty;
+                    Assert.Equal(2, tabela.Count);
+                    Assert.True(tabela.FindByDataKomunikatuLp(new DateTime(2024, 3, 1), 1).Przeczytany);
+                    Assert.False(tabela.FindByDataKomunikatuLp(new DateTime(2024, 3, 5), 2).Przeczytany);
+
+                    // Najnowszy jest na górze.
+                    Infra.Formy.InfraFlexGrid grid = Okna.Pole<Infra.Formy.InfraFlexGrid>(frm, "grid");
+                    grid.Row = grid.Rows.Fixed;
+                    Assert.Equal(2, Convert.ToInt32(grid[grid.Row, "Lp"]));
+                    string tytul = null;
+                    void Pokaz(bool zainteresowany, int komunikatow, params DialogResult[] odpowiedzi)
+                    {
+                        Okna.Odpowiadaj(odpowiedzi);
+                        Okna.GdyOtwarte<FrmKomunikatTresc>(f =>
+                        {
+                            tytul = f.Text;
+                            // Mono nie pokazuje treści w WebBrowser ani nie zgłasza nawigacji: link odpowiedzi
+                            // idzie do obsługi, którą lista przekazała oknu treści (poza zegarem komunikatów).
+                            f.BeginInvoke((Action)(() => { Okna.Pole<Action<bool>>(f, "odpowiedzCallback")(zainteresowany); f.Close(); }));
+                        });
+                        Okna.Pole<Button>(frm, "btnPokaz").PerformClick();
+                        Okna.Czekaj(() => Okna.Komunikaty.Count == komunikatow && Okna.Wykonaj(Parametry.DajWartoscParametru("KomunikatyOstatniLp")) == "2");
+                    }
+                    Pokaz(true, 1);
+
+                    Assert.Equal("Nowa wersja", tytul);
+                    Assert.Contains("Zarejestrowano odpowiedź: TAK.", Okna.Komunikaty.Single());
+                    Assert.Equal("TAK, jesteśmy zainteresowani", Okna.Wykonaj(WywolanieWebApi.ObiadekWebApi.Odpowiedzi_DajObiekt(Module1.obiadekId, nr, 2, "Nowa wersja")).TrescOdpowiedzi);
+                    Assert.Equal("2024-03-05", Okna.Wykonaj(Parametry.DajWartoscParametru("KomunikatyOstatniData")));
+                    Assert.True(tabela.FindByDataKomunikatuLp(new DateTime(2024, 3, 5), 2).Przeczytany);
+
+                    // Inna odpowiedź na ten sam komunikat zmienia zapisaną po potwierdzeniu.
+                    Pokaz(false, 2, DialogResult.Yes);
+                    Assert.Contains("Czy nastąpiła zmiana decyzji?", Okna.Komunikaty[0]);
+                    Assert.Equal("NIE, nie interesuje nas", Okna.Wykonaj(WywolanieWebApi.ObiadekWebApi.Odpowiedzi_DajObiekt(Module1.obiadekId, nr, 2, "Nowa wersja")).TrescOdpowiedzi);
+                }
             });
         }
 
