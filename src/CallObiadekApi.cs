@@ -142,6 +142,7 @@ namespace Obiadek43
         public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
         public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
         public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
+        public static Task<bool> Dostawy_CzyIstniejeDlaProduktu(int pIdProduktu) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaProduktu(Module1.obiadekId, Module1.podmiot, pIdProduktu);
         public static Task Faktury_Dopisz(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Dopisz(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_Modyfikuj(FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_Modyfikuj(Module1.obiadekId, Module1.podmiot, fakturyDto);
         public static Task Faktury_ModyfikujKlucz(int pIdentDostawcy, string pFakturaOld, FakturyDto fakturyDto) => ObiadekKlientWebApi.Faktury_ModyfikujKlucz(Module1.obiadekId, Module1.podmiot, pIdentDostawcy, pFakturaOld, fakturyDto);
@@ -210,5 +211,6 @@ namespace Obiadek43
         public static Task KategorieCPV_Usun(string pNrCPV) => ObiadekKlientWebApi.KategorieCPV_Usun(Module1.obiadekId, Module1.podmiot, pNrCPV);
         public static Task<SkladnikiNormaWykonanie[]> funSkladnikiNormaWykonanie(DateTime naDzien, int pGrupaPosilkow) => ObiadekKlientWebApi.funSkladnikiNormaWykonanie(Module1.obiadekId, Module1.podmiot, naDzien, pGrupaPosilkow);
         public static Task<StanMagazynu[]> DajStanMagazynuNaDzien(DateTime dostawyDoDnia, DateTime wydaniaDoDnia) => ObiadekKlientWebApi.DajStanMagazynuNaDzien(Module1.obiadekId, Module1.podmiot, dostawyDoDnia, wydaniaDoDnia);
+        public static Task Wydruk(System.Xml.XmlDocument parametry, string plikWynikowy) => ObiadekKlientWebApi.Wydruk(Module1.obiadekId, Module1.podmiot, parametry, plikWynikowy);
     }
 }

@@ -445,9 +445,9 @@ namespace Obiadek43
 		{
 			await SzczegolyFaktury();
 		}
-		private void btnDrukPZ_Click(object sender, EventArgs e)
+		private async void btnDrukPZ_Click(object sender, EventArgs e)
 		{
-			DrukPZ();
+			await DrukPZ();
 		}
 		#endregion
 		
@@ -977,8 +977,15 @@ namespace Obiadek43
 		}
 		#endregion
 		#region Wydruki
-		private void DrukPZ()
+		private async Task DrukPZ()
 		{
+			DataRow faktura = gridFaktury._BiezacyRekord;
+			if (faktura == null)
+			{
+				MessageBox.Show("Wybierz fakturę.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			await new CtrlRaporty(CtrlRaporty.DOKUMENT_PZ, IdentDostawcy(faktura), faktura["Faktura"].ToString(), cntrl.glownaCntrl).Drukuj(this);
 		}
 		#endregion
 		#region Nowe faktury zbiorcze

@@ -44,9 +44,9 @@ namespace Obiadek43.Tests
         /// <summary>
         /// Okno dostawców po pierwszym pobraniu, z wybranym dostawcą HURT.
         /// </summary>
-        private static DostawcyFrm Otworz()
+        private static DostawcyFrm Otworz(GlownaCntrl glowna = null)
         {
-            DostawcyFrm frm = new DostawcyFrm(new DostawcyCntrl(new GlownaCntrl()));
+            DostawcyFrm frm = new DostawcyFrm(new DostawcyCntrl(glowna ?? new GlownaCntrl()));
             frm.Show();
             Okna.Czekaj(() => Okna.Pole<BindingSource>(frm, "bdsFaktury").Sort == "DataWystawienia desc");
             Siatka(frm, "gridDostawcy")._UstawNaWierszu("IdDostawcy", "HURT");
@@ -314,6 +314,29 @@ namespace Obiadek43.Tests
                 }
                 UmowyRamoweDto u1 = W(UmowyRamowe.DajObiekt("U/1"));
                 Assert.Equal((ident, new DateTime(rok, 1, 1), new DateTime(rok, 6, 30), 5000m), (u1.IdentDostawcy.Value, u1.DataOd.Value, u1.DataDo.Value, u1.WartBrutto));
+            });
+        }
+
+        [Fact]
+        public void DokumentPZFakturyWFolderzeWydrukow()
+        {
+            Okna.Uruchom(() =>
+            {
+                int ident = Start();
+                Faktura(ident, "FV/1", 100m, 23m);
+                foreach (var p in new[] { ("Wydruk101", "PZ"), ("WydrukZnakRozdzielenia", "_"), ("WydrukCzłon1", "1") })
+                    W(Parametry.Dopisz(new ParametryDto { Symbol = p.Item1, Wartosc = p.Item2 }));
+                string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PZ" + Module1.podmiot)).FullName;
+                string plik = System.IO.Path.Combine(folder, "PZ.pdf");
+                using (DostawcyFrm frm = Otworz(new GlownaCntrl { wydrukiDoPliku = true, wydrukiDoPlikuFolder = folder }))
+                {
+                    // Mono nie otwiera pliku .pdf (Process.Start): program o tym powie, plik już jest.
+                    Okna.Odpowiadaj();
+                    Klik(frm, "btnDrukPZ");
+                    Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
+                }
+                Assert.Contains("Faktura = FV/1", System.IO.File.ReadAllText(plik));
+                Assert.Contains("IdentDostawcy = " + ident, System.IO.File.ReadAllText(plik));
             });
         }
     }
