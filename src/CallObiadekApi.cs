@@ -24,6 +24,10 @@ namespace Obiadek43
         public static Task<DefPosilkowDto[]> DefPosilkow_DajWszystkoGrupa(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajWszystkoGrupa(Module1.obiadekId, Module1.podmiot, pIdGrupy);
         public static Task<int> DefPosilkow_DajOstatniNrPosilku() => ObiadekKlientWebApi.DefPosilkow_DajOstatniNrPosilku(Module1.obiadekId, Module1.podmiot);
         public static Task<decimal> DefPosilkow_DajSumeSpozyciaWGrupie(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajSumeSpozyciaWGrupie(Module1.obiadekId, Module1.podmiot, pIdGrupy);
+        public static Task<DefOsobNaPosilkachDto[]> DefOsobNaPosilkachDajWszystkoDlaGrupyPosilkow(int pIdGrupyPosilkow) => ObiadekKlientWebApi.DefOsobNaPosilkachDajWszystkoDlaGrupyPosilkow(Module1.obiadekId, Module1.podmiot, pIdGrupyPosilkow);
+        public static Task DefOsobNaPosilkachDopisz(DefOsobNaPosilkachDto pDefOsobNaPosilkachDto) => ObiadekKlientWebApi.DefOsobNaPosilkachDopisz(Module1.obiadekId, Module1.podmiot, pDefOsobNaPosilkachDto);
+        public static Task DefOsobNaPosilkachZmien(DefOsobNaPosilkachDto pDefOsobNaPosilkachDto) => ObiadekKlientWebApi.DefOsobNaPosilkachZmien(Module1.obiadekId, Module1.podmiot, pDefOsobNaPosilkachDto);
+        public static Task DefOsobNaPosilkachUsun(int pIdGrupyPosilkow, DateTime pDataOd) => ObiadekKlientWebApi.DefOsobNaPosilkachUsun(Module1.obiadekId, Module1.podmiot, pIdGrupyPosilkow, pDataOd);
         public static Task<ProduktyDto> Produkty_Dopisz(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Dopisz(Module1.obiadekId, Module1.podmiot, produktyDto);
         public static Task Produkty_Modyfikuj(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Modyfikuj(Module1.obiadekId, Module1.podmiot, produktyDto);
         public static Task Produkty_Usun(int pIdProduktu) => ObiadekKlientWebApi.Produkty_Usun(Module1.obiadekId, Module1.podmiot, pIdProduktu);

@@ -145,7 +145,10 @@ namespace Obiadek43
             {
                 GrupyPosilkowDto grupaPosilkow = await GrupyPosilkow.DajObiekt(int.Parse(cbxGrupyPosilkow2.SelectedValue.ToString()));
                 DefPosilkowDto[] dp = await DefPosilkow.DajWszystkoGrupa(grupaPosilkow.IdGrupy);
-                
+                // A call for a group no longer selected (the group list was rebuilt meanwhile)
+                // must not replace the meals of the selected one.
+                if (!grupaPosilkow.IdGrupy.Equals(cbxGrupyPosilkow2.SelectedValue)) return;
+
                 dsGrupyDefPosilkow.DefPosilkow2.Clear();
                 Pomoc.ConvertToDataSet(dp, dsGrupyDefPosilkow, "DefPosilkow2");
 
