@@ -24,6 +24,10 @@ namespace Obiadek43
         public static Task<DefPosilkowDto[]> DefPosilkow_DajWszystkoGrupa(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajWszystkoGrupa(Module1.obiadekId, Module1.podmiot, pIdGrupy);
         public static Task<int> DefPosilkow_DajOstatniNrPosilku() => ObiadekKlientWebApi.DefPosilkow_DajOstatniNrPosilku(Module1.obiadekId, Module1.podmiot);
         public static Task<decimal> DefPosilkow_DajSumeSpozyciaWGrupie(int pIdGrupy) => ObiadekKlientWebApi.DefPosilkow_DajSumeSpozyciaWGrupie(Module1.obiadekId, Module1.podmiot, pIdGrupy);
+        public static Task<DefOsobNaPosilkachDto[]> DefOsobNaPosilkachDajWszystkoDlaGrupyPosilkow(int pIdGrupyPosilkow) => ObiadekKlientWebApi.DefOsobNaPosilkachDajWszystkoDlaGrupyPosilkow(Module1.obiadekId, Module1.podmiot, pIdGrupyPosilkow);
+        public static Task DefOsobNaPosilkachDopisz(DefOsobNaPosilkachDto pDefOsobNaPosilkachDto) => ObiadekKlientWebApi.DefOsobNaPosilkachDopisz(Module1.obiadekId, Module1.podmiot, pDefOsobNaPosilkachDto);
+        public static Task DefOsobNaPosilkachZmien(DefOsobNaPosilkachDto pDefOsobNaPosilkachDto) => ObiadekKlientWebApi.DefOsobNaPosilkachZmien(Module1.obiadekId, Module1.podmiot, pDefOsobNaPosilkachDto);
+        public static Task DefOsobNaPosilkachUsun(int pIdGrupyPosilkow, DateTime pDataOd) => ObiadekKlientWebApi.DefOsobNaPosilkachUsun(Module1.obiadekId, Module1.podmiot, pIdGrupyPosilkow, pDataOd);
         public static Task<ProduktyDto> Produkty_Dopisz(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Dopisz(Module1.obiadekId, Module1.podmiot, produktyDto);
         public static Task Produkty_Modyfikuj(ProduktyDto produktyDto) => ObiadekKlientWebApi.Produkty_Modyfikuj(Module1.obiadekId, Module1.podmiot, produktyDto);
         public static Task Produkty_Usun(int pIdProduktu) => ObiadekKlientWebApi.Produkty_Usun(Module1.obiadekId, Module1.podmiot, pIdProduktu);
@@ -138,6 +142,7 @@ namespace Obiadek43
         public static Task Dostawy_Usun(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_Usun(Module1.obiadekId, Module1.podmiot, pIdDostawy);
         public static Task<DostawyDto> Dostawy_DajObiekt(int pIdDostawy) => ObiadekKlientWebApi.Dostawy_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdDostawy);
         public static Task<DostawyDto[]> Dostawy_ZaOkres(DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo);
+        public static Task<DostawyNazwaDto[]> DostawyNazwa_ZaOkres(DateTime pDataOd, DateTime pDataDo, bool pSortWgDaty) => ObiadekKlientWebApi.DostawyNazwa_ZaOkres(Module1.obiadekId, Module1.podmiot, pDataOd, pDataDo, pSortWgDaty);
         public static Task<decimal> Dostawy_WartoscCPVWZZ(int pIdProduktu, DateTime pDataOd, DateTime pDataDo) => ObiadekKlientWebApi.Dostawy_WartoscCPVWZZ(Module1.obiadekId, Module1.podmiot, pIdProduktu, pDataOd, pDataDo);
         public static Task<bool> Dostawy_CzyIstniejeDlaDostawcy(int pIdentDostawcy) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaDostawcy(Module1.obiadekId, Module1.podmiot, pIdentDostawcy);
         public static Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pFaktura) => ObiadekKlientWebApi.Dostawy_CzyIstniejeDlaFaktury(Module1.obiadekId, Module1.podmiot, pFaktura);
