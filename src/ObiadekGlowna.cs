@@ -103,6 +103,7 @@ namespace Obiadek43
             foreach (TreeNode kategoria in MagTree.Nodes["ROOT"].Nodes)
                 foreach (TreeNode produkt in kategoria.Nodes)
                     PokazStan(produkt);
+            MagTree.Nodes["ROOT"].ExpandAll();
         }
 
         /// <summary>

@@ -33,7 +33,9 @@ namespace Obiadek43.Tests
                 using (ObiadekGlowna okno = new ObiadekGlowna())
                 {
                     okno.Show();
-                    Okna.Czekaj(() => Module1.MagObj != null && okno.MagTree.Nodes.Count > 0 && okno.MagTree.Nodes["ROOT"].Nodes.Count > 0 && Module1.TypPosilku == 3);
+                    // Stan przy produkcie to ostatni krok startu okna.
+                    string klucz = "p" + marchew.IdProduktu + "k" + kategoria.IdKategorii;
+                    Okna.Czekaj(() => okno.MagTree.Nodes.Find(klucz, true).FirstOrDefault()?.Tag != null);
 
                     Assert.Equal(new DateTime(2024, 3, 5), Okna.Pole<DateTimePicker>(okno, "datRobocza").Value.Date);
                     Assert.Equal("Przedszkole", Module1.aktGrupaPosilkow.NazwaGrupy);
