@@ -35,8 +35,20 @@ public static class Magazyn
             Usun<DostawyKorektyDto>(c, x => x.IdentDostawcy == id);
             return Results.Ok();
         }).WithOrder(-1); // pierwszeństwo przed DELETE z MapTabela
+        // Dostawcy umowni (0BRAK, INWENT(0), INWENT+) należą do bazy każdego podmiotu: brakujący
+        // zakłada się przy pierwszym pytaniu o niego.
         app.MapGet(K + "dostawcyObiektNazwa", (HttpContext c) =>
-            Jeden(Lista<DostawcyDto>(c).FirstOrDefault(x => x.IdDostawcy == Tekst(c, "idDostawcy"))));
+        {
+            string id = Tekst(c, "idDostawcy");
+            List<DostawcyDto> t = Baza.Dla(c).Tabela<DostawcyDto>();
+            lock (t)
+            {
+                DostawcyDto d = t.FirstOrDefault(x => x.IdDostawcy == id);
+                if (d == null && new[] { BRAK, "INWENT(0)", "INWENT+" }.Contains(id))
+                    t.Add(d = new DostawcyDto { Podmiot = Baza.Dla(c).NrEwid, IdentDostawcy = t.Select(x => x.IdentDostawcy).DefaultIfEmpty(0).Max() + 1, IdDostawcy = id, Nazwa = id });
+                return Jeden(d);
+            }
+        });
         app.MapGet(K + "dostawcySumyOdDoNull0Brak", (HttpContext c) =>
         {
             DateTime od = Data(c, "dataOd"), doDnia = Data(c, "dataDo");

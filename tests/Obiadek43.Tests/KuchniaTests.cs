@@ -165,7 +165,6 @@ namespace Obiadek43.Tests
             Okna.Uruchom(() =>
             {
                 GlownaCntrl g = Kuchnia();
-                int brak = W(Dostawcy.Dopisz(new DostawcyDto { IdDostawcy = "0BRAK" })).IdentDostawcy;
                 int p = W(Produkty.Dopisz(new ProduktyDto { Nazwa = "Ryż", Jedn = "kg", Vatprocent = 5, Vatnazwa = "5%" })).IdProduktu;
 
                 // 3 kg za 10,00 brutto: cena 3,33 daje 9,99, więc podział: 1 kg po 3,34 i 2 kg po 3,33.
@@ -182,6 +181,8 @@ namespace Obiadek43.Tests
                 W(g.DodajStanPoczatkowy(p, null));
 
                 Assert.Contains("automatyczny podział", Okna.Komunikaty.Single());
+                // Dostawca umowny 0BRAK jest w bazie nowego podmiotu bez dopisywania.
+                int brak = W(Dostawcy.DajObiektNazwa("0BRAK")).IdentDostawcy;
                 DostawyDto[] d = W(Dostawy.DajZaOkres(Dzien, Dzien));
                 Assert.Equal(new[] { 1m, 2m }, d.Select(x => x.Ilosc));
                 Assert.Equal(new[] { 3.34m, 3.33m }, d.Select(x => x.CenaJedn));
