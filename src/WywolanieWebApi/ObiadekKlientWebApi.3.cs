@@ -118,11 +118,6 @@ namespace Obiadek43.WywolanieWebApi
             return null;
         }
 
-        /// <summary>
-        /// Uses a fixed absolute URL, not ObiadekApiBaseAddress, so changing the base address does
-        /// not redirect this call. The same holds for every other method here that has the full
-        /// address written in.
-        /// </summary>
         public static async Task<PosilkiPowiazaneDto[]> PosilkiPowiazaneDajWszystko(string pIdObiadek, int pId)
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
