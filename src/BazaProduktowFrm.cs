@@ -63,7 +63,7 @@ namespace Obiadek43
                 PokazKategorie(await Kategorie.DajObiekt(int.Parse(k.Substring(1))));
             else if (k.StartsWith("p"))
             {
-                ProduktyDto p = await Produkty.DajObiekt(int.Parse(k.Substring(1, k.IndexOf('k') - 1)));
+                ProduktyDto p = await Produkty.DajObiekt(Module1.IndeksProd(k));
                 cntrl.idProduktu = p.IdProduktu;
                 cntrl.nazwaProduktu = p.Nazwa;
                 await PokazProdukt(p, 0);
@@ -263,7 +263,7 @@ namespace Obiadek43
                 OknaDialogowe.AsteriskSzablon("Wybierz kategorię lub produkt.", "Uwaga!");
                 return;
             }
-            int id = int.Parse(n.Name.StartsWith("k") ? n.Name.Substring(1) : n.Name.Substring(1, n.Name.IndexOf('k') - 1));
+            int id = n.Name.StartsWith("k") ? int.Parse(n.Name.Substring(1)) : Module1.IndeksProd(n.Name);
             if (n.Name.StartsWith("k") && n.Nodes.Count > 0)
             {
                 OknaDialogowe.AsteriskSzablon("Kategoria zawiera produkty, nie można jej usunąć.", "Uwaga!");
