@@ -1,10 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Narzedzia;
 using ObiadekKlasyDto.Klient;
 
 namespace Obiadek43
@@ -21,9 +21,7 @@ namespace Obiadek43
         {
             InitializeComponent();
             // Kolumny z PosilkiPowiazaneDto (wypełnia PosilkiPowiazane.DajWszystko) i nazwy do siatki.
-            DataTable t = ds.Tables.Add("PosilkiPowiazane");
-            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(typeof(PosilkiPowiazaneDto)))
-                t.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            DataTable t = new PosilkiPowiazaneDto[0].ConvertToDataSet(ds, "PosilkiPowiazane").Tables["PosilkiPowiazane"];
             foreach (string k in new[] { "Grupa1", "Posilek1", "Grupa2", "Posilek2", "Do" })
                 t.Columns.Add(k);
             dgMain.DataSource = t;
