@@ -33,7 +33,6 @@ namespace Obiadek43
         public static Task Produkty_Usun(int pIdProduktu) => ObiadekKlientWebApi.Produkty_Usun(Module1.obiadekId, Module1.podmiot, pIdProduktu);
         public static Task<ProduktyDto> Produkty_DajObiekt(int pIdProduktu) => ObiadekKlientWebApi.Produkty_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdProduktu);
         public static Task<ProduktyDto[]> Produkty_DajWszystko() => ObiadekKlientWebApi.Produkty_DajWszystko(Module1.obiadekId, Module1.podmiot);
-        public static Task<ProduktyDto[]> Produkty_DajZDostawami() => ObiadekKlientWebApi.Produkty_DajZDostawami(Module1.obiadekId, Module1.podmiot);
         public static Task<ProduktyDto[]> Produkty_DajDlaDostaw() => ObiadekKlientWebApi.Produkty_DajDlaDostaw(Module1.obiadekId, Module1.podmiot);
         public static Task<bool> Produkty_CzyIstniejeSymbol(string pSymbol) => ObiadekKlientWebApi.Produkty_CzyIstniejeSymbol(Module1.obiadekId, Module1.podmiot, pSymbol);
         public static Task<bool> Produkty_CzyIstniejeNazwa(string pNazwa) => ObiadekKlientWebApi.Produkty_CzyIstniejeNazwa(Module1.obiadekId, Module1.podmiot, pNazwa);

@@ -68,14 +68,6 @@ namespace Obiadek43
         }
 
         /// <summary>
-        /// Zwraca produkty, które mają choć jedną dostawę.
-        /// </summary>
-        public static async Task<ProduktyDto[]> DajZDostawami()
-        {
-            return await CallObiadekApi.Produkty_DajZDostawami();
-        }
-
-        /// <summary>
         /// Zwraca produkty do wyboru przy wpisywaniu dostaw.
         /// </summary>
         public static async Task<ProduktyDto[]> DajDlaDostaw()
@@ -140,14 +132,6 @@ namespace Obiadek43
         public static async Task<ProduktyKategorieCPVDto[]> WgKategorii()
         {
             return await CallObiadekApi.Produkty_WgKategorii();
-        }
-
-        /// <summary>
-        /// Zwraca produkty przydzielone do kategorii.
-        /// </summary>
-        public static async Task<ProduktyDto[]> DlaKategorii(int pIdKategorii)
-        {
-            return await CallObiadekApi.Produkty_DlaKategorii(pIdKategorii);
         }
 
         /// <summary>
