@@ -129,11 +129,18 @@ public static class Tabele
         };
     }
 
+    public static IResult Jeden(object r) => r == null ? Results.NotFound() : Results.Json(r);
+
+    public static string Tekst(HttpContext c, string nazwa) => c.Request.Query[nazwa].ToString();
+    public static int Int(HttpContext c, string nazwa) => int.Parse(c.Request.Query[nazwa].ToString(), CultureInfo.InvariantCulture);
+    public static bool Bool(HttpContext c, string nazwa) => bool.Parse(c.Request.Query[nazwa].ToString());
+    public static DateTime DataZ(string s) => DateTime.ParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+
     /// <summary>
     /// Data z parametru zapytania w formacie yyyy-MM-dd.
     /// </summary>
     public static DateTime Data(HttpContext c, string nazwa)
     {
-        return DateTime.ParseExact(c.Request.Query[nazwa].ToString(), "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        return DataZ(c.Request.Query[nazwa].ToString());
     }
 }

@@ -4,6 +4,7 @@
 // invoice, sums per invoice and per supplier over a period, deliveries without an invoice).
 using System.Globalization;
 using ObiadekKlasyDto.Klient;
+using static SerwerWebApi.Tabele;
 
 namespace SerwerWebApi;
 
@@ -408,8 +409,6 @@ public static class Magazyn
 
     // ---- Pomocnicze ----
 
-    public static List<T> Lista<T>(HttpContext c) => Tabele.Lista<T>(c);
-
     public static int Usun<T>(HttpContext c, Predicate<T> warunek)
     {
         List<T> t = Baza.Dla(c).Tabela<T>();
@@ -436,16 +435,9 @@ public static class Magazyn
         return r;
     }
 
-    public static IResult Jeden(object r) => r == null ? Results.NotFound() : Results.Json(r);
-
     public static bool WOkresie(DateTime? d, DateTime od, DateTime doDnia, bool zNull)
     {
         return d == null ? zNull : d.Value.Date >= od && d.Value.Date <= doDnia;
     }
 
-    public static string Tekst(HttpContext c, string nazwa) => c.Request.Query[nazwa].ToString();
-    public static int Int(HttpContext c, string nazwa) => int.Parse(c.Request.Query[nazwa].ToString(), CultureInfo.InvariantCulture);
-    public static bool Bool(HttpContext c, string nazwa) => bool.Parse(c.Request.Query[nazwa].ToString());
-    public static DateTime Data(HttpContext c, string nazwa) => Tabele.Data(c, nazwa);
-    public static DateTime DataZ(string s) => DateTime.ParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture);
 }

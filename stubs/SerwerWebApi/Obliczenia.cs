@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml.Linq;
 using ObiadekKlasyDto.Klient;
 using static SerwerWebApi.Magazyn;
+using static SerwerWebApi.Tabele;
 
 namespace SerwerWebApi;
 

@@ -4,6 +4,7 @@
 // framework contracts with their CPV-WZZ codes.
 using System.Globalization;
 using ObiadekKlasyDto.Klient;
+using static SerwerWebApi.Tabele;
 
 namespace SerwerWebApi;
 
@@ -191,7 +192,7 @@ public static class Slowniki
 
         // Liczba osób na posiłkach grupy od daty: klucz (IdGrupyPosilkow, DataOd).
         app.MapGet(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
-            Jeden(Tabele.Lista<DefOsobNaPosilkachDto>(c).FirstOrDefault(d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == Data(dataOd))));
+            Jeden(Tabele.Lista<DefOsobNaPosilkachDto>(c).FirstOrDefault(d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == DataZ(dataOd))));
         app.MapGet(P + "defOsobNaPosilkach/{idGrupyPosilkow:int}", (HttpContext c, int idGrupyPosilkow) =>
             Results.Json(Tabele.Lista<DefOsobNaPosilkachDto>(c).Where(d => d.IdGrupyPosilkow == idGrupyPosilkow).OrderBy(d => d.DataOd)));
         app.MapPost(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
@@ -199,7 +200,7 @@ public static class Slowniki
         app.MapPut(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
             Zmien(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date));
         app.MapDelete(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
-            UsunGdzie<DefOsobNaPosilkachDto>(c, d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == Data(dataOd), true));
+            UsunGdzie<DefOsobNaPosilkachDto>(c, d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == DataZ(dataOd), true));
 
         // Posiłki powiązane: para (Typ1 = posiłek główny, wydawany z magazynu; Typ2 = powiązany).
         app.MapTabela<PosilkiPowiazaneDto>(P + "posilkiPowiazane", ["Typ1", "Typ2"]);
@@ -209,7 +210,7 @@ public static class Slowniki
             Results.Json(Powiazania(Tabele.Lista<PosilkiPowiazaneDto>(c), typ)));
         app.MapGet(P + "posilkiPowiazaneDnia/{typ:int}/{dzien}", (HttpContext c, int typ, string dzien) =>
             Results.Json(Powiazania(Tabele.Lista<PosilkiPowiazaneDto>(c)
-                .Where(p => p.DataOd.Date <= Data(dzien) && (p.DataDo == null || p.DataDo.Value.Date >= Data(dzien))), typ)));
+                .Where(p => p.DataOd.Date <= DataZ(dzien) && (p.DataDo == null || p.DataDo.Value.Date >= DataZ(dzien))), typ)));
         app.MapDelete(P + "posilkiPowiazane/{typ:int}", (HttpContext c, int typ) =>
             UsunGdzie<PosilkiPowiazaneDto>(c, p => p.Typ1 == typ || p.Typ2 == typ));
     }
@@ -222,7 +223,7 @@ public static class Slowniki
             IEnumerable<UmowyRamoweDto> umowy = Tabele.Lista<UmowyRamoweDto>(c);
             // Z zakresem dat: umowy obowiązujące choć przez część okresu.
             if (!string.IsNullOrEmpty(dataOd) && !string.IsNullOrEmpty(dataDo))
-                umowy = umowy.Where(u => (u.DataOd == null || u.DataOd.Value.Date <= Data(dataDo)) && (u.DataDo == null || u.DataDo.Value.Date >= Data(dataOd)));
+                umowy = umowy.Where(u => (u.DataOd == null || u.DataOd.Value.Date <= DataZ(dataDo)) && (u.DataDo == null || u.DataDo.Value.Date >= DataZ(dataOd)));
             return Results.Json(umowy);
         });
         app.MapGet(P + "umowaRamowa/{**idUmowy}", (HttpContext c, string idUmowy) =>
@@ -319,9 +320,5 @@ public static class Slowniki
         return ile == 0 && pojedynczy ? Results.NotFound() : Results.Ok();
     }
 
-    private static IResult Jeden<T>(T r) where T : class => r == null ? Results.NotFound() : Results.Json(r);
-
     private static bool Rowne(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
-
-    private static DateTime Data(string s) => DateTime.ParseExact(s, "yyyy-MM-dd", CultureInfo.InvariantCulture);
 }
