@@ -103,12 +103,13 @@ namespace Obiadek43
         }
 
         /// <summary>
-        /// Dostawy produktu z towarem na datę roboczą, od najstarszej, wszystkie zaznaczone.
+        /// Dostawy produktu do daty roboczej z tym, co zostało po wszystkich wydaniach (też
+        /// późniejszych), od najstarszej, wszystkie zaznaczone.
         /// </summary>
         public static async Task<DSDostawyDoWydania> DostawyDoWydania(int pIdProduktu)
         {
             DSDostawyDoWydania ds = new DSDostawyDoWydania();
-            StanMagazynu[] stan = await CallObiadekApi.DajStanMagazynuNaDzien(Module1.BIEZACA_DATA, Module1.BIEZACA_DATA);
+            StanMagazynu[] stan = await CallObiadekApi.DajStanMagazynuNaDzien(Module1.BIEZACA_DATA, new DateTime(2200, 12, 31));
             foreach (StanMagazynu s in stan.Where(s => s.IdProduktu == pIdProduktu && s.Stan > 0).OrderBy(s => s.DataDostawy).ThenBy(s => s.IdDostawy))
                 ds.SWyd.AddSWydRow(s.IdDostawy, s.DataDostawy, s.CenaJedn, s.Stan, true);
             return ds;

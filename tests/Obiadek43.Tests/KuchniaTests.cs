@@ -60,6 +60,7 @@ namespace Obiadek43.Tests
                 int p = Produkt("Ziemniaki");
                 int starsza = Dostawa(p, new DateTime(2024, 3, 1), 10, 2.5m, 25m);
                 int nowsza = Dostawa(p, new DateTime(2024, 3, 10), 5, 3m, 15m);
+                W(Wydanie.Dopisz(new WydanieDto { DataPosilku = new DateTime(2024, 3, 14), Typ = 1, IdDostawy = nowsza, Ilosc = 3, WartoscP = 9m }));
                 W(g.WczytajStanMagazynu());
 
                 using (WydanieFrm frm = new WydanieFrm(p))
@@ -70,13 +71,13 @@ namespace Obiadek43.Tests
                     Assert.Equal(2, dostawy.CheckedItems.Count);
                     Assert.StartsWith("01-03-2024", (string)dostawy.Items[0]);
 
-                    // Bez starszej dostawy zostaje 5 kg: 6 kg nie da się wydać.
+                    // Bez starszej dostawy zostaje 5 kg bez 3 kg wydanych 14.03: 3 kg nie da się wydać.
                     dostawy.SetItemChecked(0, false);
-                    Okna.Pole<InfraNumericEdit>(frm, "numIlosc").Value = 6m;
+                    Okna.Pole<InfraNumericEdit>(frm, "numIlosc").Value = 3m;
                     Okna.Odpowiadaj(DialogResult.OK);
                     Okna.Pole<Button>(frm, "btnOK").PerformClick();
                     Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
-                    Assert.Contains("tylko " + 5m.ToString("n3") + " kg", Okna.Komunikaty[0]);
+                    Assert.Contains("tylko " + 2m.ToString("n3") + " kg", Okna.Komunikaty[0]);
 
                     dostawy.SetItemChecked(0, true);
                     Okna.Pole<InfraNumericEdit>(frm, "numIlosc").Value = 2m;
@@ -90,7 +91,7 @@ namespace Obiadek43.Tests
                 Assert.Equal(new[] { 2m, 5m, 1m }, new[] { w.Ilosc, w.WartoscP, w.ProcSpozycia });
                 Assert.Equal(20, W(Posilki.DajObiekt(Dzien, 1)).IloscDzieci);
                 Assert.Equal(13m, Module1.MagObj.DajStan("p" + p));
-                Assert.Empty(W(Wydanie.ZDostawyZaOkres(nowsza, new DateTime(1900, 1, 1), new DateTime(2200, 12, 31))));
+                Assert.Single(W(Wydanie.ZDostawyZaOkres(nowsza, new DateTime(1900, 1, 1), new DateTime(2200, 12, 31))));
             });
         }
 
