@@ -62,6 +62,11 @@ namespace Obiadek43
                 MessageBox.Show("W zaznaczonych dostawach jest tylko " + stan.ToString("n3") + " " + jedn, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            if ((await Wydanie.DlaPosilkuProduktu(Module1.BIEZACA_DATA, Module1.TypPosilku, idProduktu)).Length > 0)
+            {
+                MessageBox.Show("Produkt został już wydany na ten posiłek w dniu " + Module1.BIEZACA_DATA.ToString("dd-MM-yyyy"), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             btnOK.Enabled = false;
             try
