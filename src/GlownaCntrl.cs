@@ -130,17 +130,23 @@ namespace Obiadek43
         /// <summary>
         /// Posiłki dnia roboczego z planu (PosilkiNext) i wydanie z magazynu zaplanowanych ilości
         /// (WydanieNext), które nie są jeszcze wydane; braki towaru idą do raportu różnic od planu,
-        /// który na końcu jest pokazany.
+        /// który na końcu jest pokazany. Dzień bez planu kończy się komunikatem.
         /// </summary>
         public async Task UtworzPosilkiZPlanu()
         {
+            PosilkiNextDto[] plany = await PosilkiNext.NaDzien(Module1.BIEZACA_DATA);
+            if (plany.Length == 0)
+            {
+                MessageBox.Show("Brak planu posiłków na dzień " + Module1.BIEZACA_DATA.ToString("dd-MM-yyyy"), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             int typ = Module1.TypPosilku;
             GrupyPosilkowDto grupa = Module1.aktGrupaPosilkow;
             Module1.nextPosilek = true;
             Module1.otwartoPlikRoznicOdPlanu = false;
             try
             {
-                foreach (PosilkiNextDto plan in await PosilkiNext.NaDzien(Module1.BIEZACA_DATA))
+                foreach (PosilkiNextDto plan in plany)
                 {
                     DefPosilkowDto def = await DefPosilkow.DajObiekt(plan.Typ);
                     Module1.TypPosilku = plan.Typ;
