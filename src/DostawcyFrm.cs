@@ -1016,7 +1016,10 @@ namespace Obiadek43
 				bdsFaktury.DataSource = bdsDostawcy;
 				bdsFaktury.DataMember = "Dostawcy_Faktury";
 				panel6.Height = 32;
-				bdsFaktury.Sort = "DataWystawienia desc";
+				if (bdsFaktury.SupportsSorting)
+				{
+					bdsFaktury.Sort = "DataWystawienia desc";
+				}
 				bdsDostawcy.Filter = "";
 				bdsFakturyZbiorcze.Filter = "";
 				if (!string.IsNullOrWhiteSpace(vIdDostawcyFZ))
@@ -1043,7 +1046,13 @@ namespace Obiadek43
 				bdsDostawcy.Filter = "IdDostawcy='" + vIdDostawcyFZ.Replace("'", "''") + "'";
 				bdsFakturyZbiorcze.Filter = "IdDostawcy='" + vIdDostawcyFZ.Replace("'", "''") + "' and (WskFaktZb=1 or FakturaZbiorcza='0BRAK')";
 				bdsFakturyZbiorcze.Sort = "DataWystawienia desc";
-				bdsFaktury.Sort = "DataWystawienia desc";
+				// Mono nie odświeża faktur, gdy filtr nie zostawi żadnej faktury zbiorczej; bez nich
+				// lista faktur jest pusta i nie da się jej sortować.
+				bdsFakturyZbiorcze.ResetBindings(true);
+				if (bdsFaktury.SupportsSorting)
+				{
+					bdsFaktury.Sort = "DataWystawienia desc";
+				}
 				gridFakturyZbiorcze.OriginalFilter = bdsFakturyZbiorcze.Filter;
 				panel6.Height = 106;
 				// Fills the brutto and netto totals for the first group straight away, without

@@ -94,6 +94,10 @@ namespace Obiadek43.Tests
                     DostawcyDto d = W(Dostawcy.DajObiektNazwa("MLECZ"));
                     Assert.Equal(("Mleczarnia", "5260001122"), (d.Nazwa, d.NIP));
                     Assert.Null(W(Dostawcy.DajObiektNazwa("MLEKO")));
+
+                    // Faktury zbiorcze dostawcy, który nie ma żadnych: pusty widok.
+                    Okna.Pole<RadioButton>(frm, "rbnFakturyZbiorcze").Checked = true;
+                    Assert.Equal(0, Okna.Pole<BindingSource>(frm, "bdsFaktury").Count);
                 }
             });
         }
