@@ -96,9 +96,9 @@ namespace Obiadek43
 			// 
 			this.panel1.BackColor = System.Drawing.Color.LightCyan;
 			this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.panel1.Controls.Add(this.btnDrukPZ);
 			this.panel1.Controls.Add(this.Frame2);
 			this.panel1.Controls.Add(this.btnPrzydzialDoFaktZbiorczej);
-			this.panel1.Controls.Add(this.btnDrukPZ);
 			this.panel1.Controls.Add(this.ZamknijBtn);
 			this.panel1.Controls.Add(this.datDO);
 			this.panel1.Controls.Add(this.datOD);
