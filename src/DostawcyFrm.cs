@@ -342,6 +342,7 @@ namespace Obiadek43
 				string dostawca = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
 				using DodajDostawceFrm frm = new DodajDostawceFrm(false, dostawca);
 				frm.ShowDialog();
+				await PobierzDostawcowFakturyZbiorcze();
 				if (!string.IsNullOrWhiteSpace(frm.idDostawcy))
 				{
 					vIdDostawcyFZ = frm.idDostawcy;
@@ -350,7 +351,6 @@ namespace Obiadek43
 				{
 					vIdDostawcyFZ = dostawca;
 				}
-				await PobierzDostawcowFakturyZbiorcze();
 				try
 				{
 					gridDostawcy._UstawNaWierszu("IdDostawcy", vIdDostawcyFZ); // Dostawcy
