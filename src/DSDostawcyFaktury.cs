@@ -183,6 +183,33 @@ namespace Obiadek43
 
             public void AddFakturyZbiorczeRow(FakturyZbiorczeRow w) => Rows.Add(w);
 
+            // grupa dopisywana w programie (np. "0BRAK"); klucz dostawcy z tabeli Dostawcy (0 bez niego)
+            public FakturyZbiorczeRow AddFakturyZbiorczeRow(int pPodmiot, string pIdDostawcy, string pFakturaZbiorcza, DateTime pDataWystawienia, DateTime pDataDostawy,
+                decimal pWartosc, decimal pWartoscNetto, decimal pWartoscVAT, string pOper, DateTime pDataCzas, decimal pWartoscPoz, decimal pWartoscNettoPoz,
+                bool pWskFaktZb, decimal pRoznica, string pBlad, decimal pWartoscVATPoz)
+            {
+                FakturyZbiorczeRow w = NewFakturyZbiorczeRow();
+                w.Podmiot = pPodmiot;
+                w.IdentDostawcy = ((DSDostawcyFaktury)DataSet).Dostawcy.FindByPodmiotIdDostawcy(pPodmiot, pIdDostawcy)?["IdentDostawcy"] as int? ?? 0;
+                w.IdDostawcy = pIdDostawcy;
+                w.FakturaZbiorcza = pFakturaZbiorcza;
+                w.DataWystawienia = pDataWystawienia;
+                w.DataDostawy = pDataDostawy;
+                w.Wartosc = pWartosc;
+                w.WartoscNetto = pWartoscNetto;
+                w.WartoscVAT = pWartoscVAT;
+                w.Oper = pOper;
+                w.DataCzas = pDataCzas;
+                w.WartoscPoz = pWartoscPoz;
+                w.WartoscNettoPoz = pWartoscNettoPoz;
+                w.WskFaktZb = pWskFaktZb;
+                w.Roznica = pRoznica;
+                w.Blad = pBlad;
+                w.WartoscVATPoz = pWartoscVATPoz;
+                Rows.Add(w);
+                return w;
+            }
+
             protected override Type GetRowType() => typeof(FakturyZbiorczeRow);
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new FakturyZbiorczeRow(builder);

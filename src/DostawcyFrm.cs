@@ -267,64 +267,68 @@ namespace Obiadek43
 				int wiersz = gridDostawcy.Row;
 				// Dialogi są zwalniane (using): pod Mono finalizator niezwolnionego okna sięga do
 				// zamkniętego już okna-właściciela i wywraca program.
-				using DodajDostawceFrm frm = new DodajDostawceFrm(true, "");
-				frm.ShowDialog(this);
-				await PobierzDostawcowFakturyZbiorcze();
-				gridDostawcy.Select(); // Dostawcy
-				try
+				using (DodajDostawceFrm frm = new DodajDostawceFrm(true, ""))
 				{
-					if (!string.IsNullOrWhiteSpace(frm.SymbolTxt.Text))
-					{
-						gridDostawcy._UstawNaWierszu("IdDostawcy", frm.SymbolTxt.Text);
-					}
-					else
-					{
-						// With no symbol entered, the grid returns to the row that was selected
-						// before the dialog.
-						gridDostawcy.Row = wiersz;
-					}
-				}
-				catch
-				{
+					frm.ShowDialog(this);
+					await PobierzDostawcowFakturyZbiorcze();
+					gridDostawcy.Select(); // Dostawcy
 					try
 					{
-						gridDostawcy.Row = wiersz;
+						if (!string.IsNullOrWhiteSpace(frm.SymbolTxt.Text))
+						{
+							gridDostawcy._UstawNaWierszu("IdDostawcy", frm.SymbolTxt.Text);
+						}
+						else
+						{
+							// With no symbol entered, the grid returns to the row that was selected
+							// before the dialog.
+							gridDostawcy.Row = wiersz;
+						}
 					}
 					catch
 					{
-						// If the old row index no longer exists after the reload, the selection
-						// falls back to the last row.
-						gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
+						try
+						{
+							gridDostawcy.Row = wiersz;
+						}
+						catch
+						{
+							// If the old row index no longer exists after the reload, the selection
+							// falls back to the last row.
+							gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
+						}
 					}
 				}
 			}
 			else
 			{
 				int wiersz = gridFakturyZbiorcze.Row;
-				using FakturaFrm frm = new FakturaFrm(true, IdentDostawcy(dsDostawcyFaktury.Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, vIdDostawcyFZ)), "", true);
-				frm.ShowDialog(this);
-				await PobierzDostawcowFakturyZbiorcze();
-				gridFakturyZbiorcze.Select(); // FakturyZbiorcze
-				try
+				using (FakturaFrm frm = new FakturaFrm(true, IdentDostawcy(dsDostawcyFaktury.Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, vIdDostawcyFZ)), "", true))
 				{
-					if (!string.IsNullOrWhiteSpace(frm.txtNazwa.Text))
-					{
-						gridFakturyZbiorcze._UstawNaWierszu("FakturaZbiorcza", frm.txtNazwa.Text);
-					}
-					else
-					{
-						gridFakturyZbiorcze.Row = wiersz;
-					}
-				}
-				catch
-				{
+					frm.ShowDialog(this);
+					await PobierzDostawcowFakturyZbiorcze();
+					gridFakturyZbiorcze.Select(); // FakturyZbiorcze
 					try
 					{
-						gridFakturyZbiorcze.Row = wiersz;
+						if (!string.IsNullOrWhiteSpace(frm.txtNazwa.Text))
+						{
+							gridFakturyZbiorcze._UstawNaWierszu("FakturaZbiorcza", frm.txtNazwa.Text);
+						}
+						else
+						{
+							gridFakturyZbiorcze.Row = wiersz;
+						}
 					}
 					catch
 					{
-						gridFakturyZbiorcze.Row = gridFakturyZbiorcze.Rows.Count - 1;
+						try
+						{
+							gridFakturyZbiorcze.Row = wiersz;
+						}
+						catch
+						{
+							gridFakturyZbiorcze.Row = gridFakturyZbiorcze.Rows.Count - 1;
+						}
 					}
 				}
 			}
@@ -340,16 +344,18 @@ namespace Obiadek43
 				}
 				int wiersz = gridDostawcy.Row;
 				string dostawca = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
-				using DodajDostawceFrm frm = new DodajDostawceFrm(false, dostawca);
-				frm.ShowDialog();
-				await PobierzDostawcowFakturyZbiorcze();
-				if (!string.IsNullOrWhiteSpace(frm.idDostawcy))
+				using (DodajDostawceFrm frm = new DodajDostawceFrm(false, dostawca))
 				{
-					vIdDostawcyFZ = frm.idDostawcy;
-				}
-				else
-				{
-					vIdDostawcyFZ = dostawca;
+					frm.ShowDialog();
+					await PobierzDostawcowFakturyZbiorcze();
+					if (!string.IsNullOrWhiteSpace(frm.idDostawcy))
+					{
+						vIdDostawcyFZ = frm.idDostawcy;
+					}
+					else
+					{
+						vIdDostawcyFZ = dostawca;
+					}
 				}
 				try
 				{
@@ -653,8 +659,7 @@ namespace Obiadek43
 							// document's amounts. Later documents accumulate into it in the else
 							// branch. For example, deliveries of 100 and 50 gross give a "0BRAK"
 							// Wartosc of 150.
-							// Wartości w kolejności kolumn tabeli FakturyZbiorcze.
-							dsDostawcyFaktury.FakturyZbiorcze.Rows.Add(Module1.podmiot, item.IdentDostawcy, item.IdDostawcy, "0BRAK", datDO.Value.Date, datDO.Value.Date, item.Wartosc, item.WartoscNetto, item.WartoscVAT, 0, 0, 0, false, 0, "", "", DateTime.Today);
+							dsDostawcyFaktury.FakturyZbiorcze.AddFakturyZbiorczeRow(Module1.podmiot, item.IdDostawcy, "0BRAK", datDO.Value.Date, datDO.Value.Date, item.Wartosc, item.WartoscNetto, item.WartoscVAT, "", DateTime.Today, 0, 0, false, 0, "", 0);
 							item.FakturaZbiorcza = "0BRAK";
 						}
 						else
