@@ -3,11 +3,14 @@
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.Reflection;
+using System.Text.Json;
+using ObiadekKlasyDto.Klient;
 
 namespace SerwerWebApi;
 
 /// <summary>
-/// Dane jednego podmiotu: tabele rekordów według typu DTO. Zakładana pusta przy pierwszym wywołaniu.
+/// Dane jednego podmiotu: tabele rekordów według typu DTO. Zakładana przy pierwszym wywołaniu
+/// z tym, co ma nowa baza usługi (plik BazaPoczatkowa.json).
 /// </summary>
 public class Baza
 {
@@ -23,7 +26,39 @@ public class Baza
     public static Baza Dla(HttpContext c)
     {
         int.TryParse(c.Request.Headers["NrEwid"], out int nr);
-        return bazy.GetOrAdd(nr, n => new Baza { NrEwid = n });
+        return bazy.GetOrAdd(nr, Nowa);
+    }
+
+    /// <summary>
+    /// Nowa baza podmiotu: parametry, rekord podmiotu, grupy norm z normami i tabela IŻŻ z pliku.
+    /// </summary>
+    private static Baza Nowa(int nr)
+    {
+        Baza b = new Baza { NrEwid = nr };
+        DanePoczatkowe d = JsonSerializer.Deserialize<DanePoczatkowe>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "BazaPoczatkowa.json")),
+            new JsonSerializerOptions(JsonSerializerDefaults.Web) { ReadCommentHandling = JsonCommentHandling.Skip });
+        b.Wstaw(d.Parametry);
+        b.Wstaw(d.Podmioty);
+        b.Wstaw(d.GrupyNorm);
+        b.Wstaw(d.Normy);
+        b.Wstaw(d.DefProdInstZywZyw);
+        return b;
+    }
+
+    private void Wstaw<T>(List<T> rekordy)
+    {
+        foreach (T r in rekordy)
+            typeof(T).GetProperty("Podmiot")?.SetValue(r, NrEwid);
+        tabele[typeof(T)] = rekordy;
+    }
+
+    private class DanePoczatkowe
+    {
+        public List<ParametryDto> Parametry { get; set; }
+        public List<PodmiotyDto> Podmioty { get; set; }
+        public List<GrupyNormDto> GrupyNorm { get; set; }
+        public List<NormyDto> Normy { get; set; }
+        public List<DefProdInstZywZywDto> DefProdInstZywZyw { get; set; }
     }
 
     public List<T> Tabela<T>()

@@ -56,8 +56,8 @@ public static class Slowniki
             return Results.Ok();
         });
 
-        // Podmioty: jeden rekord podmiotu z nagłówka NrEwid, zakładany przy pierwszym odczycie.
-        app.MapGet(P + "podmiotyObiekt", (HttpContext c) => Results.Json(Podmiot(c)));
+        // Podmioty: jeden rekord podmiotu z nagłówka NrEwid.
+        app.MapGet(P + "podmiotyObiekt", (HttpContext c) => Jeden(Tabele.Lista<PodmiotyDto>(c).FirstOrDefault()));
         app.MapPut(P + "podmioty", (HttpContext c, PodmiotyDto r) =>
         {
             List<PodmiotyDto> t = Baza.Dla(c).Tabela<PodmiotyDto>();
@@ -268,17 +268,6 @@ public static class Slowniki
         Podmiot = p.Podmiot, Typ1 = typ1, IdGrupy1 = idGrupy1, Typ2 = p.Typ2, IdGrupy2 = p.IdGrupy2,
         DataOd = p.DataOd, DataDo = p.DataDo, Oper = p.Oper, DataCzas = p.DataCzas
     };
-
-    private static PodmiotyDto Podmiot(HttpContext c)
-    {
-        List<PodmiotyDto> t = Baza.Dla(c).Tabela<PodmiotyDto>();
-        lock (t)
-        {
-            if (t.Count == 0)
-                t.Add(new PodmiotyDto { Podmiot = Baza.Dla(c).NrEwid, DataCzas = DateTime.Now });
-            return t[0];
-        }
-    }
 
     private static IResult Dopisz<T>(HttpContext c, T r, Func<T, bool> tenSam)
     {

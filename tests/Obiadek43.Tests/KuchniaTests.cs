@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Infra.Formy;
-using Obiadek43.WywolanieWebApi;
 using ObiadekKlasyDto.Klient;
 using Xunit;
 
@@ -98,21 +97,20 @@ namespace Obiadek43.Tests
         public void WydanieNaPosilekPowiazanyDzielonePoNormieILiczbieOsob()
         {
             GlownaCntrl g = Kuchnia();
-            Grupa(2, "N2", 5);
-            W(ObiadekKlientWebApi.Normy_Dopisz(Module1.obiadekId, Module1.podmiot, new NormyDto { IdNormy = 1, GrupaNorm = "N1", Kalorie = 1000 }));
-            W(ObiadekKlientWebApi.Normy_Dopisz(Module1.obiadekId, Module1.podmiot, new NormyDto { IdNormy = 2, GrupaNorm = "N2", Kalorie = 1000 }));
+            Grupa(2, "N6", 5);
             W(PosilkiPowiazane.Dopisz(new PosilkiPowiazaneDto { Typ1 = 1, IdGrupy1 = 1, Typ2 = 2, IdGrupy2 = 2, DataOd = new DateTime(2024, 1, 1) }));
             int p = Produkt("Jabłka");
             Dostawa(p, new DateTime(2024, 3, 1), 3, 3.33m, 10m);
             W(g.WczytajStanMagazynu());
 
-            // Całe 3 kg za pozostałe 10,00: 1000 × 20 osób wobec 1000 × 5 to 80% i 20%:
-            // 2,4 kg za 7,99 i 0,6 kg za 2,00; brakujący grosz bierze większa część (8,00).
+            // Całe 3 kg za pozostałe 10,00: normy energii nowej bazy, N1 1000 kcal × 20 osób wobec
+            // N6 (średnio 2400 kcal) × 5, to 62,5% i 37,5%: 1,875 kg za 6,24 i 1,125 kg za 3,75;
+            // brakujący grosz bierze większa część (6,25).
             W(GlownaCntrl.WydajZMagazynu(p, 3, 0, W(GlownaCntrl.DostawyDoWydania(p))));
             WydanieDto[] w = W(Wydanie.ZaOkres(Dzien, Dzien)).OrderBy(x => x.Typ).ToArray();
             Assert.Equal(new short[] { 1, 2 }, w.Select(x => x.Typ));
-            Assert.Equal(new[] { 2.4m, 0.6m }, w.Select(x => x.Ilosc));
-            Assert.Equal(new[] { 8m, 2m }, w.Select(x => x.WartoscP));
+            Assert.Equal(new[] { 1.875m, 1.125m }, w.Select(x => x.Ilosc));
+            Assert.Equal(new[] { 6.25m, 3.75m }, w.Select(x => x.WartoscP));
             Assert.All(w, x => Assert.True(x.Powiazanie));
             Assert.Equal(5, W(Posilki.DajObiekt(Dzien, 2)).IloscDzieci);
             Assert.Equal(0m, Module1.MagObj.DajStan("p" + p));

@@ -32,11 +32,6 @@ namespace Obiadek43.Tests
                 W(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = t, IdGrupy = idGrupy, NazwaPosilku = "Posiłek " + t }));
         }
 
-        private static void Norma(int idNormy, string grupaNorm, decimal kalorie, decimal bialka)
-        {
-            W(ObiadekKlientWebApi.Normy_Dopisz(Module1.obiadekId, Module1.podmiot, new NormyDto { IdNormy = idNormy, GrupaNorm = grupaNorm, Kalorie = kalorie, Bialka = bialka }));
-        }
-
         private static DostawcyDto Dostawca(string id) => W(Dostawcy.Dopisz(new DostawcyDto { IdDostawcy = id, Nazwa = id + " sp. z o.o." }));
 
         private static DostawyDto Dostawa(int idProduktu, int ident, DateTime data, string faktura, decimal ilosc, decimal cena, decimal wartosc, decimal netto = 0)
@@ -185,7 +180,6 @@ namespace Obiadek43.Tests
             SerwerFixture.NowyPodmiot();
             Grupa(1, "N1", 1, 1, 2);
             Grupa(2, "N2", 1, 3);
-            Norma(5, "N2", 0, 0);
             W(Posilki.Dopisz(new PosilkiDto { DataPosilku = D(3, 12), Typ = 1, IloscDzieci = 20, Menu = "zupa" }));
             W(Posilki.Dopisz(new PosilkiDto { DataPosilku = D(3, 12), Typ = 3, IloscDzieci = 5 }));
             W(Posilki.Dopisz(new PosilkiDto { DataPosilku = D(3, 13), Typ = 2 }));
@@ -197,10 +191,10 @@ namespace Obiadek43.Tests
             Assert.Equal(new short[] { 1 }, W(Posilki.DlaGrupaDzien(D(3, 12), 1)).Select(x => x.Typ));
             Assert.True(W(Posilki.CzyIstniejeGrupa(2)));
             Assert.True(W(Posilki.CzyIstniejePosilek(2)));
-            Assert.True(W(Posilki.CzyNormy(5)));
+            Assert.True(W(Posilki.CzyNormy(2)));
             W(Posilki.Usun(W(Posilki.DajObiekt(D(3, 12), 3))));
             Assert.False(W(Posilki.CzyIstniejeGrupa(2)));
-            Assert.False(W(Posilki.CzyNormy(5)));
+            Assert.False(W(Posilki.CzyNormy(2)));
             Assert.Equal(2, W(Posilki.DajWszystko()).Length);
 
             W(PosilkiNext.Dopisz(new PosilkiNextDto { DataPosilku = D(3, 20), Typ = 1, IloscDzieci = 18 }));
@@ -388,8 +382,6 @@ namespace Obiadek43.Tests
             SerwerFixture.NowyPodmiot();
             Grupa(1, "N1", 0.5m, 1);
             Grupa(2, "N2", 1, 2);
-            Norma(1, "N1", 1000, 40);
-            Norma(2, "N1", 1400, 60);
             Produkt("Ziemniaki", "kg", 1, 800, 20, 20, "03000000-1");
             Produkt("Mleko", "l", 1.5m, 600, 30, 0, "15000000-8");
             int k1 = W(Kategorie.Dopisz(new KategorieDto { Nr = 1, Nazwa = "Warzywa", Norma = 200 })).IdKategorii;
@@ -474,11 +466,11 @@ namespace Obiadek43.Tests
             Assert.Equal(16, s.Length);
             // Energia na osobę (10 osób): kuchnia (4000 + 1800) / 10 = 580; po odpadzie ziemniaków
             // 20% (3200 + 1800) / 10 = 500; spożycie (4000 × 0,8 + 1800) / 10 = 500.
-            // Norma: średnia N1 (1000, 1400) = 1200; 50% dnia: 500 × 100 / 600 = 83,33%.
-            Assert.Equal(new[] { 1200m, 50m, 580m, 500m, 500m }, new[] { s[0].NormaDzienNaOs, s[0].ProcDzien, s[0].Kuchnia, s[0].Talerz, s[0].Spozycie });
-            Assert.Equal(83.33m, Math.Round(s[0].ProcSpozycia, 2));
-            // Białko: (20 × 5 + 30 × 3) / 10 = 19 g wobec normy 50 g.
-            Assert.Equal(new[] { 2m, 50m, 19m }, new[] { s[1].Lp, s[1].NormaDzienNaOs, s[1].Kuchnia });
+            // Norma N1 nowej bazy: 1000 kcal; 50% dnia: 500 × 100 / 500 = 100%.
+            Assert.Equal(new[] { 1000m, 50m, 580m, 500m, 500m }, new[] { s[0].NormaDzienNaOs, s[0].ProcDzien, s[0].Kuchnia, s[0].Talerz, s[0].Spozycie });
+            Assert.Equal(100m, Math.Round(s[0].ProcSpozycia, 2));
+            // Białko: (20 × 5 + 30 × 3) / 10 = 19 g wobec normy 15 g.
+            Assert.Equal(new[] { 2m, 15m, 19m }, new[] { s[1].Lp, s[1].NormaDzienNaOs, s[1].Kuchnia });
         }
 
         [Fact]

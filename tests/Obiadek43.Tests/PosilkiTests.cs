@@ -51,8 +51,6 @@ namespace Obiadek43.Tests
             {
                 SerwerFixture.NowyPodmiot();
                 Module1.wybranoZywnosc = true;
-                W(GrupyNorm.Dopisz(new GrupyNormDto { GrupaNorm = "N1", NazwaGrupyNorm = "Przedszkole" }));
-                W(GrupyNorm.Dopisz(new GrupyNormDto { GrupaNorm = "N2", NazwaGrupyNorm = "Szkoła" }));
                 using (GrupyPosilkowFrm frm = new GrupyPosilkowFrm(new ParametryCntrl()))
                 {
                     frm.Show();

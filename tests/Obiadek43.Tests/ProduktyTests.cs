@@ -199,14 +199,11 @@ namespace Obiadek43.Tests
                 int warzywa = Kategoria(1, "Warzywa");
                 int marchew = Produkt("Marchew", warzywa);
                 int ziemniaki = Produkt("Ziemniaki młode", warzywa);
-                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Marchew", Kalorie = 33, Bialka = 1.1m }));
-                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Burak", Kalorie = 38, Bialka = 1.8m }));
-                W(DefProdInstZywZyw.Dopisz(new DefProdInstZywZywDto { Nazwa = "Ziemniaki", Kalorie = 77, Bialka = 1.9m }));
                 using (ImportFrm frm = new ImportFrm(new ProduktyCntrl(), warzywa))
                 {
                     frm.Show();
                     DSProdukty ds = Okna.Pole<DSProdukty>(frm, "ds");
-                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Count == 3 && ds.Kategorie.Rows.Count == 1);
+                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Count == 5 && ds.Kategorie.Rows.Count == 1);
                     foreach (DSProdukty.DefProdInstZywZywRow w in ds.DefProdInstZywZyw.Rows)
                         w.Wybrano = true;
                     Okna.Odpowiadaj();
@@ -221,12 +218,12 @@ namespace Obiadek43.Tests
                     Assert.True(frm.aktualizowano);
                 }
                 ProduktyDto[] produkty = W(Produkty.DajWszystko());
-                Assert.Equal(new[] { "Burak", "Marchew", "Ziemniaki młode" }, produkty.Select(p => p.Nazwa).OrderBy(n => n));
-                Assert.Equal(11m, produkty.Single(p => p.IdProduktu == marchew).BialkaR);
+                Assert.Equal(new[] { "Marchew", "Masło ekstra", "Mąka pszenna typ 500", "Mleko 2% tłuszczu", "Ziemniaki młode" }, produkty.Select(p => p.Nazwa).OrderBy(n => n));
+                Assert.Equal(10m, produkty.Single(p => p.IdProduktu == marchew).BialkaR);
                 Assert.Equal(19m, produkty.Single(p => p.IdProduktu == ziemniaki).BialkaR);
-                ProduktyDto burak = produkty.Single(p => p.Nazwa == "Burak");
-                Assert.Equal(380, burak.Kalorie);
-                Assert.True(W(PrzydzialKategorii.CzyIstnieje(burak.IdProduktu, warzywa)));
+                ProduktyDto maslo = produkty.Single(p => p.Nazwa == "Masło ekstra");
+                Assert.Equal(7480, maslo.Kalorie);
+                Assert.True(W(PrzydzialKategorii.CzyIstnieje(maslo.IdProduktu, warzywa)));
             });
         }
 

@@ -19,7 +19,6 @@ namespace Obiadek43.Tests
         public async Task ParametryIPodmiot()
         {
             int nr = SerwerFixture.NowyPodmiot();
-            await Parametry.Dopisz(new ParametryDto { Symbol = "BazaŻywność", Wartosc = "T" });
             ParametryDto p = await Parametry.DajObiekt("BazaŻywność");
             Assert.Equal(nr, p.Podmiot);
             p.Wartosc = "N";
@@ -33,7 +32,7 @@ namespace Obiadek43.Tests
 
             await Parametry.Usun("BazaŻywność");
             Assert.Null(await Parametry.DajObiekt("BazaŻywność"));
-            Assert.Single(await CallObiadekApi.ParametryDajWszystko());
+            Assert.Equal(5, (await CallObiadekApi.ParametryDajWszystko()).Length);
 
             PodmiotyDto podmiot = await Podmioty.DajObiekt();
             Assert.Equal(nr, podmiot.Podmiot);
@@ -112,9 +111,9 @@ namespace Obiadek43.Tests
             Assert.True(izz.IdProduktu > 0);
             izz.Kalorie = 35;
             await DefProdInstZywZyw.Modyfikuj(izz);
-            Assert.Equal(35m, (await DefProdInstZywZyw.DajWszystko()).Single().Kalorie);
+            Assert.Equal(35m, (await DefProdInstZywZyw.DajWszystko()).Single(d => d.IdProduktu == izz.IdProduktu).Kalorie);
             await DefProdInstZywZyw.Usun(izz);
-            Assert.Empty(await DefProdInstZywZyw.DajWszystko());
+            Assert.Equal(5, (await DefProdInstZywZyw.DajWszystko()).Length);
 
             await Produkty.Usun(b);
             Assert.Null(await Produkty.DajObiekt(b.IdProduktu));
@@ -168,24 +167,24 @@ namespace Obiadek43.Tests
         public async Task GrupyNormNormyIOsobyNaPosilkach()
         {
             SerwerFixture.NowyPodmiot();
-            GrupyNormDto gn = new GrupyNormDto { GrupaNorm = "N1", NazwaGrupyNorm = "Przedszkole" };
+            GrupyNormDto gn = new GrupyNormDto { GrupaNorm = "N7", NazwaGrupyNorm = "Przedszkole" };
             await GrupyNorm.Dopisz(gn);
             gn.NazwaGrupyNorm = "Przedszkole 4-6";
             await GrupyNorm.Modyfikuj(gn);
-            Assert.Equal("Przedszkole 4-6", (await GrupyNorm.DajObiekt("N1")).NazwaGrupyNorm);
+            Assert.Equal("Przedszkole 4-6", (await GrupyNorm.DajObiekt("N7")).NazwaGrupyNorm);
             await GrupyNorm.Usun(gn);
-            Assert.False(await GrupyNorm.CzyIstnieje("N1"));
+            Assert.False(await GrupyNorm.CzyIstnieje("N7"));
 
             // Normy i liczby osób nie mają klas danych: wprost przez klienta usługi.
             string id = Module1.obiadekId;
             int nr = Module1.podmiot;
-            Assert.Equal(1, await ObiadekKlientWebApi.Normy_NastepnyId(id, nr));
-            await ObiadekKlientWebApi.Normy_Dopisz(id, nr, new NormyDto { IdNormy = 1, GrupaNorm = "N1", Kalorie = 1400 });
-            await ObiadekKlientWebApi.Normy_Dopisz(id, nr, new NormyDto { IdNormy = 2, GrupaNorm = "N2" });
-            Assert.Equal(3, await ObiadekKlientWebApi.Normy_NastepnyId(id, nr));
-            Assert.Equal(1400m, (await ObiadekKlientWebApi.Normy_GrupaNorm(id, nr, "N1")).Single().Kalorie);
-            await ObiadekKlientWebApi.Normy_Usun(id, nr, 1);
-            Assert.Null(await ObiadekKlientWebApi.Normy_DajObiekt(id, nr, 1));
+            Assert.Equal(10, await ObiadekKlientWebApi.Normy_NastepnyId(id, nr));
+            await ObiadekKlientWebApi.Normy_Dopisz(id, nr, new NormyDto { IdNormy = 10, GrupaNorm = "N7", Kalorie = 1400 });
+            await ObiadekKlientWebApi.Normy_Dopisz(id, nr, new NormyDto { IdNormy = 11, GrupaNorm = "N8" });
+            Assert.Equal(12, await ObiadekKlientWebApi.Normy_NastepnyId(id, nr));
+            Assert.Equal(1400m, (await ObiadekKlientWebApi.Normy_GrupaNorm(id, nr, "N7")).Single().Kalorie);
+            await ObiadekKlientWebApi.Normy_Usun(id, nr, 10);
+            Assert.Null(await ObiadekKlientWebApi.Normy_DajObiekt(id, nr, 10));
 
             DateTime od = new DateTime(2024, 3, 5);
             await ObiadekKlientWebApi.DefOsobNaPosilkachDopisz(id, nr, new DefOsobNaPosilkachDto { IdGrupyPosilkow = 1, DataOd = od, DataDo = od.AddDays(30), IloscDzieci = 20 });

@@ -59,7 +59,6 @@ namespace Obiadek43.Tests
             Okna.Uruchom(() =>
             {
                 SerwerFixture.NowyPodmiot();
-                Okna.Wykonaj(Parametry.Dopisz(new ParametryDto { Symbol = "BazaŻywność", Wartosc = "T" }));
                 Okna.Wykonaj(GrupyPosilkow.Dopisz(new GrupyPosilkowDto { IdGrupy = 1, NazwaGrupy = "Obiady" }));
                 Okna.Wykonaj(GrupyPosilkow.Dopisz(new GrupyPosilkowDto { IdGrupy = 2, NazwaGrupy = "Kolacje" }));
                 Okna.Wykonaj(DefPosilkow.Dopisz(new DefPosilkowDto { Typ = 1, IdGrupy = 1, NazwaPosilku = "Zupa" }));
