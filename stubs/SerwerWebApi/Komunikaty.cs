@@ -1,6 +1,6 @@
 // Stand-in for the program's web service: the vendor's notices to the entity, the entity's
-// replies and the FAQ documents (part /api/obiadek). Notices and documents are put in only by a
-// test's own call (POST komunikaty, POST qaPliki); the program only reads them.
+// replies and the FAQ documents (part /api/obiadek). Notices and documents are the vendor's data,
+// posted to the stand-in (POST komunikaty, POST qaPliki; see README); the program only reads them.
 using ObiadekKlasyDto.Administrator;
 
 namespace SerwerWebApi;
