@@ -144,6 +144,7 @@ namespace Obiadek43.OProgramie
         private async void ObsluzOdpowiedzKomunikatu(bool zainteresowany, int lpOdpowiedzi, string tematOdpowiedzi)
         {
             string trescOdpowiedzi = zainteresowany ? "TAK, jesteśmy zainteresowani" : "NIE, nie interesuje nas";
+            bool zmieniono = true;
             try
             {
                 var poprzednia = await ObiadekWebApi.Odpowiedzi_DajObiekt(
@@ -163,6 +164,8 @@ namespace Obiadek43.OProgramie
                         poprzednia.Oper = "Obiadek";
                         await ObiadekWebApi.Odpowiedzi_Modyfikuj(Module1.obiadekId, Module1.podmiot, poprzednia);
                     }
+                    else if (!string.Equals(poprzedniaOdpowiedz, trescOdpowiedzi, StringComparison.Ordinal))
+                        zmieniono = false;
                 }
                 else
                 {
@@ -185,9 +188,9 @@ namespace Obiadek43.OProgramie
                 return;
             }
 
-            // The confirmation also appears when an existing reply was kept unchanged.
+            // A declined change keeps the previous reply, and the message says nothing was changed.
             string odpowiedz = zainteresowany ? "TAK" : "NIE";
-            MessageBox.Show("Zarejestrowano odpowiedź: " + odpowiedz + ".",
+            MessageBox.Show(zmieniono ? "Zarejestrowano odpowiedź: " + odpowiedz + "." : "Odpowiedź nie została zmieniona.",
                 "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
