@@ -34,14 +34,12 @@ namespace Obiadek43
         public static Task<ProduktyDto> Produkty_DajObiekt(int pIdProduktu) => ObiadekKlientWebApi.Produkty_DajObiekt(Module1.obiadekId, Module1.podmiot, pIdProduktu);
         public static Task<ProduktyDto[]> Produkty_DajWszystko() => ObiadekKlientWebApi.Produkty_DajWszystko(Module1.obiadekId, Module1.podmiot);
         public static Task<ProduktyDto[]> Produkty_DajDlaDostaw() => ObiadekKlientWebApi.Produkty_DajDlaDostaw(Module1.obiadekId, Module1.podmiot);
-        public static Task<bool> Produkty_CzyIstniejeSymbol(string pSymbol) => ObiadekKlientWebApi.Produkty_CzyIstniejeSymbol(Module1.obiadekId, Module1.podmiot, pSymbol);
         public static Task<bool> Produkty_CzyIstniejeNazwa(string pNazwa) => ObiadekKlientWebApi.Produkty_CzyIstniejeNazwa(Module1.obiadekId, Module1.podmiot, pNazwa);
         public static Task<ProduktyDto[]> Produkty_Nazwa(string pNazwa, bool pDokladneDopasowanie, bool pOdPoczatku) => ObiadekKlientWebApi.Produkty_Nazwa(Module1.obiadekId, Module1.podmiot, pNazwa, pDokladneDopasowanie, pOdPoczatku);
         public static Task<ProduktyDto[]> Produkty_CPV(bool pJestCPV) => ObiadekKlientWebApi.Produkty_CPV(Module1.obiadekId, Module1.podmiot, pJestCPV);
         public static Task Produkty_UsunCPV(string pNrCPV) => ObiadekKlientWebApi.Produkty_UsunCPV(Module1.obiadekId, Module1.podmiot, pNrCPV);
         public static Task<ProduktyDto[]> Produkty_CPVWZZ(string pIdCPVWZZ) => ObiadekKlientWebApi.Produkty_CPVWZZ(Module1.obiadekId, Module1.podmiot, pIdCPVWZZ);
         public static Task<ProduktyKategorieCPVDto[]> Produkty_WgKategorii() => ObiadekKlientWebApi.Produkty_WgKategorii(Module1.obiadekId, Module1.podmiot);
-        public static Task<ProduktyDto[]> Produkty_DlaKategorii(int pIdKategorii) => ObiadekKlientWebApi.Produkty_DlaKategorii(Module1.obiadekId, Module1.podmiot, pIdKategorii);
         public static Task<UmowyRamoweDto[]> UmowyRamoweDajWszystko() => ObiadekKlientWebApi.UmowyRamoweDajWszystko(Module1.obiadekId, Module1.podmiot);
         public static Task UmowyRamoweDopisz(UmowyRamoweDto pUmowa) => ObiadekKlientWebApi.UmowyRamoweDopisz(Module1.obiadekId, Module1.podmiot, pUmowa);
         public static Task UmowyRamoweZmien(UmowyRamoweDto pUmowa) => ObiadekKlientWebApi.UmowyRamoweZmien(Module1.obiadekId, Module1.podmiot, pUmowa);

@@ -76,14 +76,6 @@ namespace Obiadek43
         }
 
         /// <summary>
-        /// Sprawdza, czy istnieje produkt o podanym symbolu.
-        /// </summary>
-        public static async Task<bool> CzyIstniejeSymbol(string pSymbol)
-        {
-            return await CallObiadekApi.Produkty_CzyIstniejeSymbol(pSymbol);
-        }
-
-        /// <summary>
         /// Sprawdza, czy istnieje produkt o podanej nazwie.
         /// </summary>
         public static async Task<bool> CzyIstniejeNazwa(string pNazwa)

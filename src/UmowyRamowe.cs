@@ -59,13 +59,5 @@ namespace Obiadek43
         {
             return await CallObiadekApi.UmowyRamoweDajWszystko();
         }
-
-        /// <summary>
-        /// Zwraca umowy ramowe obowiązujące choć przez część podanego okresu.
-        /// </summary>
-        public static async Task<UmowyRamoweDto[]> DajWszystkoDlaPrzedzialuDat(DateTime pDataOd, DateTime pDataDo)
-        {
-            return await CallObiadekApi.UmowyRamoweDajWszystkoDlaPrzedzialuDat(pDataOd, pDataDo);
-        }
     }
 }
