@@ -38,59 +38,102 @@ public class Baza
 }
 
 /// <summary>
+/// Trasy wspólnego wzoru tabeli: mapowane są tylko te, które wywołuje program.
+/// </summary>
+[Flags]
+public enum Trasy { Lista = 1, Obiekt = 2, Dopisz = 4, Zmien = 8, Usun = 16, Wszystkie = 31 }
+
+/// <summary>
 /// Wspólne punkty końcowe tabel: lista, jeden rekord według klucza z zapytania, dopisanie,
-/// zmiana (rekord wskazany przez pola klucza w treści) i usunięcie według klucza z zapytania.
+/// zmiana (rekord wskazany przez pola klucza w treści) i usunięcie według klucza z zapytania;
+/// pomocnicze dopisanie, zastąpienie, zmiana i usunięcie rekordów dla pozostałych punktów.
 /// </summary>
 public static class Tabele
 {
     /// <summary>
-    /// GET {sciezka}, GET {sciezka}Obiekt?klucz…, POST i PUT {sciezka}, DELETE {sciezka}?klucz….
-    /// Gdy podano pole licznika, dopisanie z wartością 0 nadaje kolejny numer (max + 1).
+    /// GET {sciezka}, GET {sciezka}Obiekt?klucz…, POST i PUT {sciezka}, DELETE {sciezka}?klucz…
+    /// (te z trasy, domyślnie wszystkie). Gdy podano pole licznika, dopisanie z wartością 0 nadaje kolejny numer (max + 1).
     /// </summary>
-    public static void MapTabela<T>(this WebApplication app, string sciezka, string[] klucz, string licznik = null) where T : class
+    public static void MapTabela<T>(this WebApplication app, string sciezka, string[] klucz, string licznik = null, Trasy trasy = Trasy.Wszystkie) where T : class
     {
         PropertyInfo[] pola = klucz.Select(k => typeof(T).GetProperty(k)).ToArray();
-        PropertyInfo podmiot = typeof(T).GetProperty("Podmiot");
 
-        app.MapGet(sciezka, (HttpContext c) => Results.Json(Lista<T>(c)));
-        app.MapGet(sciezka + "Obiekt", (HttpContext c) =>
-        {
-            T r = Znajdz<T>(c, pola);
-            return r == null ? Results.NotFound() : Results.Json(r);
-        });
-        app.MapPost(sciezka, (HttpContext c, T r) =>
-        {
-            List<T> t = Baza.Dla(c).Tabela<T>();
-            lock (t)
+        if (trasy.HasFlag(Trasy.Lista))
+            app.MapGet(sciezka, (HttpContext c) => Results.Json(Lista<T>(c)));
+        if (trasy.HasFlag(Trasy.Obiekt))
+            app.MapGet(sciezka + "Obiekt", (HttpContext c) => Jeden(Lista<T>(c).FirstOrDefault(x => ZgodnyZZapytaniem(c, x, pola))));
+        if (trasy.HasFlag(Trasy.Dopisz))
+            app.MapPost(sciezka, (HttpContext c, T r) =>
             {
-                if (licznik != null && Convert.ToInt32(typeof(T).GetProperty(licznik).GetValue(r)) == 0)
-                    typeof(T).GetProperty(licznik).SetValue(r, t.Select(x => Convert.ToInt32(typeof(T).GetProperty(licznik).GetValue(x))).DefaultIfEmpty(0).Max() + 1);
-                if (t.Any(x => RowneKlucze(x, r, pola)))
-                    return Results.Conflict();
-                podmiot?.SetValue(r, Baza.Dla(c).NrEwid);
-                t.Add(r);
-            }
-            return Results.Json(r);
-        });
-        app.MapPut(sciezka, (HttpContext c, T r) =>
+                List<T> t = Baza.Dla(c).Tabela<T>();
+                lock (t)
+                {
+                    if (licznik != null && Convert.ToInt32(typeof(T).GetProperty(licznik).GetValue(r)) == 0)
+                        typeof(T).GetProperty(licznik).SetValue(r, t.Select(x => Convert.ToInt32(typeof(T).GetProperty(licznik).GetValue(x))).DefaultIfEmpty(0).Max() + 1);
+                    return Dopisz(c, r, x => RowneKlucze(x, r, pola));
+                }
+            });
+        if (trasy.HasFlag(Trasy.Zmien))
+            app.MapPut(sciezka, (HttpContext c, T r) => Zastap(c, r, x => RowneKlucze(x, r, pola)) ?? Results.Ok());
+        if (trasy.HasFlag(Trasy.Usun))
+            app.MapDelete(sciezka, (HttpContext c) => Usun<T>(c, x => ZgodnyZZapytaniem(c, x, pola)) > 0 ? Results.Ok() : Results.NotFound());
+    }
+
+    /// <summary>
+    /// Dopisuje rekord r; 409, gdy tabela ma już rekord tenSam.
+    /// </summary>
+    public static IResult Dopisz<T>(HttpContext c, T r, Func<T, bool> tenSam)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
         {
-            List<T> t = Baza.Dla(c).Tabela<T>();
-            lock (t)
-            {
-                int i = t.FindIndex(x => RowneKlucze(x, r, pola));
-                if (i < 0)
-                    return Results.NotFound();
-                podmiot?.SetValue(r, Baza.Dla(c).NrEwid);
-                t[i] = r;
-            }
-            return Results.Ok();
-        });
-        app.MapDelete(sciezka, (HttpContext c) =>
+            if (t.Any(tenSam))
+                return Results.Conflict();
+            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
+            t.Add(r);
+        }
+        return Results.Json(r);
+    }
+
+    /// <summary>
+    /// Zastępuje rekord stary rekordem r; 404 gdy go nie ma, 409 gdy klucz r (nowy) ma już inny
+    /// rekord, null gdy się udało.
+    /// </summary>
+    public static IResult Zastap<T>(HttpContext c, T r, Func<T, bool> stary, Func<T, bool> nowy = null)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
         {
-            List<T> t = Baza.Dla(c).Tabela<T>();
-            lock (t)
-                return t.RemoveAll(x => ZgodnyZZapytaniem(c, x, pola)) > 0 ? Results.Ok() : Results.NotFound();
-        });
+            int i = t.FindIndex(x => stary(x));
+            if (i < 0)
+                return Results.NotFound();
+            if (nowy != null && t.Where((x, j) => j != i).Any(nowy))
+                return Results.Conflict();
+            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
+            t[i] = r;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Zmienia na miejscu rekordy spełniające warunek.
+    /// </summary>
+    public static void Zmien<T>(HttpContext c, Func<T, bool> warunek, Action<T> zmiana)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
+            foreach (T x in t.Where(warunek))
+                zmiana(x);
+    }
+
+    /// <summary>
+    /// Usuwa rekordy spełniające warunek; zwraca ich liczbę.
+    /// </summary>
+    public static int Usun<T>(HttpContext c, Predicate<T> warunek)
+    {
+        List<T> t = Baza.Dla(c).Tabela<T>();
+        lock (t)
+            return t.RemoveAll(warunek);
     }
 
     public static List<T> Lista<T>(HttpContext c)
@@ -98,11 +141,6 @@ public static class Tabele
         List<T> t = Baza.Dla(c).Tabela<T>();
         lock (t)
             return t.ToList();
-    }
-
-    public static T Znajdz<T>(HttpContext c, PropertyInfo[] pola) where T : class
-    {
-        return Lista<T>(c).FirstOrDefault(x => ZgodnyZZapytaniem(c, x, pola));
     }
 
     private static bool RowneKlucze<T>(T a, T b, PropertyInfo[] pola)

@@ -9,11 +9,11 @@ public static class Komunikaty
 {
     public static void MapKomunikaty(this WebApplication app)
     {
-        app.MapTabela<KomunikatyDto>("/api/obiadek/komunikaty", new[] { "DataKomunikatu", "Lp" }, "Lp");
+        app.MapTabela<KomunikatyDto>("/api/obiadek/komunikaty", new[] { "DataKomunikatu", "Lp" }, "Lp", Trasy.Obiekt | Trasy.Dopisz);
         // Lista komunikatów podmiotu bez ich treści.
         app.MapGet("/api/obiadek/komunikatyPodmiotBezKomunikatu", (HttpContext c) =>
             Results.Json(Tabele.Lista<KomunikatyDto>(c).Select(k => new KomunikatyDto { DataKomunikatu = k.DataKomunikatu, Lp = k.Lp, TypKomunikatu = k.TypKomunikatu })));
-        app.MapTabela<OdpowiedziDto>("/api/obiadek/odpowiedzi", new[] { "LpOdpowiedzi", "TematOdpowiedzi" });
-        app.MapTabela<QAPlikiDto>("/api/obiadek/qaPliki", new[] { "Symbol" });
+        app.MapTabela<OdpowiedziDto>("/api/obiadek/odpowiedzi", new[] { "LpOdpowiedzi", "TematOdpowiedzi" }, trasy: Trasy.Obiekt | Trasy.Dopisz | Trasy.Zmien);
+        app.MapTabela<QAPlikiDto>("/api/obiadek/qaPliki", new[] { "Symbol" }, trasy: Trasy.Lista | Trasy.Obiekt | Trasy.Dopisz);
     }
 }

@@ -2,7 +2,6 @@
 // corrections), deliveries, meals served and planned, and stock issues, with the rules their
 // callers expect (server-assigned keys, invoice key changes carried to the records naming the
 // invoice, sums per invoice and per supplier over a period, deliveries without an invoice).
-using System.Globalization;
 using ObiadekKlasyDto.Klient;
 using static SerwerWebApi.Tabele;
 
@@ -23,7 +22,7 @@ public static class Magazyn
     private static void MapDostawcyFaktury(WebApplication app)
     {
         // Dostawcy: IdentDostawcy nadaje usługa; usunięcie dostawcy usuwa też jego faktury.
-        app.MapTabela<DostawcyDto>(K + "dostawcy", new[] { "IdentDostawcy" }, "IdentDostawcy");
+        app.MapTabela<DostawcyDto>(K + "dostawcy", new[] { "IdentDostawcy" }, "IdentDostawcy", Trasy.Lista | Trasy.Obiekt | Trasy.Dopisz | Trasy.Zmien);
         app.MapDelete(K + "dostawcy", (HttpContext c) =>
         {
             int id = Int(c, "identDostawcy");
@@ -35,7 +34,7 @@ public static class Magazyn
             Usun<FakturyKorektyDto>(c, x => x.IdentDostawcy == id);
             Usun<DostawyKorektyDto>(c, x => x.IdentDostawcy == id);
             return Results.Ok();
-        }).WithOrder(-1); // pierwszeństwo przed DELETE z MapTabela
+        });
         // Dostawcy umowni (0BRAK, INWENT(0), INWENT+) należą do bazy każdego podmiotu: brakujący
         // zakłada się przy pierwszym pytaniu o niego.
         app.MapGet(K + "dostawcyObiektNazwa", (HttpContext c) =>
@@ -70,7 +69,7 @@ public static class Magazyn
 
         // Faktury: zmiana numeru przechodzi na dostawy, sumy VAT i korekty faktury;
         // usunięcie faktury usuwa jej sumy VAT.
-        app.MapTabela<FakturyDto>(K + "faktury", new[] { "IdentDostawcy", "Faktura" });
+        app.MapTabela<FakturyDto>(K + "faktury", new[] { "IdentDostawcy", "Faktura" }, trasy: Trasy.Lista | Trasy.Obiekt | Trasy.Dopisz | Trasy.Zmien);
         app.MapDelete(K + "faktury", (HttpContext c) =>
         {
             int id = Int(c, "identDostawcy");
@@ -79,12 +78,12 @@ public static class Magazyn
                 return Results.NotFound();
             Usun<FakturySumyVatDto>(c, x => x.IdentDostawcy == id && x.Faktura == f);
             return Results.Ok();
-        }).WithOrder(-1);
+        });
         app.MapPut(K + "fakturyKlucz", (HttpContext c, FakturyDto r) =>
         {
             int id = Int(c, "identDostawcy");
             string stara = Tekst(c, "fakturaOld");
-            IResult wynik = ZmienKlucz(c, r, x => x.IdentDostawcy == id && x.Faktura == stara,
+            IResult wynik = Zastap(c, r, x => x.IdentDostawcy == id && x.Faktura == stara,
                 x => x.IdentDostawcy == r.IdentDostawcy && x.Faktura == r.Faktura);
             if (wynik != null)
                 return wynik;
@@ -123,7 +122,7 @@ public static class Magazyn
         app.MapGet(K + "fakturyDostawyOdDo0Brak", (HttpContext c) => Results.Json(FakturyIBrak(c, false)));
 
         // Faktury zbiorcze: zmiana numeru przechodzi na faktury; usunięcie zwalnia faktury.
-        app.MapTabela<FakturyZbiorczeDto>(K + "fakturyZbiorcze", new[] { "IdentDostawcy", "FakturaZbiorcza" });
+        app.MapTabela<FakturyZbiorczeDto>(K + "fakturyZbiorcze", new[] { "IdentDostawcy", "FakturaZbiorcza" }, trasy: Trasy.Lista | Trasy.Obiekt | Trasy.Dopisz | Trasy.Zmien);
         app.MapDelete(K + "fakturyZbiorcze", (HttpContext c) =>
         {
             int id = Int(c, "identDostawcy");
@@ -132,11 +131,11 @@ public static class Magazyn
                 return Results.NotFound();
             Zmien<FakturyDto>(c, x => x.IdentDostawcy == id && x.FakturaZbiorcza == fz, x => x.FakturaZbiorcza = null);
             return Results.Ok();
-        }).WithOrder(-1);
+        });
         app.MapPut(K + "fakturyZbiorczeKlucz", (HttpContext c, FakturyZbiorczeDto r) =>
         {
             string stara = Tekst(c, "fakturaZbiorczaOld");
-            IResult wynik = ZmienKlucz(c, r, x => x.IdentDostawcy == r.IdentDostawcy && x.FakturaZbiorcza == stara,
+            IResult wynik = Zastap(c, r, x => x.IdentDostawcy == r.IdentDostawcy && x.FakturaZbiorcza == stara,
                 x => x.IdentDostawcy == r.IdentDostawcy && x.FakturaZbiorcza == r.FakturaZbiorcza);
             if (wynik != null)
                 return wynik;
@@ -182,18 +181,12 @@ public static class Magazyn
     private static void MapDostawy(WebApplication app)
     {
         // Dostawy: IdDostawy nadaje usługa; jeden rekord i usunięcie według /dostawy/{id}.
-        app.MapTabela<DostawyDto>(K + "dostawy", new[] { "IdDostawy" }, "IdDostawy");
+        app.MapTabela<DostawyDto>(K + "dostawy", new[] { "IdDostawy" }, "IdDostawy", Trasy.Dopisz | Trasy.Zmien);
         app.MapGet(K + "dostawy/{id:int}", (HttpContext c, int id) => Jeden(Lista<DostawyDto>(c).FirstOrDefault(x => x.IdDostawy == id)));
         app.MapDelete(K + "dostawy/{id:int}", (HttpContext c, int id) =>
             Usun<DostawyDto>(c, x => x.IdDostawy == id) > 0 ? Results.Ok() : Results.NotFound());
         app.MapGet(K + "dostawy/{od}/{doDnia}", (HttpContext c, string od, string doDnia) =>
             Results.Json(DostawyZaOkres(c, DataZ(od), DataZ(doDnia))));
-        app.MapGet(K + "dostawyProduktZaOkres", (HttpContext c) =>
-            Results.Json(DostawyZaOkres(c, Data(c, "dataOd"), Data(c, "dataDo")).Where(x => x.IdProduktu == Int(c, "idProduktu"))));
-        app.MapGet(K + "dostawyDajDlaProduktu", (HttpContext c) =>
-            Results.Json(Lista<DostawyDto>(c).Where(x => x.IdProduktu == Int(c, "idProduktu")).OrderBy(x => x.DataDostawy).ThenBy(x => x.IdDostawy)));
-        app.MapGet(K + "dostawyOstatniaDostawaProduktu/{id:int}", (HttpContext c, int id) =>
-            Jeden(Lista<DostawyDto>(c).Where(x => x.IdProduktu == id).OrderBy(x => x.DataDostawy).ThenBy(x => x.IdDostawy).LastOrDefault()));
         app.MapGet(K + "dostawyCzyIstniejeDlaProduktu/{id:int}", (HttpContext c, int id) =>
             Results.Json(Lista<DostawyDto>(c).Any(x => x.IdProduktu == id)));
         app.MapGet(K + "dostawyCzyIstniejeDlaDostawcy/{id:int}", (HttpContext c, int id) =>
@@ -388,41 +381,7 @@ public static class Magazyn
         return Lista<DostawcyDto>(c).FirstOrDefault(d => d.IdentDostawcy == identDostawcy);
     }
 
-    /// <summary>
-    /// Zastępuje rekord o starym kluczu rekordem r; 404 gdy go nie ma, 409 gdy nowy klucz jest zajęty.
-    /// </summary>
-    private static IResult ZmienKlucz<T>(HttpContext c, T r, Func<T, bool> stary, Func<T, bool> nowy)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        lock (t)
-        {
-            int i = t.FindIndex(x => stary(x));
-            if (i < 0)
-                return Results.NotFound();
-            if (t.Where((x, j) => j != i).Any(nowy))
-                return Results.Conflict();
-            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
-            t[i] = r;
-        }
-        return null;
-    }
-
     // ---- Pomocnicze ----
-
-    public static int Usun<T>(HttpContext c, Predicate<T> warunek)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        lock (t)
-            return t.RemoveAll(warunek);
-    }
-
-    public static void Zmien<T>(HttpContext c, Func<T, bool> warunek, Action<T> zmiana)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        lock (t)
-            foreach (T x in t.Where(warunek))
-                zmiana(x);
-    }
 
     /// <summary>
     /// Nowy obiekt typu TDo z wartościami pól o tych samych nazwach z obiektu z.

@@ -39,10 +39,8 @@ public static class Obliczenia
     public static void MapObliczenia(this WebApplication app)
     {
         app.MapGet(K + "stanMagazynuNaDzien", (HttpContext c) => Results.Json(StanMagazynu(c, Data(c, "dostawyDoDnia"), Data(c, "wydaniaDoDnia"))));
-        app.MapGet(K + "stanPoczatkowyKoncowy", (HttpContext c) => Results.Json(StanPoczKonc(c, Data(c, "dataOD"), Data(c, "DataDO"), Int(c, "idProduktu"))));
         app.MapGet(K + "wydanieNaDzien", (HttpContext c) => Results.Json(WydaniePosilkow(c, Data(c, "naDzien"), Int(c, "grupaPosilkow"), Bool(c, "prognoza"))));
         app.MapGet(K + "funSkladnikiNormaWykonanie", (HttpContext c) => Results.Json(SkladnikiNorma(c, Data(c, "naDzien"), Int(c, "grupaPosilkow"))));
-        app.MapGet(K + "funWykonanieNormyWgKategorii", (HttpContext c) => Results.Json(NormyWgKategorii(c, Data(c, "naDzien"), Int(c, "grupaPosilkow"))));
         app.MapGet(K + "kategorieCPVWartosciWgKategorii", (HttpContext c) => Results.Json(WartosciCPV(c, Data(c, "dataOd"), Data(c, "dataDo"))));
         app.MapPost(K + "Wydruk", async (HttpContext c) =>
         {

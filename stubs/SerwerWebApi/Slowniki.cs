@@ -2,7 +2,6 @@
 // categories, products and their extra data, category shares, the IŻŻ product table, portion
 // weights, norm groups and norms, meal groups, meal definitions, head counts, linked meals and
 // framework contracts with their CPV-WZZ codes.
-using System.Globalization;
 using ObiadekKlasyDto.Klient;
 using static SerwerWebApi.Tabele;
 
@@ -27,7 +26,7 @@ public static class Slowniki
 
     private static void MapParametryPodmioty(WebApplication app)
     {
-        app.MapTabela<ParametryDto>(P + "parametry", ["Symbol"]);
+        app.MapTabela<ParametryDto>(P + "parametry", new[] { "Symbol" }, trasy: Trasy.Lista | Trasy.Dopisz | Trasy.Zmien | Trasy.Usun);
         app.MapGet(P + "parametry/{symbol}", (HttpContext c, string symbol) =>
             Jeden(Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))));
         // Klient czyta surową treść i obcina tylko cudzysłowy, bez rozkodowania JSON, więc
@@ -73,20 +72,15 @@ public static class Slowniki
 
     private static void MapKategorieProdukty(WebApplication app)
     {
-        app.MapTabela<KategorieDto>(P + "kategorie", ["IdKategorii"], "IdKategorii");
+        app.MapTabela<KategorieDto>(P + "kategorie", new[] { "IdKategorii" }, "IdKategorii");
         app.MapGet(P + "kategorieNr", (HttpContext c, int nr) =>
             Jeden(Tabele.Lista<KategorieDto>(c).FirstOrDefault(x => x.Nr == nr)));
         app.MapGet(P + "kategorieNazwa", (HttpContext c, string nazwa) =>
             Jeden(Tabele.Lista<KategorieDto>(c).FirstOrDefault(x => Rowne(x.Nazwa, nazwa))));
 
-        app.MapTabela<KategorieCPVDto>(P + "kategorieCPV", ["NrCpv"]);
+        app.MapTabela<KategorieCPVDto>(P + "kategorieCPV", new[] { "NrCpv" });
 
-        app.MapTabela<ProduktyDto>(P + "produkty", ["IdProduktu"], "IdProduktu");
-        app.MapGet(P + "produktyZDostawami", (HttpContext c) =>
-        {
-            HashSet<int> zDostawami = Tabele.Lista<DostawyDto>(c).Select(d => d.IdProduktu).ToHashSet();
-            return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => zDostawami.Contains(p.IdProduktu)));
-        });
+        app.MapTabela<ProduktyDto>(P + "produkty", new[] { "IdProduktu" }, "IdProduktu");
         // Do dostaw nie trafiają produkty oznaczone „pomijać na dostawach” w okresie obejmującym dziś.
         app.MapGet(P + "produktyDlaDostaw", (HttpContext c) =>
         {
@@ -96,8 +90,6 @@ public static class Slowniki
                 .Select(d => d.IdProduktu).ToHashSet();
             return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => !pomijane.Contains(p.IdProduktu)));
         });
-        app.MapGet(P + "produktyCzySymbol", (HttpContext c, string symbol) =>
-            Results.Json(Tabele.Lista<ProduktyDto>(c).Any(p => Rowne(p.Symbol, symbol))));
         app.MapGet(P + "produktyCzyNazwa", (HttpContext c, string nazwa) =>
             Results.Json(Tabele.Lista<ProduktyDto>(c).Any(p => Rowne(p.Nazwa, nazwa))));
         // pelnaNazwa: cała nazwa równa; inaczej odPoczatku: nazwa zaczyna się od tekstu; inaczej zawiera go.
@@ -110,10 +102,7 @@ public static class Slowniki
         // Przed usunięciem kategorii CPV program zdejmuje ją ze wszystkich produktów.
         app.MapPut(P + "produktyCPV", (HttpContext c, string nrCPV) =>
         {
-            List<ProduktyDto> t = Baza.Dla(c).Tabela<ProduktyDto>();
-            lock (t)
-                foreach (ProduktyDto p in t.Where(p => Rowne(p.NrCpv, nrCPV)))
-                    p.NrCpv = null;
+            Zmien<ProduktyDto>(c, p => Rowne(p.NrCpv, nrCPV), p => p.NrCpv = null);
             return Results.Ok();
         });
         app.MapGet(P + "produktyCPVWZZ", (HttpContext c, string idCPVWZZ) =>
@@ -123,48 +112,46 @@ public static class Slowniki
             Results.Json(Tabele.Lista<PrzydzialKategoriiDto>(c)
                 .Join(Tabele.Lista<ProduktyDto>(c), k => k.IdProduktu, p => p.IdProduktu,
                     (k, p) => new ProduktyKategorieCPVDto { IdKategorii = k.IdKategorii, IdProduktu = p.IdProduktu, Nazwa = p.Nazwa, Zlozony = p.Zlozony })));
-        app.MapGet(P + "produktyDlaKategorii", (HttpContext c, int idKategorii) =>
-        {
-            HashSet<int> wKategorii = Tabele.Lista<PrzydzialKategoriiDto>(c).Where(k => k.IdKategorii == idKategorii).Select(k => k.IdProduktu).ToHashSet();
-            return Results.Json(Tabele.Lista<ProduktyDto>(c).Where(p => wKategorii.Contains(p.IdProduktu)));
-        });
 
-        app.MapTabela<ProduktyDodInfoDto>(P + "produktyDodInfo", ["IdProduktu"]);
+        app.MapTabela<ProduktyDodInfoDto>(P + "produktyDodInfo", new[] { "IdProduktu" });
 
-        app.MapTabela<PrzydzialKategoriiDto>(P + "przydzialKategorii", ["IdProduktu", "IdKategorii"]);
+        app.MapTabela<PrzydzialKategoriiDto>(P + "przydzialKategorii", new[] { "IdProduktu", "IdKategorii" });
         app.MapGet(P + "przydzialKategoriiProdukt", (HttpContext c, int idProduktu) =>
             Results.Json(Tabele.Lista<PrzydzialKategoriiDto>(c).Where(k => k.IdProduktu == idProduktu)));
         app.MapDelete(P + "przydzialKategoriiProdukt", (HttpContext c, int idProduktu) =>
-            UsunGdzie<PrzydzialKategoriiDto>(c, k => k.IdProduktu == idProduktu));
+        {
+            Usun<PrzydzialKategoriiDto>(c, k => k.IdProduktu == idProduktu);
+            return Results.Ok();
+        });
 
         // Tabela produktów Instytutu Żywności i Żywienia: IdProduktu nadaje usługa.
-        app.MapTabela<DefProdInstZywZywDto>(P + "defProdInstZywZyw", ["IdProduktu"], "IdProduktu");
+        app.MapTabela<DefProdInstZywZywDto>(P + "defProdInstZywZyw", new[] { "IdProduktu" }, "IdProduktu", Trasy.Lista | Trasy.Dopisz | Trasy.Zmien);
         app.MapDelete(P + "defProdInstZywZyw/{idProduktu:int}", (HttpContext c, int idProduktu) =>
-            UsunGdzie<DefProdInstZywZywDto>(c, d => d.IdProduktu == idProduktu, true));
+            Usun<DefProdInstZywZywDto>(c, d => d.IdProduktu == idProduktu) > 0 ? Results.Ok() : Results.NotFound());
 
-        app.MapTabela<GramaturyDto>(P + "gramatury", ["IdProduktu", "Typ"]);
+        app.MapTabela<GramaturyDto>(P + "gramatury", new[] { "IdProduktu", "Typ" });
         app.MapGet(P + "gramaturyProdukt", (HttpContext c, int idProduktu) =>
             Results.Json(Tabele.Lista<GramaturyDto>(c).Where(g => g.IdProduktu == idProduktu)));
         app.MapDelete(P + "gramaturyProdukt", (HttpContext c, int idProduktu) =>
-            UsunGdzie<GramaturyDto>(c, g => g.IdProduktu == idProduktu));
+        {
+            Usun<GramaturyDto>(c, g => g.IdProduktu == idProduktu);
+            return Results.Ok();
+        });
     }
 
     private static void MapGrupyPosilki(WebApplication app)
     {
-        app.MapTabela<GrupyNormDto>(P + "grupyNorm", ["GrupaNorm"]);
+        app.MapTabela<GrupyNormDto>(P + "grupyNorm", new[] { "GrupaNorm" });
 
-        app.MapTabela<NormyDto>(P + "normy", ["IdNormy"]);
-        app.MapGet(P + "normyGrupaNorm", (HttpContext c, string grupaNorm) =>
-            Results.Json(Tabele.Lista<NormyDto>(c).Where(n => Rowne(n.GrupaNorm, grupaNorm))));
-        app.MapGet(P + "normyNastepnyId", (HttpContext c) =>
-            Results.Json(Tabele.Lista<NormyDto>(c).Select(n => n.IdNormy).DefaultIfEmpty(0).Max() + 1));
+        // Normy czytają obliczenia (funSkladnikiNormaWykonanie, posilkiCzyNorma); program ich nie
+        // zapisuje, wpisuje je test.
+        app.MapTabela<NormyDto>(P + "normy", new[] { "IdNormy" }, trasy: Trasy.Dopisz);
 
         // Grupy posiłków: IdGrupy nadaje program (ostatni numer + 1); grupa inwentaryzacji ma -1.
-        app.MapTabela<GrupyPosilkowDto>(P + "grupyPosilkow", ["IdGrupy"]);
-        app.MapGet(P + "grupyPosilkowCzyGrupaNorm", (HttpContext c, string grupaNorm) =>
-            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Any(g => Rowne(g.GrupaNorm, grupaNorm))));
-        app.MapGet(P + "grupyPosilkowCzyNorma", (HttpContext c, string norma) =>
-            Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Any(g => Rowne(g.GrupaNorm, norma))));
+        app.MapTabela<GrupyPosilkowDto>(P + "grupyPosilkow", new[] { "IdGrupy" });
+        // Obie pytają, czy któraś grupa posiłków ma daną grupę norm.
+        foreach (var (trasa, pole) in new[] { ("grupyPosilkowCzyGrupaNorm", "grupaNorm"), ("grupyPosilkowCzyNorma", "norma") })
+            app.MapGet(P + trasa, (HttpContext c) => Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Any(g => Rowne(g.GrupaNorm, Tekst(c, pole)))));
         app.MapGet(P + "grupyPosilkowBezInwentaryzacji", (HttpContext c) =>
             Results.Json(Tabele.Lista<GrupyPosilkowDto>(c).Where(g => g.IdGrupy > 0)));
         app.MapGet(P + "grupyPosilkowOstatniNrGrupy", (HttpContext c) =>
@@ -172,16 +159,17 @@ public static class Slowniki
         // Przejście na bazę techniczną: znikają wszystkie grupy i definicje posiłków.
         app.MapDelete(P + "grupyPosilkowWszystko", (HttpContext c) =>
         {
-            UsunGdzie<DefPosilkowDto>(c, d => true);
-            return UsunGdzie<GrupyPosilkowDto>(c, g => true);
+            Usun<DefPosilkowDto>(c, d => true);
+            Usun<GrupyPosilkowDto>(c, g => true);
+            return Results.Ok();
         });
 
         // Definicje posiłków: klucz Typ (short) nadaje program, w ścieżce przy odczycie i usuwaniu.
-        app.MapTabela<DefPosilkowDto>(P + "defPosilkow", ["Typ"]);
+        app.MapTabela<DefPosilkowDto>(P + "defPosilkow", new[] { "Typ" }, trasy: Trasy.Lista | Trasy.Dopisz | Trasy.Zmien);
         app.MapGet(P + "defPosilkow/{typ:int}", (HttpContext c, int typ) =>
             Jeden(Tabele.Lista<DefPosilkowDto>(c).FirstOrDefault(d => d.Typ == typ)));
         app.MapDelete(P + "defPosilkow/{typ:int}", (HttpContext c, int typ) =>
-            UsunGdzie<DefPosilkowDto>(c, d => d.Typ == typ, true));
+            Usun<DefPosilkowDto>(c, d => d.Typ == typ) > 0 ? Results.Ok() : Results.NotFound());
         app.MapGet(P + "defPosilkowDajWszystkoGrupa/{idGrupy:int}", (HttpContext c, int idGrupy) =>
             Results.Json(Tabele.Lista<DefPosilkowDto>(c).Where(d => d.IdGrupy == idGrupy)));
         app.MapGet(P + "defPosilkowDajOstatniNrPosilku", (HttpContext c) =>
@@ -191,19 +179,17 @@ public static class Slowniki
             Results.Json(Tabele.Lista<DefPosilkowDto>(c).Where(d => d.IdGrupy == idGrupy).Sum(d => d.ProcDziennegoSpozycia)));
 
         // Liczba osób na posiłkach grupy od daty: klucz (IdGrupyPosilkow, DataOd).
-        app.MapGet(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
-            Jeden(Tabele.Lista<DefOsobNaPosilkachDto>(c).FirstOrDefault(d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == DataZ(dataOd))));
         app.MapGet(P + "defOsobNaPosilkach/{idGrupyPosilkow:int}", (HttpContext c, int idGrupyPosilkow) =>
             Results.Json(Tabele.Lista<DefOsobNaPosilkachDto>(c).Where(d => d.IdGrupyPosilkow == idGrupyPosilkow).OrderBy(d => d.DataOd)));
         app.MapPost(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
             Dopisz(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date));
         app.MapPut(P + "defOsobNaPosilkach", (HttpContext c, DefOsobNaPosilkachDto r) =>
-            Zmien(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date));
+            Zastap(c, r, x => x.IdGrupyPosilkow == r.IdGrupyPosilkow && x.DataOd.Date == r.DataOd.Date) ?? Results.Ok());
         app.MapDelete(P + "defOsobNaPosilkach", (HttpContext c, int idGrupyPosilkow, string dataOd) =>
-            UsunGdzie<DefOsobNaPosilkachDto>(c, d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == DataZ(dataOd), true));
+            Usun<DefOsobNaPosilkachDto>(c, d => d.IdGrupyPosilkow == idGrupyPosilkow && d.DataOd.Date == DataZ(dataOd)) > 0 ? Results.Ok() : Results.NotFound());
 
         // Posiłki powiązane: para (Typ1 = posiłek główny, wydawany z magazynu; Typ2 = powiązany).
-        app.MapTabela<PosilkiPowiazaneDto>(P + "posilkiPowiazane", ["Typ1", "Typ2"]);
+        app.MapTabela<PosilkiPowiazaneDto>(P + "posilkiPowiazane", new[] { "Typ1", "Typ2" }, trasy: Trasy.Lista | Trasy.Dopisz | Trasy.Zmien | Trasy.Usun);
         app.MapGet(P + "posilkiPowiazane/{typ1:int}/{typ2:int}", (HttpContext c, int typ1, int typ2) =>
             Jeden(Tabele.Lista<PosilkiPowiazaneDto>(c).FirstOrDefault(p => p.Typ1 == typ1 && p.Typ2 == typ2)));
         app.MapGet(P + "posilkiPowiazane/{typ:int}", (HttpContext c, int typ) =>
@@ -212,7 +198,10 @@ public static class Slowniki
             Results.Json(Powiazania(Tabele.Lista<PosilkiPowiazaneDto>(c)
                 .Where(p => p.DataOd.Date <= DataZ(dzien) && (p.DataDo == null || p.DataDo.Value.Date >= DataZ(dzien))), typ)));
         app.MapDelete(P + "posilkiPowiazane/{typ:int}", (HttpContext c, int typ) =>
-            UsunGdzie<PosilkiPowiazaneDto>(c, p => p.Typ1 == typ || p.Typ2 == typ));
+        {
+            Usun<PosilkiPowiazaneDto>(c, p => p.Typ1 == typ || p.Typ2 == typ);
+            return Results.Ok();
+        });
     }
 
     private static void MapUmowy(WebApplication app)
@@ -231,16 +220,17 @@ public static class Slowniki
         app.MapPost(P + "umowaRamowa", (HttpContext c, UmowyRamoweDto r) =>
             Dopisz(c, r, x => Rowne(x.IdUmowy, r.IdUmowy)));
         app.MapPut(P + "umowaRamowa", (HttpContext c, UmowyRamoweDto r) =>
-            Zmien(c, r, x => Rowne(x.IdUmowy, r.IdUmowy)));
+            Zastap(c, r, x => Rowne(x.IdUmowy, r.IdUmowy)) ?? Results.Ok());
         // Usunięcie umowy usuwa też jej powiązania z kodami CPV-WZZ.
         app.MapDelete(P + "umowaRamowa", (HttpContext c, string idUmowy) =>
         {
-            IResult wynik = UsunGdzie<UmowyRamoweDto>(c, u => Rowne(u.IdUmowy, idUmowy), true);
-            UsunGdzie<UmowyCPVWZZDto>(c, u => Rowne(u.IdUmowy, idUmowy));
-            return wynik;
+            if (Usun<UmowyRamoweDto>(c, u => Rowne(u.IdUmowy, idUmowy)) == 0)
+                return Results.NotFound();
+            Usun<UmowyCPVWZZDto>(c, u => Rowne(u.IdUmowy, idUmowy));
+            return Results.Ok();
         });
 
-        app.MapTabela<UmowyCPVWZZDto>(P + "umowyCPVWZZ", ["IdUmowy", "IdCpvwzz"]);
+        app.MapTabela<UmowyCPVWZZDto>(P + "umowyCPVWZZ", new[] { "IdUmowy", "IdCpvwzz" });
         app.MapGet(P + "umowyCPVWZZUmowa", (HttpContext c, string idUmowy) =>
             Results.Json(Tabele.Lista<UmowyCPVWZZDto>(c).Where(u => Rowne(u.IdUmowy, idUmowy))));
         app.MapGet(P + "umowyCPVWZZIdCPVWZZ", (HttpContext c, string idCPVWZZ) =>
@@ -257,7 +247,7 @@ public static class Slowniki
         List<PosilkiPowiazaneDto> l = pary.ToList();
         PosilkiPowiazaneDto para = l.FirstOrDefault(p => p.Typ1 == typ) ?? l.FirstOrDefault(p => p.Typ2 == typ);
         if (para == null)
-            return [];
+            return Array.Empty<PosilkiPowiazaneDto>();
         List<PosilkiPowiazaneDto> grupa = l.Where(p => p.Typ1 == para.Typ1).OrderBy(p => p.Typ2).ToList();
         return grupa.Take(1).Select(p => Jako(p, p.Typ1, p.IdGrupy1))
             .Concat(grupa.Select(p => Jako(p, p.Typ2, p.IdGrupy2))).ToArray();
@@ -278,46 +268,6 @@ public static class Slowniki
                 t.Add(new PodmiotyDto { Podmiot = Baza.Dla(c).NrEwid, DataCzas = DateTime.Now });
             return t[0];
         }
-    }
-
-    private static IResult Dopisz<T>(HttpContext c, T r, Func<T, bool> tenSam)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        lock (t)
-        {
-            if (t.Any(tenSam))
-                return Results.Conflict();
-            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
-            t.Add(r);
-        }
-        return Results.Json(r);
-    }
-
-    private static IResult Zmien<T>(HttpContext c, T r, Func<T, bool> tenSam)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        lock (t)
-        {
-            int i = t.FindIndex(x => tenSam(x));
-            if (i < 0)
-                return Results.NotFound();
-            typeof(T).GetProperty("Podmiot")?.SetValue(r, Baza.Dla(c).NrEwid);
-            t[i] = r;
-        }
-        return Results.Ok();
-    }
-
-    /// <summary>
-    /// Usuwa rekordy spełniające warunek. Gdy usuwany jest jeden rekord według klucza
-    /// (pojedynczy), jego brak daje 404; usuwanie zbiorcze kończy się zawsze powodzeniem.
-    /// </summary>
-    private static IResult UsunGdzie<T>(HttpContext c, Func<T, bool> warunek, bool pojedynczy = false)
-    {
-        List<T> t = Baza.Dla(c).Tabela<T>();
-        int ile;
-        lock (t)
-            ile = t.RemoveAll(x => warunek(x));
-        return ile == 0 && pojedynczy ? Results.NotFound() : Results.Ok();
     }
 
     private static bool Rowne(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
