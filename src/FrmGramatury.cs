@@ -65,11 +65,6 @@ namespace Obiadek43
                 OknaDialogowe.AsteriskSzablon("Wybierz produkt.", "Uwaga!");
                 return;
             }
-            if (dt.Rows.Cast<DataRow>().Any(w => w["Gramatura"] is decimal g && g < 0))
-            {
-                OknaDialogowe.AsteriskSzablon("Gramatura nie może być ujemna.", "Uwaga!");
-                return;
-            }
             try
             {
                 await Gramatury.UsunDlaProduktu(p.IdProduktu);

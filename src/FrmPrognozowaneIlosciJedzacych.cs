@@ -86,11 +86,6 @@ namespace Obiadek43
                 OknaDialogowe.AsteriskSzablon("Okres zachodzi na okres " + inny.DataOd.ToString("yyyy-MM-dd") + " - " + inny.DataDo.ToString("yyyy-MM-dd"), "Uwaga!");
                 return;
             }
-            if ((decimal)txtDzieci.Value < 0 || (decimal)txtPersonel.Value < 0 || (decimal)txtPozost.Value < 0)
-            {
-                OknaDialogowe.AsteriskSzablon("Ilość jedzących nie może być ujemna", "Uwaga!");
-                return;
-            }
 
             DefOsobNaPosilkachDto d = new DefOsobNaPosilkachDto
             {

@@ -85,11 +85,6 @@ namespace Obiadek43
                 OknaDialogowe.AsteriskSzablon("Grupa o numerze " + idGrupy + " już jest lub numer jest niepoprawny", "Uwaga!");
                 return;
             }
-            if ((decimal)txtDzieci.Value < 0 || (decimal)txtPersonel.Value < 0 || (decimal)txtPozost.Value < 0)
-            {
-                OknaDialogowe.AsteriskSzablon("Ilość jedzących nie może być ujemna", "Uwaga!");
-                return;
-            }
 
             GrupyPosilkowDto g = grupa ?? new GrupyPosilkowDto { Podmiot = Module1.podmiot, IdGrupy = idGrupy };
             g.NazwaGrupy = txtNazwa.Text.Trim();

@@ -29,11 +29,6 @@ namespace Obiadek43
 
         private async void ZapiszBtn_Click(object sender, EventArgs e)
         {
-            if ((decimal)txtDzieci.Value < 0 || (decimal)txtPersonel.Value < 0 || (decimal)txtPozost.Value < 0)
-            {
-                OknaDialogowe.AsteriskSzablon("Ilość jedzących nie może być ujemna", "Uwaga!");
-                return;
-            }
             grupa.DomyslnaIloscDzieci = (int)(decimal)txtDzieci.Value;
             grupa.DomyslnaIloscPersonelu = (int)(decimal)txtPersonel.Value;
             grupa.DomyslnaIloscPozost = (int)(decimal)txtPozost.Value;

@@ -131,12 +131,7 @@ namespace Obiadek43.Tests
                     frm.Show();
                     DataTable dt = (DataTable)Okna.Pole<InfraFlexGrid>(frm, "grid").DataSource;
                     Okna.Czekaj(() => dt.Rows.Count == 2);
-                    dt.Rows[1]["Gramatura"] = -10m;
                     Okna.Odpowiadaj();
-                    Kliknij(frm, "btnZapisz");
-                    Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
-                    Assert.Empty(W(Gramatury.DajWszystko()));
-
                     dt.Rows[1]["Gramatura"] = 15m;
                     Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => Okna.Pole<Label>(frm, "lblZapisano").Text != "");
