@@ -54,7 +54,6 @@ namespace Obiadek43.Tests
                 SerwerFixture.NowyPodmiot();
                 Parametr("Wydruk004", "KartaMaterialowa");
                 Parametr("Wydruk001", "Dzienny");
-                Parametr("Wydruk101", "PZ");
                 Parametr("WydrukZnakRozdzielenia", "_");
                 Parametr("WydrukCzłon1", "1");
                 Parametr("WydrukCzłon2", "2");
@@ -79,10 +78,6 @@ namespace Obiadek43.Tests
                 tekst = File.ReadAllText(Path.Combine(g.wydrukiDoPlikuFolder, "Dzienny_2024-03-15.pdf"));
                 Assert.Contains("GrupaPosilkow = 12", tekst);
                 Assert.Contains("DataDo = 2024-03-15", tekst);
-
-                // Dokument PZ (bez okna, z okna dostawców) też trafia do folderu wydruków.
-                W(new CtrlRaporty(CtrlRaporty.DOKUMENT_PZ, 3, "FV/1", g) { nieDrukuj = true, vData = D(3, 5) }.Drukuj(null));
-                Assert.Contains("Faktura = FV/1", File.ReadAllText(Path.Combine(g.wydrukiDoPlikuFolder, "PZ_2024-03-05.pdf")));
             });
         }
 

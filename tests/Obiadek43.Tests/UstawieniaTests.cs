@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -100,9 +99,10 @@ namespace Obiadek43.Tests
                     ListBox lista = Okna.Pole<ListBox>(frm, "lbxLista");
                     Okna.Czekaj(() => lista.Items.Count == 2);
                     lista.SelectedIndex = 1;
-                    QAPlikiDto plik = Okna.Wykonaj(WywolanieWebApi.ObiadekWebApi.QAPliki_Obiekt(Module1.obiadekId, Module1.podmiot, (string)lista.SelectedValue));
-                    // Mono nie otwiera pliku .pdf (Process.Start); plik jest już zapisany.
-                    try { frm.PokazPlik(plik.Symbol + ".pdf", plik.Plik); } catch (Win32Exception) { }
+                    // Podwójne kliknięcie listy: plik trafia do folderu tymczasowego (Mono go nie otwiera).
+                    DateTime od = DateTime.Now.AddSeconds(-1);
+                    typeof(FrmQA).GetMethod("lbxLista_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { lista, EventArgs.Empty });
+                    Okna.Czekaj(() => Directory.GetFiles(Path.GetTempPath(), "*Jpk.pdf").Any(f => File.GetLastWriteTime(f) >= od));
                 }
                 string zapisany = Directory.GetFiles(Path.GetTempPath(), "*Jpk.pdf").OrderBy(File.GetLastWriteTime).Last();
                 Assert.Equal("%PDF-2", File.ReadAllText(zapisany));
