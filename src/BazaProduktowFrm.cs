@@ -59,11 +59,19 @@ namespace Obiadek43
             grpKategoria.Visible = false;
             grpProdukt.Visible = false;
             string k = e.Node.Name;
+            // pokazywany tylko węzeł, który po wczytaniu jest nadal zaznaczony (zapis produktu
+            // zmienia zaznaczenie, zanim wcześniejsza obsługa skończy)
             if (k.StartsWith("k"))
-                PokazKategorie(await Kategorie.DajObiekt(int.Parse(k.Substring(1))));
+            {
+                KategorieDto kat = await Kategorie.DajObiekt(int.Parse(k.Substring(1)));
+                if (tree.SelectedNode == e.Node)
+                    PokazKategorie(kat);
+            }
             else if (k.StartsWith("p"))
             {
                 ProduktyDto p = await Produkty.DajObiekt(Module1.IndeksProd(k));
+                if (tree.SelectedNode != e.Node)
+                    return;
                 cntrl.idProduktu = p.IdProduktu;
                 cntrl.nazwaProduktu = p.Nazwa;
                 await PokazProdukt(p, 0);

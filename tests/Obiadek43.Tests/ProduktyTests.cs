@@ -22,7 +22,7 @@ namespace Obiadek43.Tests
 
         private static int Produkt(string nazwa, int idKategorii, string idCpvwzz = null, decimal wartoscDostaw = 0, decimal netto = 0)
         {
-            int id = W(Produkty.Dopisz(new ProduktyDto { Nazwa = nazwa, Jedn = "kg", Przelicz = 1, IdCpvwzz = idCpvwzz })).IdProduktu;
+            int id = W(Produkty.Dopisz(new ProduktyDto { Nazwa = nazwa, Jedn = "kg", Przelicz = 1, Vatnazwa = "23%", IdCpvwzz = idCpvwzz })).IdProduktu;
             if (idKategorii > 0)
                 W(PrzydzialKategorii.Dopisz(new PrzydzialKategoriiDto { IdProduktu = id, IdKategorii = idKategorii, Procent = 1 }));
             if (wartoscDostaw > 0)
@@ -110,6 +110,24 @@ namespace Obiadek43.Tests
                     Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 1);
                     Assert.Equal(owoce, W(PrzydzialKategorii.DlaProduktu(dynia.IdProduktu)).Single().IdKategorii);
+
+                    // ostatni produkt warzyw przeniesiony do owoców: drzewo zaznacza po drodze kategorię,
+                    // a pokazany zostaje produkt i następny zapis zapisuje jego udziały
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible && udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] is decimal u && u == 100m);
+                    TreeNode marchew = tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes[0];
+                    tree.SelectedNode = marchew;
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible && udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] is decimal u && u == 100m);
+                    udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 0m;
+                    udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 100m;
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 0);
+                    Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible);
+                    Assert.False(Okna.Pole<GroupBox>(frm, "grpKategoria").Visible);
+                    udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 50m;
+                    udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 50m;
+                    Kliknij(frm, "btnZapisz");
+                    Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 1);
+                    Assert.Equal(new[] { 0.5m, 0.5m }, W(PrzydzialKategorii.DlaProduktu(Module1.IndeksProd(marchew.Name))).Select(p => p.Procent));
                 }
             });
         }
