@@ -281,10 +281,11 @@ namespace Obiadek43
 
         private async Task ZmienDefProduktu(DSProdukty.DefProdInstZywZywRow w, ProduktyDto produkt)
         {
-            // This is the caller's object, not a copy. Only the nutrient values and Odpad are
-            // overwritten; name, Kalorie and VAT keep their stored values.
+            // This is the caller's object, not a copy. Only the nutrient values (Kalorie among
+            // them) and Odpad are overwritten; name and VAT keep their stored values.
             ProduktyDto p = produkt;
 
+            p.Kalorie = w.Kalorie * 10;
             p.BialkaR = (decimal)(w.Bialka * 10m);
             p.Tluszcze = (decimal)(w.Tluszcze * 10m);
             p.Weglowodany = (decimal)(w.Weglowodany * 10m);

@@ -242,6 +242,7 @@ namespace Obiadek43.Tests
                 Assert.Equal(new[] { "Burak", "Marchew", "Ziemniaki młode" }, produkty.Select(p => p.Nazwa).OrderBy(n => n));
                 Assert.Equal(11m, produkty.Single(p => p.IdProduktu == marchew).BialkaR);
                 Assert.Equal(19m, produkty.Single(p => p.IdProduktu == ziemniaki).BialkaR);
+                Assert.Equal(770, produkty.Single(p => p.IdProduktu == ziemniaki).Kalorie);
                 ProduktyDto burak = produkty.Single(p => p.Nazwa == "Burak");
                 Assert.Equal(380, burak.Kalorie);
                 Assert.True(W(PrzydzialKategorii.CzyIstnieje(burak.IdProduktu, warzywa)));
