@@ -148,7 +148,7 @@ namespace Obiadek43
 
         private void mnuSzukajProduktu_Click(object sender, EventArgs e)
         {
-            produktyCntrl.SzukajProduktu(MagTree, false, this, "");
+            produktyCntrl.SzukajProduktu(MagTree, true, this, "");
             foreach (TreeNode kategoria in MagTree.Nodes["ROOT"].Nodes)
                 foreach (TreeNode produkt in kategoria.Nodes)
                     if (Module1.IndeksProd(produkt.Name) == produktyCntrl.idProduktu)
