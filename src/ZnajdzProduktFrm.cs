@@ -5,7 +5,7 @@ using Infra.Standardy;
 namespace Obiadek43
 {
     /// <summary>
-    /// Szukanie produktu w drzewie magazynu po fragmencie nazwy (bez względu na wielkość liter);
+    /// Szukanie produktu w drzewie magazynu po fragmencie nazwy (z Tag węzła, a bez niego z tekstu; bez względu na wielkość liter);
     /// produkty o stanie zero pokazuje tylko na życzenie. Wybrany produkt zaznacza w drzewie
     /// i podaje w idProduktu (bez wyboru zostaje poprzedni).
     /// </summary>
@@ -38,7 +38,7 @@ namespace Obiadek43
         {
             foreach (TreeNode n in wezly)
             {
-                if (n.Name.StartsWith("p") && n.Text.IndexOf(txtSzukaj.Text.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0
+                if (n.Name.StartsWith("p") && ((string)n.Tag ?? n.Text).IndexOf(txtSzukaj.Text.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0
                     && (pokazStanZerowy || Module1.MagObj.DajStan("p" + Module1.IndeksProd(n.Name)) != 0))
                     lstWyniki.Items.Add(n);
                 Szukaj(n.Nodes);
