@@ -108,13 +108,13 @@ namespace Obiadek43
 
         /// <summary>
         /// Nazwa produktu (zapamiętana w Tag) i stan z magazynu; produkt bez dostaw trafia do
-        /// magazynu ze stanem 0 i pokazuje samą nazwę.
+        /// magazynu ze stanem 0 bez jednostki i w każdej kategorii pokazuje samą nazwę.
         /// </summary>
         private void PokazStan(TreeNode pWezel)
         {
             int id = Module1.IndeksProd(pWezel.Name);
             pWezel.Tag = pWezel.Tag ?? pWezel.Text;
-            pWezel.Text = Module1.MagObj.DodajProdukt(id, 0, "", false)
+            pWezel.Text = Module1.MagObj.DodajProdukt(id, 0, "", false) || Module1.MagObj.DajStanP("p" + id) == "0 ()"
                 ? (string)pWezel.Tag
                 : pWezel.Tag + "   " + Module1.MagObj.DajStanP("p" + id);
         }
