@@ -51,22 +51,7 @@ public static class Magazyn
             }
         });
         app.MapGet(K + "dostawcySumyOdDoNull0Brak", (HttpContext c) =>
-        {
-            DateTime od = Data(c, "dataOd"), doDnia = Data(c, "dataDo");
-            bool zNull = !Bool(c, "bezNull");
-            List<FakturyDto> faktury = Lista<FakturyDto>(c).Where(f => f.Faktura != BRAK && WOkresie(f.DataDostawy, od, doDnia, zNull)).ToList();
-            List<FakturyDto> brak = BezFaktury(c, od, doDnia);
-            // Procenty liczy program względem swojej kwoty CPV; usługa jej nie zna.
-            return Results.Json(Lista<DostawcyDto>(c).OrderBy(d => d.IdDostawcy).Select(d => new DostawcySumyDto
-            {
-                Podmiot = d.Podmiot,
-                IdentDostawcy = d.IdentDostawcy,
-                IdDostawcy = d.IdDostawcy,
-                Nazwa = d.Nazwa,
-                WartoscBrutto = faktury.Concat(brak).Where(f => f.IdentDostawcy == d.IdentDostawcy).Sum(f => f.Wartosc),
-                WartoscNetto = faktury.Concat(brak).Where(f => f.IdentDostawcy == d.IdentDostawcy).Sum(f => f.WartoscNetto)
-            }));
-        });
+            Results.Json(SumyDostawcow(c, Data(c, "dataOd"), Data(c, "dataDo"), !Bool(c, "bezNull"))));
 
         // Faktury: zmiana numeru przechodzi na dostawy, sumy VAT i korekty faktury;
         // usunięcie faktury usuwa jej sumy VAT.
@@ -119,8 +104,8 @@ public static class Magazyn
             Results.Json(DoZbiorczej(c, Int(c, "identDostawcy"), Tekst(c, "fakturaZbiorcza")).Where(f => f.DokWz)));
         // Faktury z datą dostawy w okresie (z datami pustymi lub bez) i dostawy bez faktury
         // jako faktury 0BRAK dostawcy i dnia; wariant 0Brak pomija też dokumenty o wartości zero.
-        app.MapGet(K + "fakturyDostawyOdDoNull0Brak", (HttpContext c) => Results.Json(FakturyIBrak(c, true)));
-        app.MapGet(K + "fakturyDostawyOdDo0Brak", (HttpContext c) => Results.Json(FakturyIBrak(c, false)));
+        app.MapGet(K + "fakturyDostawyOdDoNull0Brak", (HttpContext c) => Results.Json(FakturyIBrak(c, Data(c, "dataOd"), Data(c, "dataDo"), true)));
+        app.MapGet(K + "fakturyDostawyOdDo0Brak", (HttpContext c) => Results.Json(FakturyIBrak(c, Data(c, "dataOd"), Data(c, "dataDo"), false)));
 
         // Faktury zbiorcze: zmiana numeru przechodzi na faktury; usunięcie zwalnia faktury.
         app.MapTabela<FakturyZbiorczeDto>(K + "fakturyZbiorcze", new[] { "IdentDostawcy", "FakturaZbiorcza" });
@@ -347,9 +332,8 @@ public static class Magazyn
             }).ToList();
     }
 
-    private static IEnumerable<FakturySumyDto> FakturyIBrak(HttpContext c, bool zNull)
+    public static IEnumerable<FakturySumyDto> FakturyIBrak(HttpContext c, DateTime od, DateTime doDnia, bool zNull)
     {
-        DateTime od = Data(c, "dataOd"), doDnia = Data(c, "dataDo");
         IEnumerable<FakturySumyDto> brak = BezFaktury(c, od, doDnia).Select(f =>
         {
             FakturySumyDto s = Kopia<FakturySumyDto>(f);
@@ -363,6 +347,26 @@ public static class Magazyn
             .Select(f => SumyFaktury(c, f)).Concat(brak)
             .Where(s => zNull || s.Wartosc != 0 || s.BruttoPoz != 0)
             .OrderBy(s => s.IdentDostawcy).ThenBy(s => s.DataDostawy).ThenBy(s => s.Faktura);
+    }
+
+    /// <summary>
+    /// Sumy brutto i netto faktur z datą dostawy w okresie (bez daty, gdy zNull) i dostaw bez
+    /// faktury, na każdego dostawcę.
+    /// </summary>
+    public static IEnumerable<DostawcySumyDto> SumyDostawcow(HttpContext c, DateTime od, DateTime doDnia, bool zNull)
+    {
+        List<FakturyDto> faktury = Lista<FakturyDto>(c).Where(f => f.Faktura != BRAK && WOkresie(f.DataDostawy, od, doDnia, zNull)).ToList();
+        List<FakturyDto> brak = BezFaktury(c, od, doDnia);
+        // Procenty liczy program względem swojej kwoty CPV; usługa jej nie zna.
+        return Lista<DostawcyDto>(c).OrderBy(d => d.IdDostawcy).Select(d => new DostawcySumyDto
+        {
+            Podmiot = d.Podmiot,
+            IdentDostawcy = d.IdentDostawcy,
+            IdDostawcy = d.IdDostawcy,
+            Nazwa = d.Nazwa,
+            WartoscBrutto = faktury.Concat(brak).Where(f => f.IdentDostawcy == d.IdentDostawcy).Sum(f => f.Wartosc),
+            WartoscNetto = faktury.Concat(brak).Where(f => f.IdentDostawcy == d.IdentDostawcy).Sum(f => f.WartoscNetto)
+        });
     }
 
     private static IEnumerable<FakturyDto> DoZbiorczej(HttpContext c, int identDostawcy, string fakturaZbiorcza)
@@ -383,7 +387,7 @@ public static class Magazyn
             .OrderBy(w => w.DataPosilku).ThenBy(w => w.Typ).ThenBy(w => w.IdDostawy).ToList();
     }
 
-    private static DostawcyDto Dostawca(HttpContext c, int identDostawcy)
+    public static DostawcyDto Dostawca(HttpContext c, int identDostawcy)
     {
         return Lista<DostawcyDto>(c).FirstOrDefault(d => d.IdentDostawcy == identDostawcy);
     }

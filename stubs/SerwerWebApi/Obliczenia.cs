@@ -1,9 +1,13 @@
 // Stand-in for the program's web service: the computed answers on the stored data (stock on a
 // date, opening and closing balances, meals issued per day, norm execution by nutrient and by
-// product category, turnover per CPV category) and the report renderer behind "Wydruk", which
-// only writes back a text file naming the report and its parameters.
-using System.Text;
+// product category, turnover per CPV category) and the report renderer behind "Wydruk", a plain
+// PDF of each report: its title, its parameters, one text line per row computed from these
+// answers, and the totals.
+using System.Globalization;
 using System.Xml.Linq;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 using ObiadekKlasyDto.Klient;
 using static SerwerWebApi.Magazyn;
 using static SerwerWebApi.Tabele;
@@ -47,7 +51,8 @@ public static class Obliczenia
         app.MapPost(K + "Wydruk", async (HttpContext c) =>
         {
             string xml = System.Text.Json.JsonSerializer.Deserialize<string>(await new StreamReader(c.Request.Body).ReadToEndAsync());
-            return Results.Bytes(Encoding.UTF8.GetBytes(Wydruk(xml)), "text/plain");
+            byte[] pdf = Wydruk(c, xml);
+            return pdf == null ? Results.BadRequest("Nieznany typ raportu") : Results.Bytes(pdf, "application/pdf");
         });
     }
 
@@ -214,7 +219,7 @@ public static class Obliczenia
     private static Dictionary<short, int> Osoby(HttpContext c, DateTime dzien)
     {
         return Lista<PosilkiDto>(c).Where(p => p.DataPosilku.Date == dzien)
-            .ToDictionary(p => p.Typ, p => p.IloscDzieci + p.IloscPersonelu + p.IloscPozost);
+            .ToDictionary(p => p.Typ, Osob);
     }
 
     /// <summary>
@@ -301,19 +306,220 @@ public static class Obliczenia
         });
     }
 
+    // ---- Wydruk ----
+
     /// <summary>
-    /// Zastępnik wydruku: plik tekstowy z nazwą raportu (element główny XML) i jego parametrami.
+    /// Wybory raportu z parametrów XML programu (CtrlRaporty.Drukuj).
     /// </summary>
-    public static string Wydruk(string xml)
+    private record Wybor(DateTime Data, DateTime Od, DateTime Do, int Grupa, int IdProduktu, int IdentDostawcy, string Faktura);
+
+    /// <summary>
+    /// Typy raportów (stałe CtrlRaporty): tytuł, parametry w nagłówku (D dzień, O okres, G grupa
+    /// posiłków, P produkt, F faktura dostawcy) i wiersze z danych podmiotu.
+    /// </summary>
+    private static readonly Dictionary<int, (string Tytul, string Parametry, Func<HttpContext, Wybor, IEnumerable<string>> Wiersze)> Raporty = new()
+    {
+        [1] = ("Raport dzienny zbiorczy", "DG", (c, w) => RaportDzienny(c, w.Data, w.Grupa, false)),
+        [2] = ("Raport dzienny szczegółowy", "DG", (c, w) => RaportDzienny(c, w.Data, w.Grupa, true)),
+        // Normy są normami grupy: wszystkie grupy to każda grupa (bez inwentaryzacji) po kolei.
+        [3] = ("Sprawdzenie jadłospisu dziennego", "DG", (c, w) => Lista<GrupyPosilkowDto>(c).Where(g => w.Grupa == 0 ? g.IdGrupy > 0 : g.IdGrupy == w.Grupa)
+            .OrderBy(g => g.IdGrupy).SelectMany(g => SkladnikiNorma(c, w.Data, g.IdGrupy)
+                .Select(s => $"    {s.Skladnik}: norma na osobę {Il(s.NormaDzienNaOs)}, część dnia {Il(s.ProcDzien)} %, kuchnia {Il(s.Kuchnia)}, talerz {Il(s.Talerz)}, spożycie {Il(s.Spozycie)} ({Il(s.ProcSpozycia)} % normy)")
+                .Concat(NormyWgKategorii(c, w.Data, g.IdGrupy).Where(k => k.NormaNaOsobe_g != 0 || k.WydanoOgolem_kg != 0)
+                    .Select(k => $"    {k.NazwaKategorii}: norma {Il(k.NormaNaOsobe_g)} g na osobę, wydano {Il(k.WydanoOgolem_kg)} kg, {Il(k.WydanoNaOsobe_g)} g na osobę ({Il(k.ProcentRealizacjiNormyRzeczywisty)} % normy, {Il(k.ProcentZrealizowanyWPlacowce)} % w placówce)"))
+                .Prepend(g.NazwaGrupy + ":"))),
+        [4] = ("Karta materiałowa", "OP", KartaMaterialowa),
+        [5] = ("Wykaz miesięczny wartościowy", "OG", (c, w) => Wiersze(Enumerable.Range(0, (w.Do - w.Od).Days + 1).Select(i => w.Od.AddDays(i))
+                .Select(d => (Dzien: d, Osoby: Posilki(c, d, d, w.Grupa).Sum(Osob), Wartosc: WydaniePosilkow(c, d, w.Grupa, false).Sum(x => x.Wartosc)))
+                .Where(d => d.Osoby != 0 || d.Wartosc != 0),
+            d => $"{Dz(d.Dzien)}: {d.Osoby} osób, {Zl(d.Wartosc)} zł" + (d.Osoby == 0 ? "" : $", na osobę {Zl(d.Wartosc / d.Osoby)} zł"),
+            l => $"Razem: {l.Sum(d => d.Osoby)} osób, {Zl(l.Sum(d => d.Wartosc))} zł")),
+        [6] = ("Bieżący stan magazynu", "D", (c, w) => Wiersze(StanMagazynu(c, w.Data, w.Data).GroupBy(s => s.IdProduktu).OrderBy(g => g.First().Nazwa),
+            g => $"{g.First().Nazwa}: {Il(g.Sum(s => s.Stan))} {g.First().Jedn}, {Zl(g.Sum(s => s.Wartosc))} zł",
+            l => $"Razem: {Zl(l.Sum(g => g.Sum(s => s.Wartosc)))} zł")),
+        [7] = ("Niezafakturowane dostawy", "O", (c, w) => Wiersze(DostawyZaOkres(c, w.Od, w.Do).Where(d => d.Faktura == BRAK),
+            d => $"{Dz(d.DataDostawy)} {Dostawca(c, d.IdentDostawcy)?.Nazwa}: {Towar(c, d.IdProduktu, d.Ilosc)}, netto {Zl(d.WartoscNetto)} zł, brutto {Zl(d.Wartosc)} zł",
+            l => $"Razem: netto {Zl(l.Sum(d => d.WartoscNetto))} zł, brutto {Zl(l.Sum(d => d.Wartosc))} zł")),
+        [8] = ("Przychody i rozchody", "O", (c, w) => Wiersze(StanPoczKonc(c, w.Od, w.Do, 0),
+            s => $"{s.Nazwa} [{s.Jedn}]: początek {Il(s.IloscBO)} ({Zl(s.WartoscBO)} zł), przychód {Il(s.IloscPRZ)} ({Zl(s.WartoscPRZ)} zł), rozchód {Il(s.IloscROZ)} ({Zl(s.WartoscROZ)} zł), koniec {Il(s.IloscBZ)} ({Zl(s.WartoscBZ)} zł)",
+            l => $"Razem: początek {Zl(l.Sum(s => s.WartoscBO))} zł, przychód {Zl(l.Sum(s => s.WartoscPRZ))} zł, rozchód {Zl(l.Sum(s => s.WartoscROZ))} zł, koniec {Zl(l.Sum(s => s.WartoscBZ))} zł")),
+        [9] = ("Obroty wg kategorii CPV", "O", (c, w) => Wiersze(WartosciCPV(c, w.Od, w.Do).Where(k => k.Wartosc != 0 || k.WartoscNetto != 0),
+            k => $"{k.NrCPV} {k.Nazwa}: netto {Zl(k.WartoscNetto)} zł, brutto {Zl(k.Wartosc)} zł",
+            l => $"Razem: netto {Zl(l.Sum(k => k.WartoscNetto))} zł, brutto {Zl(l.Sum(k => k.Wartosc))} zł")),
+        [10] = ("Obroty wg dostawców", "O", (c, w) => Wiersze(SumyDostawcow(c, w.Od, w.Do, false).Where(d => d.WartoscBrutto != 0 || d.WartoscNetto != 0),
+            d => $"{d.Nazwa}: netto {Zl(d.WartoscNetto)} zł, brutto {Zl(d.WartoscBrutto)} zł",
+            l => $"Razem: netto {Zl(l.Sum(d => d.WartoscNetto))} zł, brutto {Zl(l.Sum(d => d.WartoscBrutto))} zł")),
+        [11] = ("Sprawdzenie faktur i dostaw", "O", (c, w) => Wiersze(FakturyIBrak(c, w.Od, w.Do, false),
+            f => $"{Dz(f.DataDostawy)} {Dostawca(c, f.IdentDostawcy)?.Nazwa}, faktura {f.Faktura}: brutto {Zl(f.Wartosc)} zł, dostawy {Zl(f.BruttoPoz)} zł"
+                + (f.Wartosc == f.BruttoPoz && f.WartoscNetto == f.NettoPoz ? "" : $" – niezgodna o {Zl(f.Wartosc - f.BruttoPoz)} zł brutto, {Zl(f.WartoscNetto - f.NettoPoz)} zł netto"),
+            l => $"Razem: faktury {Zl(l.Sum(f => f.Wartosc))} zł, dostawy {Zl(l.Sum(f => f.BruttoPoz))} zł")),
+        [12] = ("Obroty wg artykułów", "O", (c, w) => Wiersze(StanPoczKonc(c, w.Od, w.Do, 0).Where(s => s.IloscDostaw > 0),
+            s => $"{s.Nazwa}: {Il(s.IloscPRZ)} {s.Jedn} w {s.IloscDostaw} dostawach, cena {Zl(s.CenaMin)}–{Zl(s.CenaMax)} zł, netto {Zl(s.WartoscNettoPRZ)} zł, brutto {Zl(s.WartoscPRZ)} zł",
+            l => $"Razem: netto {Zl(l.Sum(s => s.WartoscNettoPRZ))} zł, brutto {Zl(l.Sum(s => s.WartoscPRZ))} zł")),
+        [21] = ("Protokół inwentaryzacji", "D", (c, w) => Wiersze(StanMagazynu(c, w.Data, w.Data).OrderBy(s => s.Nazwa).ThenBy(s => s.DataDostawy),
+            s => $"{s.Nazwa}, dostawa {Dz(s.DataDostawy)} po {Zl(s.CenaJedn)} zł: {Il(s.Stan)} {s.Jedn}, {Zl(s.Wartosc)} zł",
+            l => $"Razem: {Zl(l.Sum(s => s.Wartosc))} zł")),
+        [101] = ("Dokument PZ", "F", (c, w) => DokumentyDostawy(c, DostawyZaOkres(c, DateTime.MinValue, DateTime.MaxValue)
+            .Where(d => d.IdentDostawcy == w.IdentDostawcy && d.Faktura == w.Faktura))),
+        [102] = ("Jadłospis okresowy", "OG", (c, w) => Posilki(c, w.Od, w.Do, w.Grupa)
+            .Select(p => $"{Dz(p.DataPosilku)} {NazwaPosilku(c, p.Typ)} ({Osob(p)} osób): {p.Menu}")),
+        [103] = ("Dokumenty dostawy", "O", (c, w) => DokumentyDostawy(c, DostawyZaOkres(c, w.Od, w.Do))),
+    };
+
+    /// <summary>
+    /// Raport typu z XML programu jako PDF; null dla nieznanego typu.
+    /// </summary>
+    public static byte[] Wydruk(HttpContext c, string xml)
     {
         XElement r = XDocument.Parse(xml).Root;
-        StringBuilder s = new StringBuilder();
-        s.AppendLine("Wydruk: " + r.Name.LocalName);
-        foreach (XAttribute a in r.Attributes())
-            s.AppendLine(a.Name.LocalName + " = " + a.Value);
-        foreach (XElement e in r.Descendants().Where(e => !e.HasElements))
-            s.AppendLine(e.Name.LocalName + " = " + e.Value);
-        return s.ToString();
+        if (!Raporty.TryGetValue((int)r.Attribute("Typ"), out var raport))
+            return null;
+        Wybor w = new Wybor(DataZ((string)r.Element("Data")), DataZ((string)r.Element("DataOd")), DataZ((string)r.Element("DataDo")),
+            (int)r.Element("GrupaPosilkow"), (int)r.Element("IdProduktu"), (int)r.Element("IdentDostawcy"), (string)r.Element("Faktura"));
+        List<string> p = new List<string>();
+        if (raport.Parametry.Contains('D')) p.Add("Na dzień " + Dz(w.Data));
+        if (raport.Parametry.Contains('O')) p.Add($"Okres {Dz(w.Od)} – {Dz(w.Do)}");
+        if (raport.Parametry.Contains('G')) p.Add("grupa posiłków: " + (Lista<GrupyPosilkowDto>(c).FirstOrDefault(g => g.IdGrupy == w.Grupa)?.NazwaGrupy ?? "wszystkie"));
+        if (raport.Parametry.Contains('P')) p.Add("produkt: " + Produkt(Produkty(c), w.IdProduktu).Nazwa);
+        if (raport.Parametry.Contains('F')) p.Add($"dostawca: {Dostawca(c, w.IdentDostawcy)?.Nazwa}, faktura {w.Faktura}");
+        return Pdf(raport.Tytul, string.Join(", ", p), raport.Wiersze(c, w));
+    }
+
+    /// <summary>
+    /// Posiłki dnia (grupy lub wszystkie) z liczbą osób; jeden wiersz na wydany produkt: razem
+    /// dla dnia albo przy każdym posiłku (szczegolowy); wartość razem.
+    /// </summary>
+    private static IEnumerable<string> RaportDzienny(HttpContext c, DateTime dzien, int grupa, bool szczegolowy)
+    {
+        List<PosilkiDto> posilki = Posilki(c, dzien, dzien, grupa);
+        List<WydaniePosilkowNaDzien> wyd = WydaniePosilkow(c, dzien, grupa, false).ToList();
+        foreach (int typ in posilki.Select(p => (int)p.Typ).Union(wyd.Select(x => x.Typ)).OrderBy(t => t))
+        {
+            PosilkiDto p = posilki.FirstOrDefault(x => x.Typ == typ) ?? new PosilkiDto();
+            yield return $"{NazwaPosilku(c, typ)}: {Osob(p)} osób (dzieci {p.IloscDzieci}, personel {p.IloscPersonelu}, pozostali {p.IloscPozost}), wartość {Zl(wyd.Where(x => x.Typ == typ).Sum(x => x.Wartosc))} zł";
+            if (szczegolowy)
+                foreach (WydaniePosilkowNaDzien x in wyd.Where(x => x.Typ == typ))
+                    yield return $"    {x.Nazwa}: {Il(x.SIlosc)} {x.Jedn} po {Zl(x.Cena)} zł, {Zl(x.Wartosc)} zł";
+        }
+        if (!szczegolowy)
+            foreach (var g in wyd.GroupBy(x => x.IdProduktu).OrderBy(g => g.First().Nazwa))
+                yield return $"{g.First().Nazwa}: {Il(g.Sum(x => x.SIlosc))} {g.First().Jedn}, {Zl(g.Sum(x => x.Wartosc))} zł";
+        yield return $"Razem: {Zl(wyd.Sum(x => x.Wartosc))} zł";
+    }
+
+    /// <summary>
+    /// Stan produktu na początku okresu, każda jego dostawa i wydanie w okresie ze stanem po nim,
+    /// sumy i stan na końcu.
+    /// </summary>
+    private static IEnumerable<string> KartaMaterialowa(HttpContext c, Wybor w)
+    {
+        string jedn = Produkt(Produkty(c), w.IdProduktu).Jedn;
+        StanPoczKonc s = StanPoczKonc(c, w.Od, w.Do, w.IdProduktu).FirstOrDefault() ?? new StanPoczKonc();
+        List<DostawyDto> dostawy = DostawyZaOkres(c, DateTime.MinValue, w.Do).Where(d => d.IdProduktu == w.IdProduktu).ToList();
+        var ruchy = dostawy.Where(d => d.DataDostawy.Date >= w.Od)
+            .Select(d => (Dzien: d.DataDostawy.Date, Ilosc: d.Ilosc, Wartosc: d.Wartosc, Opis: $"przychód od {Dostawca(c, d.IdentDostawcy)?.Nazwa}, faktura {d.Faktura}, po {Zl(d.CenaJedn)} zł"))
+            .Concat(WydaniaZaOkres(c, w.Od, w.Do).Where(x => dostawy.Any(d => d.IdDostawy == x.IdDostawy))
+                .Select(x => (Dzien: x.DataPosilku.Date, Ilosc: -x.Ilosc, Wartosc: -x.WartoscP, Opis: "rozchód na " + NazwaPosilku(c, x.Typ))))
+            .OrderBy(x => x.Dzien).ThenBy(x => x.Ilosc < 0);
+        decimal stan = s.IloscBO;
+        yield return $"Stan początkowy: {Il(s.IloscBO)} {jedn}, {Zl(s.WartoscBO)} zł";
+        foreach (var x in ruchy)
+            yield return $"{Dz(x.Dzien)} {x.Opis}: {Il(Math.Abs(x.Ilosc))} {jedn}, {Zl(Math.Abs(x.Wartosc))} zł; stan {Il(stan += x.Ilosc)} {jedn}";
+        yield return $"Razem przychód {Il(s.IloscPRZ)} {jedn}, {Zl(s.WartoscPRZ)} zł; rozchód {Il(s.IloscROZ)} {jedn}, {Zl(s.WartoscROZ)} zł";
+        yield return $"Stan końcowy: {Il(s.IloscBZ)} {jedn}, {Zl(s.WartoscBZ)} zł";
+    }
+
+    /// <summary>
+    /// Dokument PZ na każdy dzień dostawy, dostawcę i fakturę: pozycje z ilością, ceną, wartością
+    /// i VAT oraz sumy dokumentu.
+    /// </summary>
+    private static IEnumerable<string> DokumentyDostawy(HttpContext c, IEnumerable<DostawyDto> dostawy)
+    {
+        foreach (var g in dostawy.GroupBy(d => (d.DataDostawy.Date, d.IdentDostawcy, d.Faktura)))
+        {
+            yield return $"PZ z {Dz(g.Key.Date)}, {Dostawca(c, g.Key.IdentDostawcy)?.Nazwa}, faktura {g.Key.Faktura}";
+            foreach (string x in Wiersze(g.OrderBy(d => d.LpFaktury),
+                d => $"    {Towar(c, d.IdProduktu, d.Ilosc)} po {Zl(d.CenaJedn)} zł: netto {Zl(d.WartoscNetto)} zł, VAT {d.VatNazwa} {Zl(d.WartoscVat)} zł, brutto {Zl(d.Wartosc)} zł",
+                l => $"    Razem: netto {Zl(l.Sum(d => d.WartoscNetto))} zł, VAT {Zl(l.Sum(d => d.WartoscVat))} zł, brutto {Zl(l.Sum(d => d.Wartosc))} zł"))
+                yield return x;
+        }
+    }
+
+    /// <summary>
+    /// Wiersz na każdy element i wiersz sum wszystkich.
+    /// </summary>
+    private static IEnumerable<string> Wiersze<T>(IEnumerable<T> elementy, Func<T, string> wiersz, Func<List<T>, string> razem)
+    {
+        List<T> l = elementy.ToList();
+        return l.Select(wiersz).Append(razem(l));
+    }
+
+    /// <summary>
+    /// Strony A4 (poziomo): tytuł, parametry w jednym wierszu, potem wiersze raportu.
+    /// </summary>
+    private static byte[] Pdf(string tytul, string parametry, IEnumerable<string> wiersze)
+    {
+        const double margines = 40;
+        using PdfDocument pdf = new PdfDocument();
+        pdf.Info.Title = tytul;
+        pdf.Info.Subject = parametry;
+        XFont duza = new XFont("DejaVu Sans", 14), zwykla = new XFont("DejaVu Sans", 9);
+        XGraphics g = null;
+        double y = 0;
+        foreach ((string tekst, XFont f) in new[] { (tytul, duza), (parametry, zwykla), ("", zwykla) }.Concat(wiersze.Select(w => (w, zwykla))))
+        {
+            if (g == null || y + f.GetHeight() > g.PageSize.Height - margines)
+            {
+                g?.Dispose();
+                PdfPage strona = pdf.AddPage();
+                strona.Orientation = PdfSharp.PageOrientation.Landscape;
+                g = XGraphics.FromPdfPage(strona);
+                y = margines;
+            }
+            if (tekst != "")
+                g.DrawString(tekst, f, XBrushes.Black, margines, y, XStringFormats.TopLeft);
+            y += f.GetHeight() * 1.2;
+        }
+        g.Dispose();
+        using MemoryStream m = new MemoryStream();
+        pdf.Save(m);
+        return m.ToArray();
+    }
+
+    /// <summary>
+    /// Jedyna czcionka wydruków: DejaVu Sans z systemu (ma polskie litery).
+    /// </summary>
+    private class Czcionka : IFontResolver
+    {
+        public FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic) => new FontResolverInfo("DejaVuSans");
+        public byte[] GetFont(string faceName) => File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf");
+    }
+
+    static Obliczenia()
+    {
+        GlobalFontSettings.FontResolver = new Czcionka();
+    }
+
+    private static readonly NumberFormatInfo Liczby = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
+    private static string Il(decimal x) => x.ToString("#,0.###", Liczby);
+    private static string Zl(decimal x) => x.ToString("#,0.00", Liczby);
+    private static string Dz(DateTime? d) => d?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) ?? "(bez daty)";
+    private static int Osob(PosilkiDto p) => p.IloscDzieci + p.IloscPersonelu + p.IloscPozost;
+    private static string Towar(HttpContext c, int idProduktu, decimal ilosc) => $"{Produkt(Produkty(c), idProduktu).Nazwa} {Il(ilosc)} {Produkt(Produkty(c), idProduktu).Jedn}";
+
+    private static string NazwaPosilku(HttpContext c, int typ)
+    {
+        return Lista<DefPosilkowDto>(c).FirstOrDefault(d => d.Typ == typ)?.NazwaPosilku ?? "posiłek " + typ;
+    }
+
+    /// <summary>
+    /// Posiłki grupy (0: wszystkie) w dniach okresu.
+    /// </summary>
+    private static List<PosilkiDto> Posilki(HttpContext c, DateTime od, DateTime doDnia, int grupa)
+    {
+        HashSet<short> typy = grupa == 0 ? null : TypyGrupy(c, grupa);
+        return Lista<PosilkiDto>(c).Where(p => p.DataPosilku.Date >= od && p.DataPosilku.Date <= doDnia && (typy == null || typy.Contains(p.Typ)))
+            .OrderBy(p => p.DataPosilku).ThenBy(p => p.Typ).ToList();
     }
 
     // ---- Pomocnicze ----

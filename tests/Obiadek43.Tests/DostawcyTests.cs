@@ -335,8 +335,7 @@ namespace Obiadek43.Tests
                     Klik(frm, "btnDrukPZ");
                     Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                 }
-                Assert.Contains("Faktura = FV/1", System.IO.File.ReadAllText(plik));
-                Assert.Contains("IdentDostawcy = " + ident, System.IO.File.ReadAllText(plik));
+                Assert.Contains("dostawca: Hurtownia, faktura FV/1", RaportyTests.Opis(plik));
             });
         }
     }

@@ -8,6 +8,8 @@ using System.Xml.Schema;
 using C1.Win.C1FlexGrid;
 using Infra.Formy;
 using ObiadekKlasyDto.Klient;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace Obiadek43.Tests
@@ -30,6 +32,15 @@ namespace Obiadek43.Tests
                 Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             return new GlownaCntrl { wydrukiDoPliku = true, wydrukiDoPlikuFolder = folder };
+        }
+
+        /// <summary>
+        /// Tytuł i wiersz parametrów wydruku (opis dokumentu PDF).
+        /// </summary>
+        internal static string Opis(string plik)
+        {
+            using (PdfDocument pdf = PdfReader.Open(plik, PdfDocumentOpenMode.ReadOnly))
+                return pdf.Info.Title + "\n" + pdf.Info.Subject;
         }
 
         /// <summary>
@@ -68,21 +79,21 @@ namespace Obiadek43.Tests
                 // Karta materiałowa: okres od początku miesiąca daty roboczej, wybrany produkt.
                 Wybierz(f => Okna.Pole<ComboBox>(f, "cbxProdukt").SelectedValue = chleb);
                 W(CtrlRaporty.Pokaz(CtrlRaporty.KARTA_MATERIALOWA, g, null));
-                string tekst = File.ReadAllText(Path.Combine(g.wydrukiDoPlikuFolder, "KartaMaterialowa_2024-03-01_2024-03-15.pdf"));
-                Assert.Contains("Typ = 4", tekst);
-                Assert.Contains("DataOd = 2024-03-01", tekst);
-                Assert.Contains("IdProduktu = " + chleb, tekst);
+                string tekst = Opis(Path.Combine(g.wydrukiDoPlikuFolder, "KartaMaterialowa_2024-03-01_2024-03-15.pdf"));
+                Assert.Contains("Karta materiałowa", tekst);
+                Assert.Contains("Okres 2024-03-01", tekst);
+                Assert.Contains("produkt: Chleb", tekst);
 
                 // Raport dzienny: jedna data, grupa wybrana z listy (pozycja 0 to wszystkie grupy).
                 Wybierz(f => Okna.Pole<CheckedListBox>(f, "clbGrupy").SetItemChecked(2, true));
                 W(CtrlRaporty.Pokaz(CtrlRaporty.RAPORT_DZIENNY_ZBIORCZY, g, null));
-                tekst = File.ReadAllText(Path.Combine(g.wydrukiDoPlikuFolder, "Dzienny_2024-03-15.pdf"));
-                Assert.Contains("GrupaPosilkow = 12", tekst);
-                Assert.Contains("DataDo = 2024-03-15", tekst);
+                tekst = Opis(Path.Combine(g.wydrukiDoPlikuFolder, "Dzienny_2024-03-15.pdf"));
+                Assert.Contains("grupa posiłków: Szkoła", tekst);
+                Assert.Contains("Na dzień 2024-03-15", tekst);
 
                 // Dokument PZ (bez okna, z okna dostawców) też trafia do folderu wydruków.
                 W(new CtrlRaporty(CtrlRaporty.DOKUMENT_PZ, 3, "FV/1", g) { nieDrukuj = true, vData = D(3, 5) }.Drukuj(null));
-                Assert.Contains("Faktura = FV/1", File.ReadAllText(Path.Combine(g.wydrukiDoPlikuFolder, "PZ_2024-03-05.pdf")));
+                Assert.Contains("faktura FV/1", Opis(Path.Combine(g.wydrukiDoPlikuFolder, "PZ_2024-03-05.pdf")));
             });
         }
 
