@@ -512,14 +512,14 @@ namespace Obiadek43.Tests
         {
             SerwerFixture.NowyPodmiot();
             XmlDocument x = new XmlDocument();
-            x.LoadXml("<Raport Typ=\"6\"><DataOd>2024-03-01</DataOd><Grupa>Przedszkole</Grupa></Raport>");
+            x.LoadXml("<Raport Typ=\"6\"><Data>2024-03-01</Data><DataOd>2024-03-01</DataOd><DataDo>2024-03-01</DataDo><GrupaPosilkow>0</GrupaPosilkow>"
+                + "<IdProduktu>0</IdProduktu><IdentDostawcy>0</IdentDostawcy><Faktura /></Raport>");
             string plik = Path.GetTempFileName();
             W(ObiadekKlientWebApi.Wydruk(Module1.obiadekId, Module1.podmiot, x, plik));
-            string tekst = File.ReadAllText(plik);
+            string tekst = RaportyTests.Opis(plik);
             File.Delete(plik);
-            Assert.Contains("Wydruk: Raport", tekst);
-            Assert.Contains("Typ = 6", tekst);
-            Assert.Contains("Grupa = Przedszkole", tekst);
+            Assert.Contains("Bieżący stan magazynu", tekst);
+            Assert.Contains("Na dzień 2024-03-01", tekst);
         }
     }
 }
