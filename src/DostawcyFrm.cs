@@ -389,30 +389,32 @@ namespace Obiadek43
 				}
 				
 				int wiersz = gridFakturyZbiorcze.Row;
-				using FakturaFrm frm = new FakturaFrm(false, IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString(), true);
-				frm.ShowDialog(this);
-				await PobierzDostawcowFakturyZbiorcze();
-				gridFakturyZbiorcze.Select(); // FakturyZbiorcze
-				try
+				using (FakturaFrm frm = new FakturaFrm(false, IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord), gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString(), true))
 				{
-					if (!string.IsNullOrWhiteSpace(frm.txtNazwa.Text))
-					{
-						gridFakturyZbiorcze._UstawNaWierszu("FakturaZbiorcza", frm.txtNazwa.Text);
-					}
-					else
-					{
-						gridFakturyZbiorcze.Row = wiersz;
-					}
-				}
-				catch
-				{
+					frm.ShowDialog(this);
+					await PobierzDostawcowFakturyZbiorcze();
+					gridFakturyZbiorcze.Select(); // FakturyZbiorcze
 					try
 					{
-						gridFakturyZbiorcze.Row = wiersz;
+						if (!string.IsNullOrWhiteSpace(frm.txtNazwa.Text))
+						{
+							gridFakturyZbiorcze._UstawNaWierszu("FakturaZbiorcza", frm.txtNazwa.Text);
+						}
+						else
+						{
+							gridFakturyZbiorcze.Row = wiersz;
+						}
 					}
 					catch
 					{
-						gridFakturyZbiorcze.Row = gridFakturyZbiorcze.Rows.Count - 1;
+						try
+						{
+							gridFakturyZbiorcze.Row = wiersz;
+						}
+						catch
+						{
+							gridFakturyZbiorcze.Row = gridFakturyZbiorcze.Rows.Count - 1;
+						}
 					}
 				}
 				
@@ -921,24 +923,26 @@ namespace Obiadek43
 			{
 				int wiersz = gridDostawcy.Row;
 				int wiersz2 = gridFaktury.Row;
-				using FakturaFrm frm = new FakturaFrm(pNowaFaktura, IdentDostawcy(gridDostawcy._BiezacyRekord), pFaktura, false);
-				frm.ShowDialog();
-				await PobierzDostawcowFakturyZbiorcze();
-				try
+				using (FakturaFrm frm = new FakturaFrm(pNowaFaktura, IdentDostawcy(gridDostawcy._BiezacyRekord), pFaktura, false))
 				{
-					gridDostawcy.Row = wiersz;
-				}
-				catch
-				{
-					gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
-				}
-				try
-				{
-					gridFaktury.Row = wiersz2;
-				}
-				catch
-				{
-					gridFaktury.Row = gridFaktury.Rows.Count - 1;
+					frm.ShowDialog();
+					await PobierzDostawcowFakturyZbiorcze();
+					try
+					{
+						gridDostawcy.Row = wiersz;
+					}
+					catch
+					{
+						gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
+					}
+					try
+					{
+						gridFaktury.Row = wiersz2;
+					}
+					catch
+					{
+						gridFaktury.Row = gridFaktury.Rows.Count - 1;
+					}
 				}
 			}
 			catch
@@ -956,24 +960,26 @@ namespace Obiadek43
 			{
 				int wiersz = gridDostawcy.Row;
 				int wiersz2 = gridFaktury.Row;
-				using PozycjeFakturFrm frm = new PozycjeFakturFrm(pIdDostawcy, pFaktura);
-				frm.ShowDialog();
-				await PobierzDostawcowFakturyZbiorcze();
-				try
+				using (PozycjeFakturFrm frm = new PozycjeFakturFrm(pIdDostawcy, pFaktura))
 				{
-					gridDostawcy.Row = wiersz;
-				}
-				catch
-				{
-					gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
-				}
-				try
-				{
-					gridFaktury.Row = wiersz2;
-				}
-				catch
-				{
-					gridFaktury.Row = gridFaktury.Rows.Count - 1;
+					frm.ShowDialog();
+					await PobierzDostawcowFakturyZbiorcze();
+					try
+					{
+						gridDostawcy.Row = wiersz;
+					}
+					catch
+					{
+						gridDostawcy.Row = gridDostawcy.Rows.Count - 1;
+					}
+					try
+					{
+						gridFaktury.Row = wiersz2;
+					}
+					catch
+					{
+						gridFaktury.Row = gridFaktury.Rows.Count - 1;
+					}
 				}
 			}
 			catch

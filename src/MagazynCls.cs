@@ -138,9 +138,9 @@ namespace Obiadek43
             decimal il = pIloscWydana;
             decimal doWydania = pIloscWydana;
             int i = 0;
-            // Unticked rows are skipped. If the ticked rows cannot cover the whole quantity, the
-            // loop stops after the last row and the rest is not issued.
-            while(doWydania > 0 && i < ds.SWyd.Rows.Count)
+            // Unticked rows are skipped. If the ticked rows cannot cover the whole quantity, i
+            // runs past the last row and the row lookup throws.
+            while(doWydania > 0)
             {
                 DSDostawyDoWydania.SWydRow w = (DSDostawyDoWydania.SWydRow)ds.SWyd.Rows[i];
                 if (!w.Zaznaczona)
@@ -217,7 +217,7 @@ namespace Obiadek43
                 {
                     await glownaCntrl.UtworzPosilek(posilkiPowiazane[i].Typ1,await GrupyPosilkow.DajObiekt(posilkiPowiazane[i].IdGrupy1));
 
-                    posilki[i] = await Posilki.DajObiekt(pDataRozchodu, posilkiPowiazane[i].Typ1);
+                    posilki[i] = await Posilki.DajObiekt(Module1.BIEZACA_DATA, posilkiPowiazane[i].Typ1);
                 }
 
                 decimal suma = 0;

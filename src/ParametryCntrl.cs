@@ -126,10 +126,13 @@ namespace Obiadek43
                 frm.ShowDialog(okno);
             }
 
-            // The dialog may have changed diner counts, so when the passed group is the current one
-            // it is reloaded from the service by its id after the dialog closes.
-            if (Module1.aktGrupaPosilkow != null && Module1.aktGrupaPosilkow.IdGrupy == pGrupaPosilkow.IdGrupy)
-                Module1.aktGrupaPosilkow = await GrupyPosilkow.DajObiekt(pGrupaPosilkow.IdGrupy);
+            // The dialog may have changed diner counts, so the current group is reloaded from the
+            // service by its id after the dialog closes; this reads Module1.aktGrupaPosilkow, not
+            // the passed group.
+            GrupyPosilkowDto gpn = Module1.aktGrupaPosilkow;
+
+            if (gpn != null)
+                Module1.aktGrupaPosilkow = await GrupyPosilkow.DajObiekt(gpn.IdGrupy);
         }
 
 

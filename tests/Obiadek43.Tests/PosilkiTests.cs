@@ -120,7 +120,7 @@ namespace Obiadek43.Tests
 
         /// <summary>
         /// Po zmianie ilości grupy bieżąca grupa (Module1.aktGrupaPosilkow) jest wczytywana
-        /// ponownie tylko wtedy, gdy to ta sama grupa; bez bieżącej grupy zmiana też się udaje.
+        /// ponownie; bez bieżącej grupy (nowy podmiot) zmiana też się udaje.
         /// </summary>
         [Fact]
         public void DomyslneIlosciJedzacychGrupy()

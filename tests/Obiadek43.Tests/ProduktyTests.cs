@@ -159,42 +159,33 @@ namespace Obiadek43.Tests
             });
         }
 
+        /// <summary>
+        /// "Szukaj produktu" okna głównego znajduje też produkt o stanie zero i zaznacza go w drzewie.
+        /// </summary>
         [Fact]
-        public void ZnajdzProduktWDrzewieMagazynuBezStanowZerowych()
+        public void SzukajProduktuZOknaGlownegoZnajdujeProduktBezStanu()
         {
             Okna.Uruchom(() =>
             {
                 SerwerFixture.NowyPodmiot();
+                Module1.BIEZACA_DATA = DateTime.Today;
                 int k = Kategoria(1, "Nabiał");
-                int mleko = Produkt("Mleko", k);
                 int maslanka = Produkt("Maślanka", k);
-                Produkt("Ser", k);
-                MagazynCls magazyn = Module1.MagObj;
-                Module1.MagObj = new MagazynCls(null);
-                Module1.MagObj.DodajProdukt(mleko, 5, "l", false);
-                Module1.MagObj.DodajProdukt(maslanka, 0, "l", false);
-                try
+                using (ObiadekGlowna okno = new ObiadekGlowna())
                 {
-                    ProduktyCntrl cntrl = new ProduktyCntrl();
-                    TreeView magTree = new TreeView();
-                    W(cntrl.PokazDrzewoProdukty(magTree));
+                    okno.Show();
+                    Okna.Czekaj(() => okno.MagTree.Nodes.Find("p" + maslanka + "k" + k, true).FirstOrDefault()?.Tag != null);
                     string[] znalezione = null;
                     Okna.Odpowiadaj();
                     Okna.GdyOtwarte<ZnajdzProduktFrm>(f =>
                     {
-                        ListBox wyniki = Okna.Pole<ListBox>(f, "lstWyniki");
-                        znalezione = wyniki.Items.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                        Kliknij(f, "btnWybierz");
+                        Okna.Pole<TextBox>(f, "txtSzukaj").Text = "maślanka";
+                        znalezione = Okna.Pole<ListBox>(f, "lstWyniki").Items.Cast<TreeNode>().Select(n => (string)n.Tag).ToArray();
+                        Kliknij(f, znalezione.Length > 0 ? "btnWybierz" : "btnZamknij");
                     });
-                    cntrl.SzukajProduktu(magTree, false, null, "m");
-                    // Maślanka ma stan zero
-                    Assert.Equal(new[] { "Mleko" }, znalezione);
-                    Assert.Equal(mleko, cntrl.idProduktu);
-                    Assert.Equal("p" + mleko + "k" + k, magTree.SelectedNode.Name);
-                }
-                finally
-                {
-                    Module1.MagObj = magazyn;
+                    Okna.Pole<ToolStripMenuItem>(okno, "mnuSzukajProduktu").PerformClick();
+                    Assert.Equal(new[] { "Maślanka" }, znalezione);
+                    Assert.Equal("p" + maslanka + "k" + k, okno.MagTree.SelectedNode.Name);
                 }
             });
         }
