@@ -18,7 +18,6 @@ namespace Obiadek43.Tests
     {
         private static T W<T>(Task<T> t) => Okna.Wykonaj(t);
         private static void W(Task t) => Okna.Wykonaj(t);
-        private static void Klik(Form f, string przycisk) => Okna.Pole<Button>(f, przycisk).PerformClick();
         private static InfraFlexGrid Siatka(Form f, string nazwa) => Okna.Pole<InfraFlexGrid>(f, nazwa);
         private static DSDostawcyFaktury Ds(Form f) => Okna.Pole<DSDostawcyFaktury>(f, "dsDostawcyFaktury");
         private static readonly DateTime Dzis = DateTime.Today;
@@ -67,12 +66,12 @@ namespace Obiadek43.Tests
                     Okna.GdyOtwarte<DodajDostawceFrm>(f => f.BeginInvoke((Action)(() =>
                     {
                         f.SymbolTxt.Text = "INWENT+";
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                         f.SymbolTxt.Text = "MLEKO";
                         Okna.Pole<TextBox>(f, "txtNazwa").Text = "Mleczarnia";
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                     })));
-                    Klik(frm, "DodajDostBtn");
+                    Okna.Kliknij(frm, "DodajDostBtn");
                     Okna.Czekaj(() => dostawcy._BiezacyRekord?["IdDostawcy"] as string == "MLEKO");
                     Assert.Contains("Niepoprawny symbol dostawcy", Okna.Komunikaty.Single());
 
@@ -82,13 +81,13 @@ namespace Obiadek43.Tests
                     {
                         Okna.Czekaj(() => Okna.Pole<TextBox>(f, "txtNazwa").Text == "Mleczarnia");
                         f.SymbolTxt.Text = "PIEK";
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                         Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                         f.SymbolTxt.Text = "MLECZ";
                         Okna.Pole<TextBox>(f, "txtNIP").Text = "5260001122";
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                     })));
-                    Klik(frm, "ZmienDostBtn");
+                    Okna.Kliknij(frm, "ZmienDostBtn");
                     Okna.Czekaj(() => Ds(frm).Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, "MLECZ") != null);
                     Assert.Contains("jest już dopisany", Okna.Komunikaty.Single());
                     DostawcyDto d = W(Dostawcy.DajObiektNazwa("MLECZ"));
@@ -117,11 +116,11 @@ namespace Obiadek43.Tests
                         Okna.Pole<InfraNumericEdit>(f, "txtWartoscNetto").Value = 100m;
                         Okna.Pole<InfraNumericEdit>(f, "txtWartoscVAT").Value = 23m;
                         Okna.Pole<InfraNumericEdit>(f, "txtWartosc").Value = 124m;
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                         Okna.Pole<InfraNumericEdit>(f, "txtWartosc").Value = 123m;
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                     })));
-                    Klik(frm, "DodajFaktBtn");
+                    Okna.Kliknij(frm, "DodajFaktBtn");
                     Okna.Czekaj(() => Ds(frm).Faktury.Rows.Count == 1);
                     Assert.Contains("Wartość brutto nie równa się sumie wartości netto i VAT", Okna.Komunikaty.Single());
                     FakturyDto fv = W(Faktury.DajObiekt(ident, "FV/1"));
@@ -159,14 +158,14 @@ namespace Obiadek43.Tests
                         InfraFlexGrid pozycje = Siatka(f, "gridPozycje");
                         Okna.Czekaj(() => Okna.Pole<Label>(f, "lblFaktura").Text.Length > 0);
                         Pozycja(f, "Mąka", 10, 100m, "23%");
-                        Klik(f, "DodajBtn");
+                        Okna.Kliknij(f, "DodajBtn");
                         Okna.Czekaj(() => pozycje.Rows.Count == pozycje.Rows.Fixed + 1);
                         Pozycja(f, "Chleb", 20, 50m, "8%");
-                        Klik(f, "DodajBtn");
+                        Okna.Kliknij(f, "DodajBtn");
                         Okna.Czekaj(() => pozycje.Rows.Count == pozycje.Rows.Fixed + 2);
-                        Klik(f, "ZamknijBtn");
+                        Okna.Kliknij(f, "ZamknijBtn");
                     })));
-                    Klik(frm, "btnSzczegoly");
+                    Okna.Kliknij(frm, "btnSzczegoly");
                     Okna.Czekaj(() => Ds(frm).Faktury.Rows.Count == 1 && (decimal)Ds(frm).Faktury.Rows[0]["BruttoPoz"] > 0);
                     Assert.Equal(new[] { (1, "Mąka", 10m, 12.3m, 123m), (2, "Chleb", 20m, 2.7m, 54m) },
                         W(CallObiadekApi.DostawyNazwa_ZaOkres(Dzis, Dzis, true)).OrderBy(d => d.LpFaktury).Select(d => (d.LpFaktury, d.Nazwa, d.Ilosc, d.CenaJedn, d.Wartosc)));
@@ -201,11 +200,11 @@ namespace Obiadek43.Tests
                         Okna.Pole<InfraNumericEdit>(f, "txtNetto").Value = 90m;
                         Okna.Pole<CheckBox>(f, "cbxKorekta").Checked = true;
                         Okna.Pole<TextBox>(f, "txtOpisKorekty").Text = "Rabat";
-                        Klik(f, "ZmienBtn");
+                        Okna.Kliknij(f, "ZmienBtn");
                         Okna.Czekaj(() => Siatka(f, "gridKorekty").Rows.Count == 3);
-                        Klik(f, "ZamknijBtn");
+                        Okna.Kliknij(f, "ZamknijBtn");
                     })));
-                    Klik(frm, "btnSzczegoly");
+                    Okna.Kliknij(frm, "btnSzczegoly");
                     Okna.Czekaj(() => (decimal)Ds(frm).Faktury.Rows[0]["BruttoPoz"] == 110.7m);
                 }
                 FakturyKorektyDto k = W(FakturyKorekty.DajObiekt(ident, "FV/1", 1));
@@ -243,7 +242,7 @@ namespace Obiadek43.Tests
                     Assert.Equal(("0,00", Color.Red), (brutto.Text, brutto.ForeColor));
 
                     Okna.Odpowiadaj(DialogResult.Yes);
-                    Klik(frm, "btnPrzydzialDoFaktZbiorczej");
+                    Okna.Kliknij(frm, "btnPrzydzialDoFaktZbiorczej");
                     Okna.Czekaj(() => brutto.Text == "162,00");
                     Assert.Contains("przydzielone dokumenty WZ 0 na 0,00 zł", Okna.Komunikaty.Single());
                     Assert.Contains("bez faktury zbiorczej (2) na 162,00 zł?", Okna.Komunikaty.Single());
@@ -268,13 +267,13 @@ namespace Obiadek43.Tests
                     InfraFlexGrid faktury = Siatka(frm, "gridFaktury");
                     faktury._UstawNaWierszu("Faktura", "FV/1");
                     Okna.Odpowiadaj(DialogResult.Yes);
-                    Klik(frm, "UsunFaktBtn");
+                    Okna.Kliknij(frm, "UsunFaktBtn");
                     Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                     Assert.Contains("przypisano do niej dostawy", Okna.Komunikaty.Single());
 
                     faktury._UstawNaWierszu("Faktura", "FV/2");
                     Okna.Odpowiadaj(DialogResult.Yes);
-                    Klik(frm, "UsunFaktBtn");
+                    Okna.Kliknij(frm, "UsunFaktBtn");
                     Okna.Czekaj(() => Ds(frm).Faktury.Rows.Count == 1);
                     Assert.Contains("Na pewno usunąć fakturę HURT: FV/2", Okna.Komunikaty.Single());
                 }
@@ -306,12 +305,12 @@ namespace Obiadek43.Tests
                         Okna.Pole<TextBox>(f, "txtIdUmowy").Text = "U/1";
                         dostawcy.SelectedIndex = 0;
                         Okna.Pole<DateTimePicker>(f, "datDo").Value = new DateTime(rok + 1, 1, 31);
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                         Okna.Pole<DateTimePicker>(f, "datDo").Value = new DateTime(rok, 6, 30);
                         Okna.Pole<InfraNumericEdit>(f, "txtWartBrutto").Value = 5000m;
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                     })));
-                    Klik(frm, "DodajDostBtn");
+                    Okna.Kliknij(frm, "DodajDostBtn");
                     Okna.Czekaj(() => umowy.Rows.Count == 4);
                     Assert.Contains("Okres umowy musi mieścić się w roku " + rok, Okna.Komunikaty.Single());
                     Assert.Equal(new[] { ("U/0", null), ("U/1", "Hurtownia") }, new[] { 2, 3 }.Select(r => ((string)umowy[r, "IdUmowy"], (string)umowy[r, "NazwaSkr"])).OrderBy(u => u.Item1));
@@ -336,7 +335,7 @@ namespace Obiadek43.Tests
                 {
                     // Mono nie otwiera pliku .pdf (Process.Start): program o tym powie, plik już jest.
                     Okna.Odpowiadaj();
-                    Klik(frm, "btnDrukPZ");
+                    Okna.Kliknij(frm, "btnDrukPZ");
                     Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                 }
                 Assert.Contains("dostawca: Hurtownia, faktura FV/1", RaportyTests.Opis(plik));

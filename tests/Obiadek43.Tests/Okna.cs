@@ -90,6 +90,24 @@ namespace Obiadek43.Tests
             });
         }
 
+        /// <summary>
+        /// Akcja z własnego zegara, gdy warunek się spełni (okna dialogowe wczytują dane po pokazaniu).
+        /// </summary>
+        public static void Gdy(Func<bool> warunek, Action akcja)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!warunek())
+                    return;
+                t.Stop();
+                akcja();
+            };
+            t.Start();
+        }
+
+        public static void Kliknij(Form f, string przycisk) => Pole<Button>(f, przycisk).PerformClick();
+
         private static void ZamknijKomunikat()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())

@@ -23,15 +23,9 @@ namespace Obiadek43.Tests
         /// </summary>
         private static void Gdy<T>(Func<T, bool> gotowe, Action<T> akcja) where T : Form
         {
-            Okna.GdyOtwarte<T>(f =>
-            {
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += (s, e) => { if (gotowe(f)) { t.Dispose(); akcja(f); } };
-                t.Start();
-            });
+            Okna.GdyOtwarte<T>(f => Okna.Gdy(() => gotowe(f), () => akcja(f)));
         }
 
-        private static void Klik(Form f, string przycisk) => Okna.Pole<Button>(f, przycisk).PerformClick();
         private static InfraNumericEdit Pole(Form f, string nazwa) => Okna.Pole<InfraNumericEdit>(f, nazwa);
         private static int Wiersze(Form f, string siatka) => Okna.Pole<InfraFlexGrid>(f, siatka).Rows.Count - 2;
 
@@ -60,10 +54,10 @@ namespace Obiadek43.Tests
                         Okna.Odpowiadaj();
                         Gdy<GrupyPosilkowDMFrm>(f => (decimal)Pole(f, "txtIdGrupy").Value > 0, f =>
                         {
-                            Klik(f, "ZapiszBtn");
+                            Okna.Kliknij(f, "ZapiszBtn");
                             Okna.Pole<TextBox>(f, "txtNazwa").Text = nazwa;
                             Pole(f, "txtDzieci").Value = 20;
-                            Klik(f, "ZapiszBtn");
+                            Okna.Kliknij(f, "ZapiszBtn");
                         });
                         frm.DodajBtn.PerformClick();
                         Okna.Czekaj(() => Wiersze(frm, "dgMain") == (nazwa == "Szkoła" ? 2 : 1));
@@ -78,7 +72,7 @@ namespace Obiadek43.Tests
                         Assert.True(Pole(f, "txtIdGrupy").ReadOnly);
                         Okna.Pole<TextBox>(f, "txtNazwa").Text = "Szkoła podstawowa";
                         Okna.Pole<ComboBox>(f, "cbxGrupaNorm").SelectedValue = "N2";
-                        Klik(f, "ZapiszBtn");
+                        Okna.Kliknij(f, "ZapiszBtn");
                     });
                     Okna.Pole<InfraFlexGrid>(frm, "dgMain")._UstawNaWierszu("IdGrupy", "2");
                     frm.ZmienKatBtn.PerformClick();
@@ -143,7 +137,7 @@ namespace Obiadek43.Tests
                             Pole(f, "txtDzieci").Value = dzieci;
                             Pole(f, "txtPersonel").Value = 4;
                             Okna.Pole<TextBox>(f, "txtRozklad").Text = "3:1";
-                            Klik(f, "ZapiszBtn");
+                            Okna.Kliknij(f, "ZapiszBtn");
                         });
                         Okna.Pole<InfraFlexGrid>(frm, "dgMain")._UstawNaWierszu("IdGrupy", "1");
                         frm.btnDomIlosci.PerformClick();
@@ -179,11 +173,11 @@ namespace Obiadek43.Tests
                             foreach (decimal p in procenty)
                             {
                                 Pole(f, "txtProc").Value = p;
-                                Klik(f, "ZapiszBtn");
+                                Okna.Kliknij(f, "ZapiszBtn");
                                 Okna.Czekaj(() => Okna.Komunikaty.Count > 0 || !f.Visible);
                             }
                         });
-                        Klik(lista, "DodajBtn");
+                        Okna.Kliknij(lista, "DodajBtn");
                         Okna.Czekaj(() => Wiersze(lista, "dgMain") == (nazwa == "Obiad" ? 2 : 1));
                     }
                     lista.Close();
@@ -237,12 +231,12 @@ namespace Obiadek43.Tests
                             // Posiłek już powiązany (2) znika z listy posiłków powiązanych.
                             Okna.Czekaj(() => posilek2.Items.Count == (typ2 == 2 ? 2 : 1));
                             posilek2.SelectedValue = typ2;
-                            Klik(f, "btnOK");
+                            Okna.Kliknij(f, "btnOK");
                             Okna.Czekaj(() => Okna.Komunikaty.Count > 0 || !f.Visible);
                             if (f.Visible)
-                                Klik(f, "btnExit");
+                                Okna.Kliknij(f, "btnExit");
                         });
-                        Klik(lista, "DodajBtn");
+                        Okna.Kliknij(lista, "DodajBtn");
                         Okna.Czekaj(() => !Application.OpenForms.OfType<FrmDefPosilkowPolaczonychDM>().Any());
                     }
                     Assert.Contains("już jest wykorzystany w innym połączeniu", Okna.Komunikaty.Single());
@@ -275,7 +269,7 @@ namespace Obiadek43.Tests
                         Okna.Pole<InfraDateEdit>(frm, "dtpDo").Value = DateTime.Parse(@do);
                         Pole(frm, "txtDzieci").Value = dzieci;
                         Pole(frm, "txtPersonel").Value = 5;
-                        Klik(frm, "ZapiszBtn");
+                        Okna.Kliknij(frm, "ZapiszBtn");
                         Okna.Czekaj(() => Wiersze(frm, "dgOkresy") == (dzieci == 28 ? 2 : 1) && Okna.Komunikaty.Count == (dzieci == 30 ? 0 : 1));
                     }
                     Assert.Contains("Okres zachodzi na okres 2024-09-01 - 2024-12-20", Okna.Komunikaty.Single());

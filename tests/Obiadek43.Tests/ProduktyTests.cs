@@ -30,24 +30,6 @@ namespace Obiadek43.Tests
             return id;
         }
 
-        private static void Kliknij(Form f, string przycisk) => Okna.Pole<Button>(f, przycisk).PerformClick();
-
-        /// <summary>
-        /// Akcja, gdy warunek się spełni (okna dialogowe wczytują dane po pokazaniu).
-        /// </summary>
-        private static void Gdy(Func<bool> warunek, Action akcja)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                if (!warunek())
-                    return;
-                t.Stop();
-                akcja();
-            };
-            t.Start();
-        }
-
         [Fact]
         public void BazaProduktowDopisujeKategorieIProduktZUdzialami()
         {
@@ -65,15 +47,15 @@ namespace Obiadek43.Tests
                     Okna.Czekaj(() => tree.Nodes.Count == 1 && tree.Nodes["ROOT"].Nodes.Count == 2);
 
                     Okna.Odpowiadaj();
-                    Kliknij(frm, "btnNowaKategoria");
+                    Okna.Kliknij(frm, "btnNowaKategoria");
                     Okna.Pole<TextBox>(frm, "txtKatNazwa").Text = "Nabiał";
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes.Count == 3);
                     Assert.Equal("(03) NABIAŁ", tree.Nodes["ROOT"].Nodes["k" + W(Kategorie.Nr(3)).IdKategorii].Text);
 
                     tree.SelectedNode = tree.Nodes["ROOT"].Nodes["k" + warzywa];
                     Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpKategoria").Visible);
-                    Kliknij(frm, "btnNowyProdukt");
+                    Okna.Kliknij(frm, "btnNowyProdukt");
                     Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible);
                     DataTable udzialy = (DataTable)Okna.Pole<InfraFlexGrid>(frm, "gridUdzialy").DataSource;
                     Assert.Equal(100m, udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"]);
@@ -84,7 +66,7 @@ namespace Obiadek43.Tests
                     {
                         int n = Okna.Komunikaty.Count;
                         Okna.Pole<TextBox>(frm, "txtNazwa").Text = nazwa;
-                        Kliknij(frm, "btnZapisz");
+                        Okna.Kliknij(frm, "btnZapisz");
                         Okna.Czekaj(() => Okna.Komunikaty.Count > n);
                     }
                     Assert.Contains("Podaj nazwę produktu", Okna.Komunikaty[0]);
@@ -95,7 +77,7 @@ namespace Obiadek43.Tests
                     udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 40m;
                     udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 60m;
                     ((DataTable)Okna.Pole<InfraFlexGrid>(frm, "gridSkladniki").DataSource).Select("Pole = 'Kalorie'")[0]["Wartosc"] = 260m;
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + owoce].Nodes.Count == 1);
 
                     ProduktyDto dynia = W(Produkty.Nazwa("Dynia", true, true)).Single();
@@ -107,7 +89,7 @@ namespace Obiadek43.Tests
                     Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible && udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] is decimal u && u == 40m);
                     udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 0m;
                     udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 100m;
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 1);
                     Assert.Equal(owoce, W(PrzydzialKategorii.DlaProduktu(dynia.IdProduktu)).Single().IdKategorii);
 
@@ -119,13 +101,13 @@ namespace Obiadek43.Tests
                     Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible && udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] is decimal u && u == 100m);
                     udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 0m;
                     udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 100m;
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 0);
                     Okna.Czekaj(() => Okna.Pole<GroupBox>(frm, "grpProdukt").Visible);
                     Assert.False(Okna.Pole<GroupBox>(frm, "grpKategoria").Visible);
                     udzialy.Select("IdKategorii = " + warzywa)[0]["Udzial"] = 50m;
                     udzialy.Select("IdKategorii = " + owoce)[0]["Udzial"] = 50m;
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => tree.Nodes["ROOT"].Nodes["k" + warzywa].Nodes.Count == 1);
                     Assert.Equal(new[] { 0.5m, 0.5m }, W(PrzydzialKategorii.DlaProduktu(Module1.IndeksProd(marchew.Name))).Select(p => p.Procent));
                 }
@@ -151,7 +133,7 @@ namespace Obiadek43.Tests
                     Okna.Czekaj(() => dt.Rows.Count == 2);
                     Okna.Odpowiadaj();
                     dt.Rows[1]["Gramatura"] = 15m;
-                    Kliknij(frm, "btnZapisz");
+                    Okna.Kliknij(frm, "btnZapisz");
                     Okna.Czekaj(() => Okna.Pole<Label>(frm, "lblZapisano").Text != "");
                 }
                 GramaturyDto g = W(Gramatury.DajWszystko()).Single();
@@ -181,7 +163,7 @@ namespace Obiadek43.Tests
                     {
                         Okna.Pole<TextBox>(f, "txtSzukaj").Text = "maślanka";
                         znalezione = Okna.Pole<ListBox>(f, "lstWyniki").Items.Cast<TreeNode>().Select(n => (string)n.Tag).ToArray();
-                        Kliknij(f, znalezione.Length > 0 ? "btnWybierz" : "btnZamknij");
+                        Okna.Kliknij(f, znalezione.Length > 0 ? "btnWybierz" : "btnZamknij");
                     });
                     Okna.Pole<ToolStripMenuItem>(okno, "mnuSzukajProduktu").PerformClick();
                     Assert.Equal(new[] { "Maślanka" }, znalezione);
@@ -215,9 +197,9 @@ namespace Obiadek43.Tests
                     Okna.GdyOtwarte<ImportWybierzProduktFrm>(f =>
                     {
                         ((DataTable)Okna.Pole<InfraFlexGrid>(f, "grid").DataSource).Rows[0]["Wybrano"] = true;
-                        Kliknij(f, "btnAktualizuj");
+                        Okna.Kliknij(f, "btnAktualizuj");
                     });
-                    Kliknij(frm, "ImportujBtn");
+                    Okna.Kliknij(frm, "ImportujBtn");
                     Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Cast<DSProdukty.DefProdInstZywZywRow>().All(w => !w.Wybrano));
                     Assert.True(frm.aktualizowano);
                 }
@@ -257,9 +239,9 @@ namespace Obiadek43.Tests
                         {
                             Okna.Pole<TextBox>(f, "txtNrCpv").Text = "15510000-6";
                             Okna.Pole<TextBox>(f, "txtNazwa").Text = "Mleko";
-                            Kliknij(f, "btnZapisz");
+                            Okna.Kliknij(f, "btnZapisz");
                         });
-                        Kliknij(frm, "btnDodaj");
+                        Okna.Kliknij(frm, "btnDodaj");
                         Okna.Czekaj(() => tree.Nodes.Count == 2 && tree.Nodes["k15510000-6"].Text.Contains("PLN"));
 
                         // ten sam numer drugi raz: komunikat
@@ -269,7 +251,7 @@ namespace Obiadek43.Tests
                             kat.Show();
                             Okna.Pole<TextBox>(kat, "txtNrCpv").Text = "15510000-6";
                             Okna.Pole<TextBox>(kat, "txtNazwa").Text = "Mleko";
-                            Kliknij(kat, "btnZapisz");
+                            Okna.Kliknij(kat, "btnZapisz");
                             Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                             Assert.Contains("już istnieje", Okna.Komunikaty[0]);
                         }
@@ -279,13 +261,13 @@ namespace Obiadek43.Tests
                         Okna.GdyOtwarte<CPVProduktyFrm>(f =>
                         {
                             CheckedListBox lista = Okna.Pole<CheckedListBox>(f, "lstProdukty");
-                            Gdy(() => lista.Items.Count == 2, () =>
+                            Okna.Gdy(() => lista.Items.Count == 2, () =>
                             {
                                 lista.SetItemChecked(lista.Items.Cast<ProduktyDto>().ToList().FindIndex(p => p.Nazwa == "Mleko"), true);
-                                Kliknij(f, "btnPrzydziel");
+                                Okna.Kliknij(f, "btnPrzydziel");
                             });
                         });
-                        Kliknij(frm, "btnPrzydziel");
+                        Okna.Kliknij(frm, "btnPrzydziel");
                         TreeNode kategoria = tree.Nodes["k15510000-6"];
                         Okna.Czekaj(() => kategoria.Text.Contains(45000m.ToString("n2") + " PLN"));
 
@@ -327,9 +309,9 @@ namespace Obiadek43.Tests
                         Okna.Pole<TextBox>(f, "txtIdUmowy").Text = "ZP/1";
                         Okna.Pole<TextBox>(f, "txtNazwaSkr").Text = "Mleko";
                         Okna.Pole<InfraNumericEdit>(f, "numWartBrutto").Value = 1000m;
-                        Kliknij(f, "btnZapisz");
+                        Okna.Kliknij(f, "btnZapisz");
                     });
-                    Kliknij(frm, "btnDodaj");
+                    Okna.Kliknij(frm, "btnDodaj");
                     Okna.Czekaj(() => tree.Nodes.Count == 2 && tree.Nodes["kZP/1"].Text.Contains("%"));
 
                     // numer już użyty: komunikat
@@ -338,7 +320,7 @@ namespace Obiadek43.Tests
                     {
                         dm.Show();
                         Okna.Pole<TextBox>(dm, "txtIdUmowy").Text = "ZP/2";
-                        Kliknij(dm, "btnZapisz");
+                        Okna.Kliknij(dm, "btnZapisz");
                         Okna.Czekaj(() => Okna.Komunikaty.Count > 0);
                         Assert.Contains("już istnieje", Okna.Komunikaty[0]);
                     }
@@ -348,13 +330,13 @@ namespace Obiadek43.Tests
                     Okna.GdyOtwarte<UmowyRamoweProduktyFrm>(f =>
                     {
                         CheckedListBox lista = Okna.Pole<CheckedListBox>(f, "lstKody");
-                        Gdy(() => lista.Items.Count == 2, () =>
+                        Okna.Gdy(() => lista.Items.Count == 2, () =>
                         {
                             lista.SetItemChecked(lista.Items.Cast<Tuple<string, string>>().ToList().FindIndex(k => k.Item1 == "W1"), true);
-                            Kliknij(f, "btnPrzydziel");
+                            Okna.Kliknij(f, "btnPrzydziel");
                         });
                     });
-                    Kliknij(frm, "btnPrzydziel");
+                    Okna.Kliknij(frm, "btnPrzydziel");
                     Okna.Czekaj(() => tree.Nodes["kZP/1"]?.Nodes.Count == 1 && tree.Nodes["kZP/1"].Text.Contains(300m.ToString("n2")) && tree.Nodes["kZP/2"].Text.Contains("%"));
 
                     // każda umowa liczy obroty tylko swoich kodów: 300 z 1000 i 500 z 1000
