@@ -322,13 +322,7 @@ namespace Obiadek43.WywolanieWebApi
                 if (response.IsSuccessStatusCode)
                 {
                     // Zwraca wprost string jako JSON string (z cudzysłowami).
-                    var s = await response.Content.ReadAsStringAsync();
-                    // Trim removes every leading and trailing quote character, not just one pair;
-                    // a value that itself begins or ends with '"' loses those quotes too. Escapes
-                    // inside the string, such as \" or \n, are left as they are, because the body
-                    // is not parsed as JSON.
-                    s = s.Trim('"');   // usuń cudzysłowy JSON-owe
-                    return s;
+                    return await response.Content.ReadAsJsonAsync<string>();
                 }
                 else
                     throw new ApplicationException("Funkcja nie powiodła się (ParametryDajWartosc) "+pSymbol);
@@ -496,8 +490,7 @@ namespace Obiadek43.WywolanieWebApi
         }
 
         /// <summary>
-        /// The yes/no checks return false on any failure, so false may mean either "no" or "could
-        /// not ask"; a caller that blocks a deletion on true should keep this in mind.
+        /// The yes/no checks throw on a failed call, so false always means "no".
         /// </summary>
         public static async Task<bool> Posilki_CzyGrupa(string pIdObiadek, int pId, int pIdGrupy)
         {
@@ -516,15 +509,11 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyGrupa)");                    
                 }
             }
-            catch { }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            // This return is reached only through the empty catch, so a failed request reads as
-            // "not used".
-            return false;
         }
 
         public static async Task<bool> Posilki_CzyPosilek(string pIdObiadek, int pId, int pTyp)
@@ -544,13 +533,11 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyPosilek)");                    
                 }
             }
-            catch { }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            return false;
         }
 
         public static async Task<PosilkiDto[]> Posilki_GrupaDzien(string pIdObiadek, int pId, DateTime pDataPosilku, int pIdGrupy)
@@ -589,13 +576,11 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyNorma)");                    
                 }
             }
-            catch { }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            return false;
         }
         #endregion POSILKI
 
@@ -697,13 +682,11 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (PosilkiNext_CzyDlaGrupy)");                    
                 }
             }
-            catch { }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            return false;
         }
 
         public static async Task<bool> PosilkiNext_CzyDataPosilku(string pIdObiadek, int pId, DateTime pDataPosilku)

@@ -396,9 +396,8 @@ namespace Obiadek43.WywolanieWebApi
         }
 
         /// <summary>
-        /// Any failure, whether a network error, an error status or an unreadable body, makes this
-        /// return false, the same as "symbol not in use". A uniqueness check built on it will let a
-        /// duplicate through whenever the call fails.
+        /// Any failure, whether a network error, an error status or an unreadable body, throws, so
+        /// false always means "symbol not in use".
         /// </summary>
         public static async Task<bool>  Produkty_CzyIstniejeSymbol(string pIdObiadek, int pId, string pSymbol)
         {
@@ -406,8 +405,7 @@ namespace Obiadek43.WywolanieWebApi
             try
             {
                 // The symbol is percent-escaped so characters such as &, # or spaces stay inside
-                // the query value. A null symbol makes EscapeDataString throw, which is caught, so
-                // the method returns false.
+                // the query value. A null symbol makes EscapeDataString throw.
                 var response = await client.GetAsync(ObiadekApiBaseAddress + @"/produktyCzySymbol?symbol=" + Uri.EscapeDataString(pSymbol));
                 if (response.IsSuccessStatusCode)
                 {
@@ -420,23 +418,15 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Produkty_CzyIstniejeSymbol)");
                 }
             }
-            catch
-            {
-
-            }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            // Reached only after a swallowed exception; a successful call has already returned the
-            // service's answer.
-            return false;
         }
 
         /// <summary>
-        /// Same contract as Produkty_CzyIstniejeSymbol: every failure reads as "name not taken",
-        /// and a null name also returns false.
+        /// Same contract as Produkty_CzyIstniejeSymbol: every failure throws, a null name too.
         /// </summary>
         public static async Task<bool> Produkty_CzyIstniejeNazwa(string pIdObiadek, int pId, string pNazwa)
         {
@@ -455,16 +445,11 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Produkty_CzyIstniejeNazwa)");
                 }
             }
-            catch
-            {
-
-            }
             finally
             {
                 client.CancelPendingRequests();
                 client.Dispose();
             }
-            return false;
         }
 
 

@@ -457,64 +457,44 @@ namespace Obiadek43.WywolanieWebApi
         }
 
         /// <summary>
-        /// Asks whether any issue record uses the given delivery id. False means either no such
-        /// record or a failed call; the two cannot be told apart.
+        /// Asks whether any issue record uses the given delivery id; a failed call throws.
         /// </summary>
         public static async Task<bool> Wydanie_CzyIstniejeIdDostawy(string pIdObiadek, int pId, int pIdDostawy)
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                try
+                HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyIdDostawy?idDostawy={pIdDostawy}");
+                if (response.IsSuccessStatusCode)
                 {
-                    HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyIdDostawy?idDostawy={pIdDostawy}");
-                    if (response.IsSuccessStatusCode)
-                    {
-                        var ret = await response.Content.ReadAsJsonAsync<bool>();
-                        return ret;
-                    }
-                    else
-                    {
-                        throw new ApplicationException("Funkcja nie powiodła się (Wydanie_CzyIstniejeIdDostawy)");
-                    }
+                    var ret = await response.Content.ReadAsJsonAsync<bool>();
+                    return ret;
                 }
-                catch (Exception ex)
+                else
                 {
-
+                    throw new ApplicationException("Funkcja nie powiodła się (Wydanie_CzyIstniejeIdDostawy)");
                 }
             }
-            // Every failure path lands here, so a caller treating false as "free to delete or
-            // reuse" also does so when the service was unreachable.
-            return false;
         }
 
         /// <summary>
-        /// Asks whether any issue exists for the given meal date; only the date part is sent. False
-        /// also covers any failure.
+        /// Asks whether any issue exists for the given meal date; only the date part is sent. A
+        /// failed call throws.
         /// </summary>
         public static async Task<bool> Wydanie_CzyIstniejeDataPosilku(string pIdObiadek, int pId, DateTime pDataPosilku)
         {
             using (HttpClient client = GetHttpClient(pIdObiadek, pId))
             {
-                try
+                HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyDataWydania?dataWydania={pDataPosilku:yyyy-MM-dd}");
+                if (response.IsSuccessStatusCode)
                 {
-                    HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyDataWydania?dataWydania={pDataPosilku:yyyy-MM-dd}");
-                    if (response.IsSuccessStatusCode)
-                    {
-                        var ret = await response.Content.ReadAsJsonAsync<bool>();
-                        return ret;
-                    }
-                    else
-                    {
-                        throw new ApplicationException("Funkcja nie powiodła się (Wydanie_CzyIstniejeDataPosilku)");
-                    }
+                    var ret = await response.Content.ReadAsJsonAsync<bool>();
+                    return ret;
                 }
-                catch (Exception ex)
+                else
                 {
-
+                    throw new ApplicationException("Funkcja nie powiodła się (Wydanie_CzyIstniejeDataPosilku)");
                 }
             }
-            // Same as above: failure and "no issue on that date" both yield false.
-            return false;
         }
 
         /// <summary>

@@ -318,8 +318,7 @@ namespace Obiadek43.WywolanieWebApi
         }
 
         /// <summary>
-        /// Returns 0 both on failure and when the server itself reports 0. Callers that number new
-        /// meals as this value plus one get 1 in either case.
+        /// Returns 0 when the server reports 0 (no meals yet); a failed call throws.
         /// </summary>
         public static async Task<int> DefPosilkow_DajOstatniNrPosilku(string pIdObiadek, int pId)
         {
@@ -335,14 +334,8 @@ namespace Obiadek43.WywolanieWebApi
                 }
                 else
                 {
-                    // Caught a few lines below, so this message never reaches the caller; the
-                    // method returns 0 instead.
                     throw new ApplicationException("Funkcja nie powiodła się (DefPosilkow_DajOstatniNrPosilku"); ;
                 }
-            }
-            catch
-            {
-                return 0;
             }
             finally
             {
@@ -653,8 +646,7 @@ namespace Obiadek43.WywolanieWebApi
 
 
         /// <summary>
-        /// Returns false on any failure, so a service outage reads as "no deliveries exist". Any
-        /// check that relies on this before deleting a product should keep that in mind.
+        /// A failed call throws, so a service outage never reads as "no deliveries exist".
         /// </summary>
         public static async Task<bool> Dostawy_CzyIstniejeDlaProduktu(string pIdObiadek, int pId, int idProduktu)
         {
@@ -674,10 +666,6 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Dostawy_CzyIstniejeDlaProduktu)");
                 }
             }
-            catch
-            {
-                return false;
-            }
             finally
             {
                 client.CancelPendingRequests();
@@ -687,7 +675,7 @@ namespace Obiadek43.WywolanieWebApi
 
 
         /// <summary>
-        /// Same false-on-failure rule as the product check, here keyed by the supplier identifier.
+        /// Same as the product check (a failed call throws), here keyed by the supplier identifier.
         /// </summary>
         public static async Task<bool> Dostawy_CzyIstniejeDlaDostawcy(string pIdObiadek, int pId, int pIdentDostawcy)
         {
@@ -707,10 +695,6 @@ namespace Obiadek43.WywolanieWebApi
                     throw new ApplicationException("Funkcja nie powiodła się (Dostawy_CzyIstniejeDlaDostawcy)");
                 }
             }
-            catch
-            {
-                return false;
-            }
             finally
             {
                 client.CancelPendingRequests();
@@ -719,7 +703,7 @@ namespace Obiadek43.WywolanieWebApi
         }
 
         /// <summary>
-        /// Same false-on-failure rule, keyed by invoice text.
+        /// Same as the product check (a failed call throws), keyed by invoice text.
         /// </summary>
         public static async Task<bool> Dostawy_CzyIstniejeDlaFaktury(string pIdObiadek, int pId, string pFaktura)
         {
@@ -727,8 +711,7 @@ namespace Obiadek43.WywolanieWebApi
             try
             {
                 // Escaping keeps characters such as '/' or '?' in an invoice number inside a
-                // single path segment. A null invoice makes EscapeDataString throw; the catch
-                // turns that into false.
+                // single path segment. A null invoice makes EscapeDataString throw.
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/dostawyCzyIstniejeDlaFaktury/" + Uri.EscapeDataString(pFaktura));
 
                 if (response.IsSuccessStatusCode)
@@ -741,10 +724,6 @@ namespace Obiadek43.WywolanieWebApi
                 {
                     throw new ApplicationException("Funkcja nie powiodła się (Dostawy_CzyIstniejeDlaFaktury)");
                 }
-            }
-            catch
-            {
-                return false;
             }
             finally
             {

@@ -29,10 +29,9 @@ public static class Slowniki
         app.MapTabela<ParametryDto>(P + "parametry", new[] { "Symbol" }, trasy: Trasy.Lista | Trasy.Dopisz | Trasy.Zmien | Trasy.Usun);
         app.MapGet(P + "parametry/{symbol}", (HttpContext c, string symbol) =>
             Jeden(Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))));
-        // Klient czyta surową treść i obcina tylko cudzysłowy, bez rozkodowania JSON, więc
-        // wartość wraca bez zmian; nieznany symbol daje pusty tekst.
+        // Wartość jako napis JSON; nieznany symbol daje pusty tekst.
         app.MapGet(P + "parametryWartosc/{symbol}", (HttpContext c, string symbol) =>
-            Results.Text("\"" + Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))?.Wartosc + "\"", "application/json"));
+            Results.Json(Tabele.Lista<ParametryDto>(c).FirstOrDefault(x => Rowne(x.Symbol, symbol))?.Wartosc ?? ""));
         // Zmiana wartości dopisuje parametr, którego jeszcze nie ma.
         app.MapPut(P + "parametryWartosc", (HttpContext c, ParametryDto r) =>
         {

@@ -148,7 +148,7 @@ namespace Obiadek43.Tests
         private static void ParametryJpk()
         {
             foreach (var p in new[] { ("JPKMiejscowość", "Kraków"), ("JPKGmina", "Kraków"), ("JPKWojewództwo", "małopolskie"), ("JPKPowiat", "Kraków"),
-                ("JPKKodUS", "1206"), ("JPKNazwaPełna", "Szkoła Podstawowa nr 1"), ("JPKREGON", "123456785"), ("JPKNIP", "526-000-12-46"),
+                ("JPKKodUS", "1206"), ("JPKNazwaPełna", "Szkoła Podstawowa nr 1 \"Słoneczko\""), ("JPKREGON", "123456785"), ("JPKNIP", "526-000-12-46"),
                 ("JPKKodPocztowy", "30-001"), ("JPKUlica", "Szkolna"), ("JPKNrDomu", "5"), ("JPKPoczta", "Kraków") })
                 Parametr(p.Item1, p.Item2);
         }
@@ -206,6 +206,8 @@ namespace Obiadek43.Tests
                 string W1(string xpath) => jpk.SelectSingleNode(xpath, ns).InnerText;
                 Assert.Equal(new[] { "2024-03-01", "2024-03-31", "1206" }, new[] { W1("//t:DataOd"), W1("//t:DataDo"), W1("//t:KodUrzedu") });
                 Assert.Equal("5260001246", jpk.SelectSingleNode("//*[local-name()='NIP']").InnerText);
+                // Wartość parametru wraca taka, jak zapisana (cudzysłowy też).
+                Assert.Equal("Szkoła Podstawowa nr 1 \"Słoneczko\"", jpk.SelectSingleNode("//*[local-name()='PelnaNazwa']").InnerText);
                 Assert.Equal(new[] { "PZ240305HURTFV/1", "37.59", "Hurtownia Smak", "FV/1", "2024-03-04" },
                     new[] { W1("//t:NumerPZ"), W1("//t:WartoscPZ"), W1("//t:Dostawca"), W1("//t:NumerFaPZ"), W1("//t:DataFaPZ") });
                 Assert.Equal(new[] { "2.28", "22.78", "3.70", "14.81" },
