@@ -164,12 +164,11 @@ namespace Obiadek43
 		}
 		/// <summary>
 		/// Same colour order as the invoice grid. Here the expected VAT is the gross position sum
-		/// minus the net position sum, for example 123 - 100 = 23. The check uses &lt;=, so the
-		/// first row after the fixed rows is skipped as well.
+		/// minus the net position sum, for example 123 - 100 = 23. Only the fixed rows are skipped.
 		/// </summary>
 		private void gridFakturyZbiorcze_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
 		{
-			if (e.Row <= gridFakturyZbiorcze.Rows.Fixed)
+			if (e.Row < gridFakturyZbiorcze.Rows.Fixed)
 			{
 				return;
 			}
@@ -792,7 +791,7 @@ namespace Obiadek43
 			string pIdDostawcy = gridFakturyZbiorcze._BiezacyRekord["IdDostawcy"].ToString();
 			int pIdentDostawcy = IdentDostawcy(gridFakturyZbiorcze._BiezacyRekord);
 			string pFakturaZbiorcza = gridFakturyZbiorcze._BiezacyRekord["FakturaZbiorcza"].ToString();
-			if (pIdDostawcy == "0BRAK" || pIdDostawcy == "INWENT(0)" || pIdDostawcy == "INWENT+")
+			if (pIdDostawcy == "0BRAK" || pIdDostawcy == "INWENT(0)" || pIdDostawcy == "INWENT+" || pFakturaZbiorcza == "0BRAK")
 			{
 				OknaDialogowe.AsteriskSzablon("To nie jest faktura zbiorcza!", "Uwaga!");
 				return;
@@ -945,8 +944,9 @@ namespace Obiadek43
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
 			}
 		}
 		#endregion
@@ -982,8 +982,9 @@ namespace Obiadek43
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
 			}
 		}
 		#endregion
@@ -1195,7 +1196,13 @@ namespace Obiadek43
 		private static int IdentDostawcy(DataRow pRekord) => pRekord["IdentDostawcy"] as int? ?? 0;
 		private async void cbxPokazDatyNull_CheckedChanged(object sender, EventArgs e)
 		{
-			PobierzFaktury(await Faktury.WszystkoISumy(datOD.Value, datDO.Value, !cbxPokazDatyNull.Checked));
+			if (przerwaniaWylaczone)
+			{
+				return;
+			}
+			// Pełne odświeżenie (obroty dostawców, grupy faktur) i filtr faktur bez daty dostawy.
+			await PobierzDostawcowFakturyZbiorcze();
+			DostawcyFakturyZbiorcze();
 		}	
 	}
 }

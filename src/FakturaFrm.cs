@@ -122,6 +122,11 @@ namespace Obiadek43
             MessageBox.Show( "Dokument o podanym sybolu jest już dopisany u tego kontrahenta", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error );
             return;
           }
+          else if (await FakturyZbiorcze.CzyIstnieje( identDost, idFakt ))
+          {
+            MessageBox.Show( "Dokument o podanym sybolu jest już dopisany w fakturach zbiorczych u tego kontrahenta", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error );
+            return;
+          }
         }
       }
 
@@ -223,6 +228,11 @@ namespace Obiadek43
           if (await FakturyZbiorcze.CzyIstnieje( identDost, idFakt ))
           {
             MessageBox.Show( "Dokument o podanym sybolu jest już dopisany u tego kontrahenta", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error );
+            return;
+          }
+          else if (await Faktury.CzyIstnieje( identDost, idFakt ))
+          {
+            MessageBox.Show( "Dokument o podanym sybolu jest już w dokumentach dostawy u tego kontrahenta", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error );
             return;
           }
         }

@@ -107,6 +107,7 @@ namespace Obiadek43.Tests
             Okna.Uruchom(() =>
             {
                 int ident = Start();
+                W(Faktury.Dopisz(new FakturyDto { IdentDostawcy = ident, Faktura = "FV/0", WartoscNetto = 10m, Wartosc = 10m }));
                 using (DostawcyFrm frm = Otworz())
                 {
                     Okna.Odpowiadaj();
@@ -128,6 +129,11 @@ namespace Obiadek43.Tests
                     // Obrót 100 netto / 123 brutto to 10 % / 12,3 % kwoty CPV 1000.
                     DSDostawcyFaktury.DostawcyRow hurt = Ds(frm).Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, "HURT");
                     Assert.Equal((100m, 10m, 123m, 12.3m), (hurt.WartoscNetto, hurt.ProcentNetto, hurt.WartoscBrutto, hurt.ProcentBrutto));
+
+                    // Faktura bez daty dostawy (FV/0) pokazana na życzenie, z obrotem dostawcy.
+                    Okna.Pole<CheckBox>(frm, "cbxPokazDatyNull").Checked = true;
+                    Okna.Czekaj(() => Okna.Pole<BindingSource>(frm, "bdsFaktury").Count == 2);
+                    Okna.Czekaj(() => Ds(frm).Dostawcy.FindByPodmiotIdDostawcy(Module1.podmiot, "HURT")?.WartoscNetto == 110m);
                 }
             });
         }
@@ -233,6 +239,11 @@ namespace Obiadek43.Tests
                     Okna.Pole<RadioButton>(frm, "rbnFakturyZbiorcze").Checked = true;
                     InfraFlexGrid zbiorcze = Siatka(frm, "gridFakturyZbiorcze");
                     Assert.Equal(2, zbiorcze.Rows.Count - zbiorcze.Rows.Fixed);
+                    // Pierwszy wiersz danych też jest wyróżniony (obie grupy bez sum pozycji: brutto niezgodne).
+                    zbiorcze.Row = zbiorcze.Rows.Fixed;
+                    C1.Win.C1FlexGrid.OwnerDrawCellEventArgs rysuj = new C1.Win.C1FlexGrid.OwnerDrawCellEventArgs(zbiorcze.Rows.Fixed, 1, null);
+                    typeof(DostawcyFrm).GetMethod("gridFakturyZbiorcze_OwnerDrawCell", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { zbiorcze, rysuj });
+                    Assert.Same(frm.stylCzerwonyZB, rysuj.Style);
                     Label brutto = Okna.Pole<Label>(frm, "lblBrutto");
                     // Tylko faktury zbiorcze dostawcy i jego dokumenty WZ bez faktury zbiorczej (pula
                     // "0BRAK"); sumy dokumentów idą za wybranym wierszem.
