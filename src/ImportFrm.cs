@@ -49,9 +49,12 @@ namespace Obiadek43
 
             ds.Kategorie.Clear();
             KategorieDto[] kategorieDto = await Kategorie.DajWszystko();
+            // Filling the list selects its first category (SelectedIndexChanged), so the passed
+            // one is kept aside first.
+            int kategoria = aktKategoria;
             Pomoc.ConvertToDataSet<KategorieDto>(kategorieDto, ds, "Kategorie");
 
-            cbxKategorie.SelectedValue = aktKategoria;
+            cbxKategorie.SelectedValue = kategoria;
             if (cbxKategorie.SelectedIndex < 0)
             {
                 if (cbxKategorie.Items.Count > 0)
@@ -68,16 +71,17 @@ namespace Obiadek43
 
         private async void ImportujBtn_Click(object sender, EventArgs e)
         {
+            bool zaznaczono = false;
             foreach (DSProdukty.DefProdInstZywZywRow w in ds.DefProdInstZywZyw.Rows)
             {
                 if (w.Wybrano)
-                    aktualizowano = true;
+                    zaznaczono = aktualizowano = true;
             }
 
-            if (aktualizowano)
+            if (zaznaczono)
                 await ImportujBazaIZZ();
 
-            if (!aktualizowano)
+            if (!zaznaczono)
             {
                 MessageBox.Show("Nie zaznaczono żadnego produktu!", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

@@ -71,7 +71,7 @@ namespace Obiadek43
             {
                 loadingCircle.Active = false;
                 loadingCircle.Visible = false;
-                MessageBox.Show("Plik JPK_Magazyn został utworzony", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Plik JPK_Magazyn został utworzony", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
                     else
     {

@@ -239,9 +239,9 @@ namespace Obiadek43
 
                 for (int i = 0; i < wspolczynnik.Length; i++)
                 {
-                    // Shares are rounded to two decimals, so they may not add up to 100; if suma
-                    // is zero this division throws.
-                    wspolczynnik[i] = Math.Round(wspolczynnik[i] * 100 / suma, 2, MidpointRounding.AwayFromZero);
+                    // Shares are rounded to two decimals, so they may not add up to 100; with no
+                    // weights at all (suma zero) the meals share equally.
+                    wspolczynnik[i] = Math.Round(suma == 0 ? 100m / wspolczynnik.Length : wspolczynnik[i] * 100 / suma, 2, MidpointRounding.AwayFromZero);
                     sumProc += wspolczynnik[i];
                     if (maxWart < wspolczynnik[i])
                     {

@@ -111,10 +111,9 @@ namespace Obiadek43
                 catch (Exception ex)
                 {
                     MessageBox.Show("Nieprzewidziany błąd! " + ex.Message);
+                    return false;
                 }
             
-            // The result is true even after an error was shown, so callers cannot use it to detect
-            // a failed load.
             return true;
         }
 

@@ -23,6 +23,10 @@ namespace Obiadek43
 		/// until both dates are set.
 		/// </summary>
 		private bool start = false;
+		/// <summary>
+		/// Lets one PobierzDane run at a time, so reloads for quick date changes do not interleave.
+		/// </summary>
+		private readonly System.Threading.SemaphoreSlim pobieranie = new System.Threading.SemaphoreSlim(1, 1);
 
 #region "Windows Form Designer generated code "
 
@@ -585,6 +589,7 @@ namespace Obiadek43
 		/// </summary>
 		public async Task PobierzDane()
 		{
+			await pobieranie.WaitAsync();
 			try
 			{
 				string s = "";
@@ -686,6 +691,10 @@ namespace Obiadek43
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally
+			{
+				pobieranie.Release();
 			}
 		}
 	}

@@ -30,7 +30,10 @@ namespace Obiadek43.OProgramie {
             QAPlikiDto plik;
             // ValueMember is "Symbol", so the selected value is that entry's symbol string.
             symbol = (string)lbxLista.SelectedValue;
+            // Nothing selected (or an empty list): nothing to fetch.
+            if (symbol == null) return;
             plik = await ObiadekWebApi.QAPliki_Obiekt(Module1.obiadekId, Module1.podmiot, symbol);
+            if (plik == null) return;
             this.PokazPlik(plik.Symbol + ".pdf", plik.Plik);
         }
 
@@ -38,12 +41,13 @@ namespace Obiadek43.OProgramie {
             // The GUID prefix gives every download its own file, so reopening a document never
             // overwrites one that a viewer still holds open.
             string str = Path.GetTempPath() + Guid.NewGuid().ToString() + pNazwaPliku;
-            FileStream output = new FileStream(str, FileMode.Create);
-            BinaryWriter o = new BinaryWriter(output);
-            o.Write(pPlik);
-            // Closing the writer here, before the viewer starts, flushes all the bytes to disk.
-            o.Close();
-            output.Close();
+            // Closing the writer here, before the viewer starts, flushes all the bytes to disk; a
+            // failed write closes the file too.
+            using (FileStream output = new FileStream(str, FileMode.Create))
+            using (BinaryWriter o = new BinaryWriter(output))
+            {
+                o.Write(pPlik);
+            }
             Process.Start(str);
         }
 

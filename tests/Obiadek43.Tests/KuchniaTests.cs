@@ -115,6 +115,18 @@ namespace Obiadek43.Tests
             Assert.All(w, x => Assert.True(x.Powiazanie));
             Assert.Equal(5, W(Posilki.DajObiekt(Dzien, 2)).IloscDzieci);
             Assert.Equal(0m, Module1.MagObj.DajStan("p" + p));
+
+            // Posiłki bez jedzących nie dają wag: 2 kg po równo.
+            foreach (short typ in new short[] { 1, 2 })
+            {
+                PosilkiDto posilek = W(Posilki.DajObiekt(Dzien, typ));
+                posilek.IloscDzieci = posilek.IloscPersonelu = posilek.IloscPozost = 0;
+                W(Posilki.Modyfikuj(posilek));
+            }
+            int gruszki = Produkt("Gruszki");
+            Dostawa(gruszki, new DateTime(2024, 3, 1), 2, 5m, 10m);
+            W(GlownaCntrl.WydajZMagazynu(gruszki, 2, 0, W(GlownaCntrl.DostawyDoWydania(gruszki))));
+            Assert.Equal(new[] { (1m, 5m), (1m, 5m) }, new short[] { 1, 2 }.Select(t => W(Wydanie.DlaPosilkuProduktu(Dzien, t, gruszki)).Single()).Select(x => (x.Ilosc, x.WartoscP)));
         }
 
         [Fact]

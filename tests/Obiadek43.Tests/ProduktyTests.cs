@@ -182,6 +182,8 @@ namespace Obiadek43.Tests
             Okna.Uruchom(() =>
             {
                 SerwerFixture.NowyPodmiot();
+                // Okno otwarte dla drugiej kategorii (pierwsza jest Owoce): import idzie do niej.
+                Kategoria(0, "Owoce");
                 int warzywa = Kategoria(1, "Warzywa");
                 int marchew = Produkt("Marchew", warzywa);
                 int ziemniaki = Produkt("Ziemniaki młode", warzywa);
@@ -189,7 +191,7 @@ namespace Obiadek43.Tests
                 {
                     frm.Show();
                     DSProdukty ds = Okna.Pole<DSProdukty>(frm, "ds");
-                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Count == 5 && ds.Kategorie.Rows.Count == 1);
+                    Okna.Czekaj(() => ds.DefProdInstZywZyw.Rows.Count == 5 && ds.Kategorie.Rows.Count == 2);
                     foreach (DSProdukty.DefProdInstZywZywRow w in ds.DefProdInstZywZyw.Rows)
                         w.Wybrano = true;
                     Okna.Odpowiadaj();
@@ -343,6 +345,15 @@ namespace Obiadek43.Tests
                     Assert.Contains($"({30m:n2}%)", tree.Nodes["kZP/1"].Text);
                     Assert.Contains($"({50m:n2}%)", tree.Nodes["kZP/2"].Text);
                     Assert.Equal("W1:Mleko", tree.Nodes["kZP/1"].Nodes["pW1"].Text);
+
+                    // Dwie zmiany daty od razu po sobie: drzewo z drugiego przeładowania, bez powtórzeń.
+                    DateTimePicker datOD = Okna.Pole<DateTimePicker>(frm, "datOD");
+                    datOD.Value = od.AddDays(-1);
+                    datOD.Value = od;
+                    DateTime koniec = DateTime.Now.AddSeconds(2);
+                    Okna.Czekaj(() => DateTime.Now > koniec);
+                    Assert.Equal(new[] { "kZP/1 1", "kZP/2 1" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Name + " " + n.Nodes.Count));
+                    Assert.Empty(Okna.Komunikaty);
                 }
                 UmowyRamoweDto umowa = W(UmowyRamowe.DajObiekt("ZP/1"));
                 Assert.Equal((1000m, new DateTime(DateTime.Today.Year, 12, 31)), (umowa.WartBrutto, umowa.DataDo.Value));
