@@ -115,7 +115,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var url = $"{ObiadekApiBaseAddress}/normy"; ;
+                var url = $"{ObiadekApiBaseAddress}/normy";
                 var response = await client.PutAsJsonAsync(url, normyDto);
                 if (!response.IsSuccessStatusCode)
                     throw new ApplicationException("Modyfikacja nie powiodła się (Normy_Modyfikuj).");
@@ -287,7 +287,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var url = $"{ObiadekApiBaseAddress}/parametry"; ;
+                var url = $"{ObiadekApiBaseAddress}/parametry";
                 var response = await client.PutAsJsonAsync(url, pParametryDto);
                 if (!response.IsSuccessStatusCode)
                     throw new ApplicationException("Modyfikacja nie powiodła się (Parametry).");
@@ -424,7 +424,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var url = $"{ObiadekApiBaseAddress}/posilki"; ;
+                var url = $"{ObiadekApiBaseAddress}/posilki";
                 var response = await client.PutAsJsonAsync(url, posilkiDto);
                 if (!response.IsSuccessStatusCode)
                     throw new ApplicationException("Modyfikacja nie powiodła się (Posilki_Modyfikuj).");
@@ -600,7 +600,7 @@ namespace Obiadek43.WywolanieWebApi
         {
             using (var client = GetHttpClient(pIdObiadek, pId))
             {
-                var url = $"{ObiadekApiBaseAddress}/posilkiNext"; ;
+                var url = $"{ObiadekApiBaseAddress}/posilkiNext";
                 var response = await client.PutAsJsonAsync(url, posilkiNextDto);
                 if (!response.IsSuccessStatusCode)
                     throw new ApplicationException("Modyfikacja nie powiodła się (PosilkiNext_Modyfikuj).");

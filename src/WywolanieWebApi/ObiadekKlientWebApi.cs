@@ -30,7 +30,7 @@ namespace Obiadek43.WywolanieWebApi
                 AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate,
             };
 
-            HttpClient client = null; ;
+            HttpClient client = null;
 
             client = new HttpClient(httpClientHandler);
             client.DefaultRequestHeaders.Accept.Clear();
@@ -334,7 +334,7 @@ namespace Obiadek43.WywolanieWebApi
                 }
                 else
                 {
-                    throw new ApplicationException("Funkcja nie powiodła się (DefPosilkow_DajOstatniNrPosilku"); ;
+                    throw new ApplicationException("Funkcja nie powiodła się (DefPosilkow_DajOstatniNrPosilku");
                 }
             }
             finally
@@ -365,7 +365,7 @@ namespace Obiadek43.WywolanieWebApi
                 }
                 else
                 {
-                    throw new ApplicationException("Funkcja nie powiodła się (DefPosilkow_DajSumeSpozyciaWGrupie"); ;
+                    throw new ApplicationException("Funkcja nie powiodła się (DefPosilkow_DajSumeSpozyciaWGrupie");
                 }
             }
             catch
