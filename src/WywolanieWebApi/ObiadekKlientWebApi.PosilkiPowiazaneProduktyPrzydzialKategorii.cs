@@ -9,7 +9,7 @@ namespace Obiadek43.WywolanieWebApi
     internal partial class ObiadekKlientWebApi
     {
 
-        #region PSOSILKI NEXT 
+        #region POSILKI NEXT 
 
 
         /// <summary>
