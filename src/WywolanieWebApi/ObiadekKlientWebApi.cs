@@ -70,8 +70,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefOsobNaPosilkachDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefOsobNaPosilkachDto>();
 
                 }
                 else
@@ -105,8 +104,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefOsobNaPosilkachDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefOsobNaPosilkachDto[]>();
 
                 }
                 else
@@ -239,8 +237,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefPosilkowDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefPosilkowDto>();
 
                 }
                 else
@@ -274,8 +271,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefPosilkowDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefPosilkowDto[]>();
 
                 }
                 else
@@ -298,8 +294,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(string.Format("{0}/{1}/{2}", ObiadekApiBaseAddress, "defPosilkowDajWszystkoGrupa", idGrupy));
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefPosilkowDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefPosilkowDto[]>();
                 }
                 else
                 {
@@ -329,8 +324,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<int>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<int>();
                 }
                 else
                 {
@@ -397,8 +391,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/defProdInstZywZyw", defProdInstZywZywDto);
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefProdInstZywZywDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefProdInstZywZywDto>();
                 }
                 else
                 {
@@ -448,8 +441,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DefProdInstZywZywDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DefProdInstZywZywDto[]>();
 
                 }
                 else
@@ -476,8 +468,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.PostAsJsonAsync(ObiadekApiBaseAddress + "/dostawy", dostawyDto);
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto>();
                 }
                 else
                 {
@@ -527,8 +518,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto>();
 
                 }
                 else
@@ -555,8 +545,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto[]>();
 
                 }
                 else
@@ -578,8 +567,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto[]>();
 
                 }
                 else
@@ -601,8 +589,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto[]>();
 
                 }
                 else
@@ -624,8 +611,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto>();
 
                 }
                 else
@@ -657,8 +643,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
 
                 }
                 else
@@ -686,8 +671,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
 
                 }
                 else
@@ -716,8 +700,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
 
                 }
                 else
@@ -747,8 +730,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<decimal>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<decimal>();
 
                 }
                 else
@@ -779,8 +761,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyDto[]>();
 
                 }
                 else
@@ -812,8 +793,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyNazwaDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyNazwaDto[]>();
 
                 }
                 else
