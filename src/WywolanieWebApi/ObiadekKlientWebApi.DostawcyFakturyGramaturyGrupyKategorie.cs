@@ -58,8 +58,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawcyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawcyDto>();
                 }
                 else
                 {
@@ -85,8 +84,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawcyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawcyDto>();
                 }
                 else
                 {
@@ -111,8 +109,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawcyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawcyDto[]>();
                 }
                 else
                 {
@@ -130,8 +127,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawcySumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawcySumyDto[]>();
                 }
                 else
                 {
@@ -186,8 +182,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyKorektyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyKorektyDto>();
                 }
                 else
                 {
@@ -212,8 +207,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<DostawyKorektyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<DostawyKorektyDto[]>();
                 }
                 else
                 {
@@ -279,8 +273,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto>();
                 }
                 else
                 {
@@ -305,8 +298,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto[]>();
                 }
                 else
                 {
@@ -324,8 +316,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
                 }
                 else
                 {
@@ -343,8 +334,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
                 }
                 else
                 {
@@ -362,8 +352,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto[]>();
                 }
                 else
                 {
@@ -381,8 +370,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto[]>();
                 }
                 else
                 {
@@ -400,8 +388,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto[]>();
                 }
                 else
                 {
@@ -419,8 +406,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyDto[]>();
                 }
                 else
                 {
@@ -438,8 +424,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
                 }
                 else
                 {
@@ -457,8 +442,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyDto[]>();
                 }
                 else
                 {
@@ -513,8 +497,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyKorektyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyKorektyDto>();
                 }
                 else
                 {
@@ -539,8 +522,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyKorektyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyKorektyDto[]>();
                 }
                 else
                 {
@@ -606,8 +588,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyVatDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyVatDto>();
                 }
                 else
                 {
@@ -632,8 +613,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyVatDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyVatDto[]>();
                 }
                 else
                 {
@@ -651,8 +631,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturySumyVatDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturySumyVatDto[]>();
                 }
                 else
                 {
@@ -718,8 +697,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyZbiorczeDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyZbiorczeDto>();
                 }
                 else
                 {
@@ -744,8 +722,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyZbiorczeDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyZbiorczeDto[]>();
                 }
                 else
                 {
@@ -763,8 +740,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyZbiorczeSumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyZbiorczeSumyDto[]>();
                 }
                 else
                 {
@@ -782,8 +758,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<FakturyZbiorczeSumyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<FakturyZbiorczeSumyDto[]>();
                 }
                 else
                 {
@@ -849,8 +824,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GramaturyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GramaturyDto>();
                 }
                 else
                 {
@@ -875,8 +849,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GramaturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GramaturyDto[]>();
                 }
                 else
                 {
@@ -894,8 +867,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GramaturyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GramaturyDto[]>();
                 }
                 else
                 {
@@ -950,8 +922,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GrupyNormDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GrupyNormDto>();
                 }
                 else
                 {
@@ -976,8 +947,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GrupyNormDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GrupyNormDto[]>();
                 }
                 else
                 {
@@ -1043,8 +1013,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GrupyPosilkowDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GrupyPosilkowDto>();
                 }
                 else
                 {
@@ -1069,8 +1038,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GrupyPosilkowDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GrupyPosilkowDto[]>();
                 }
                 else
                 {
@@ -1088,8 +1056,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<GrupyPosilkowDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<GrupyPosilkowDto[]>();
                 }
                 else
                 {
@@ -1108,8 +1075,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else
                 {
@@ -1135,8 +1101,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else
                 {
@@ -1162,8 +1127,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<int>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<int>();
                 }
                 else
                 {
@@ -1226,8 +1190,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieDto>();
                 }
                 else
                 {
@@ -1252,8 +1215,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieDto[]>();
                 }
                 else
                 {
@@ -1272,8 +1234,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieDto>();
                 }
                 else
                 {
@@ -1299,8 +1260,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieDto>();
                 }
                 else
                 {
