@@ -29,8 +29,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieCPVDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieCPVDto>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (KategorieCPV_DajObiekt)");                    
@@ -60,8 +59,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieCPVDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieCPVDto[]>();
                 }
                 else
                 {
@@ -83,8 +81,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<KategorieCPVWartosciDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<KategorieCPVWartosciDto[]>();
                 }
                 else
                 {
@@ -146,8 +143,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<NormyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<NormyDto>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (Normy_DajObiekt)");                    
@@ -171,8 +167,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<NormyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<NormyDto[]>();
                 }
                 else
                 {
@@ -190,8 +185,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<NormyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<NormyDto[]>();
                 }
                 else
                 {
@@ -213,8 +207,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<int>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<int>();
                 }
                 else
                 {
@@ -237,8 +230,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ParametryDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ParametryDto>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (ParametryDajObiekt)");                    
@@ -262,8 +254,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ParametryDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ParametryDto[]>();
                 }
                 else
                 {
@@ -388,8 +379,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PodmiotyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PodmiotyDto>();
                 }
                 else {
                     // This message names a different method than the one it is raised in; it never
@@ -454,8 +444,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiDto>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_DajObiekt)");                    
@@ -479,8 +468,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiDto[]>();
                 }
                 else
                 {
@@ -502,8 +490,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyGrupa)");                    
@@ -526,8 +513,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyPosilek)");                    
@@ -549,8 +535,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiDto[]>();
                 }
                 else
                 {
@@ -569,8 +554,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (Posilki_CzyNorma)");                    
@@ -628,8 +612,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiNextDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiNextDto>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (PosilkiNext_DajObiekt)");                    
@@ -653,8 +636,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
                 }
                 else
                 {
@@ -675,8 +657,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (PosilkiNext_CzyDlaGrupy)");                    
@@ -701,8 +682,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else {
                     throw new ApplicationException("Funkcja nie powiodła się (PosilkiNext_CzyDataPosilku)");                    
