@@ -24,8 +24,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/posilkiNextNaDzien?dataPosilku={pDataPosilku:yyyy-MM-dd}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
                 }
                 else
                 {
@@ -46,8 +45,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/posilkiNextNaDzienGrupa?dataPosilku={pDataPosilku:yyyy-MM-dd}&idGrupyPosilkow={pIdGrupy}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiNextDto[]>();
                 }
                 else
                 {
@@ -94,8 +92,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/posilkiPowiazane/{typ1}/{typ2}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto>();
                 }
                 else
                 {
@@ -125,8 +122,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync(ObiadekApiBaseAddress + @"/posilkiPowiazane");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
                 }
                 else
                 {
@@ -190,8 +186,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/posilkiPowiazane/{typ1}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
                 }
                 else
                 {
@@ -223,8 +218,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/posilkiPowiazaneDnia/{typ1}/{dzien:yyyy-MM-dd}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PosilkiPowiazaneDto[]>();
                 }
                 else
                 {
@@ -274,8 +268,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.PostAsJsonAsync<ProduktyDto>(ObiadekApiBaseAddress + @"/produkty", produktDto);
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto>();
                 }
                 else
                 {
@@ -324,8 +317,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/produktyObiekt?idProduktu={pIdProduktu}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto>();
                 }
                 else
                 {
@@ -353,8 +345,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produkty");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -369,8 +360,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyZDostawami");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -385,8 +375,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyDlaDostaw");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -409,8 +398,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync(ObiadekApiBaseAddress + @"/produktyCzySymbol?symbol=" + Uri.EscapeDataString(pSymbol));
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
 
                 }
                 else
@@ -436,8 +424,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyCzyNazwa?nazwa=" + Uri.EscapeDataString(pNazwa));
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
 
                 }
                 else
@@ -465,8 +452,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyNazwa?nazwa={Uri.EscapeDataString(pNazwa)}&pelnaNazwa={pDokładneDopasowanie}&odPoczatku={pOdPoczatku}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -482,8 +468,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyCPV?jestCPV={pJestCPV}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -518,8 +503,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync(ObiadekApiBaseAddress + @"/produktyCPVWZZ?idCPVWZZ=" + Uri.EscapeDataString(pIdCPVWZZ));
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -541,8 +525,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyWgKategorii");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyKategorieCPVDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyKategorieCPVDto[]>();
                 }
                 else
                 {
@@ -558,8 +541,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyDlaKategorii?idKategorii={pIdKategorii}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDto[]>();
                 }
                 else
                 {
@@ -585,8 +567,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.PostAsJsonAsync<ProduktyDodInfoDto>(ObiadekApiBaseAddress + @"/produktyDodInfo", produktDodInfoDto);
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto>();
                 }
                 else
                 {
@@ -634,8 +615,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($"{ObiadekApiBaseAddress}/produktyDodInfoObiekt?idProduktu={pIdProduktu}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto>();
                 }
                 else
                 {
@@ -661,8 +641,7 @@ namespace Obiadek43.WywolanieWebApi
                 var response = await client.GetAsync($@"{ObiadekApiBaseAddress}/produktyDodInfo");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<ProduktyDodInfoDto[]>();
                 }
                 else
                 {
