@@ -28,8 +28,7 @@ namespace Obiadek43.WywolanieWebApi
                     HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/przydzialKategoriiObiekt?idProduktu={pIdProduktu}&idKategorii={pIdKategorii}");
                     if (response.IsSuccessStatusCode)
                     {
-                        var ret = await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto>();
-                        return ret;
+                        return await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto>();
                     }
                     else
                     {
@@ -56,8 +55,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/przydzialKategorii");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto[]>();
                 }
                 else
                 {
@@ -79,8 +77,7 @@ namespace Obiadek43.WywolanieWebApi
                     HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/przydzialKategoriiProdukt?idProduktu={pIdProduktu}");
                     if (response.IsSuccessStatusCode)
                     {
-                        var ret = await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto[]>();
-                        return ret;
+                        return await response.Content.ReadAsJsonAsync<PrzydzialKategoriiDto[]>();
                     }
                     else
                     {
@@ -191,8 +188,7 @@ namespace Obiadek43.WywolanieWebApi
                     HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/umowyCPVWZZObiekt?idUmowy={Uri.EscapeDataString(pIdUmowy)}&idCPVWZZ={Uri.EscapeDataString(pIdCPVWZZ)}");
                     if (response.IsSuccessStatusCode)
                     {
-                        var ret = await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto>();
-                        return ret;
+                        return await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto>();
                     }
                     else
                     {
@@ -215,8 +211,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/umowyCPVWZZ");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
                 }
                 else
                 {
@@ -232,8 +227,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/umowyCPVWZZUmowa?idUmowy={Uri.EscapeDataString(pIdUmowy)}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
                 }
                 else
                 {
@@ -249,8 +243,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/umowyCPVWZZIdCPVWZZ?idCPVWZZ={Uri.EscapeDataString(pIdCPVWZZ)}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<UmowyCPVWZZDto[]>();
                 }
                 else
                 {
@@ -274,8 +267,7 @@ namespace Obiadek43.WywolanieWebApi
                     HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa/"+pIdUmowy);
                     if (response.IsSuccessStatusCode)
                     {
-                        var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto>();
-                        return ret;
+                        return await response.Content.ReadAsJsonAsync<UmowyRamoweDto>();
                     }
                 }
                 catch(Exception ex)
@@ -294,8 +286,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
                 }
                 else
                 {
@@ -313,8 +304,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/umowaRamowa?&dataOd=" + pDataOd.ToString("yyyy-MM-dd") + "&dataDo=" + pdataDo.ToString("yyyy-MM-dd"));
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<UmowyRamoweDto[]>();
                 }
                 else
                 {
@@ -422,8 +412,7 @@ namespace Obiadek43.WywolanieWebApi
                     HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieObiekt?dataPosilku={pDataPosilku:yyyy-MM-dd}&typ={pTyp}&idDostawy={pIdDostawy}");
                     if (response.IsSuccessStatusCode)
                     {
-                        var ret = await response.Content.ReadAsJsonAsync<WydanieDto>();
-                        return ret;
+                        return await response.Content.ReadAsJsonAsync<WydanieDto>();
                     }
                     else
                     {
@@ -446,8 +435,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanie");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydanieDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieDto[]>();
                 }
                 else
                 {
@@ -466,8 +454,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyIdDostawy?idDostawy={pIdDostawy}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else
                 {
@@ -487,8 +474,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieCzyDataWydania?dataWydania={pDataPosilku:yyyy-MM-dd}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<bool>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<bool>();
                 }
                 else
                 {
@@ -507,8 +493,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieDlaPosilkuProduktu?dataPosilku={pDataPosilku:yyyy-MM-dd}&typ={pTyp}&idProduktu={pIdProduktu}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydanieDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieDto[]>();
                 }
                 else
                 {
@@ -528,8 +513,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieZDostawyZaOkres?idDostawy={pIdDostawy}&dataPosilkuOd={pDataOd:yyyy-MM-dd}&dataPosilkuDo={pDataDo:yyyy-MM-dd}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydanieDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieDto[]>();
                 }
                 else
                 {
@@ -549,8 +533,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieZaOkres?dataPosilkuOd={pDataOd:yyyy-MM-dd}&dataPosilkuDo={pDataDo:yyyy-MM-dd}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydanieDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieDto[]>();
                 }
                 else
                 {
@@ -569,8 +552,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieDoInwentaryzacji?idProduktu={pIdProduktu}");
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydanieInwentDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieInwentDto[]>();
                 }
                 else
                 {
@@ -593,8 +575,7 @@ namespace Obiadek43.WywolanieWebApi
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var ret = await response.Content.ReadAsJsonAsync<WydaniePosilkowNaDzien[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydaniePosilkowNaDzien[]>();
                 }
                 else
                 {
