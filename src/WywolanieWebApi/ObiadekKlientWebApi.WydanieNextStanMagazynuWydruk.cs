@@ -28,9 +28,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieNextObiekt?dataPosilku={pDataPosilku:yyyy-MM-dd}&typ={pTyp}&idProduktu={pIdProduktu}");
                 if (response.IsSuccessStatusCode == true)
                 {
-                    WydanieNextDto
-                        ret = await response.Content.ReadAsJsonAsync<WydanieNextDto>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieNextDto>();
                 }
                 else
                 {
@@ -59,9 +57,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieNext");
                 if (response.IsSuccessStatusCode == true)
                 {
-                    WydanieNextDto[]
-                        ret = await response.Content.ReadAsJsonAsync<WydanieNextDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieNextDto[]>();
                 }
                 else
                 {
@@ -77,9 +73,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync($"{ObiadekApiBaseAddress}/wydanieNextDlaPosilku?dataPosilku={pDataPosilku:yyyy-MM-dd}&typ={pTyp}");
                 if (response.IsSuccessStatusCode == true)
                 {
-                    WydanieNextDto[]
-                        ret = await response.Content.ReadAsJsonAsync<WydanieNextDto[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WydanieNextDto[]>();
                 }
                 else
                 {
@@ -100,9 +94,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/stanMagazynuNaDzien?" + "&dostawyDoDnia=" + dostawyDoDnia.ToString("yyyy-MM-dd") + "&wydaniaDoDnia=" + wydaniaDoDnia.ToString("yyyy-MM-dd"));
                 if (response.IsSuccessStatusCode == true)
                 {
-                    StanMagazynu[]
-                        ret = await response.Content.ReadAsJsonAsync<StanMagazynu[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<StanMagazynu[]>();
                 }
                 else
                 {
@@ -122,9 +114,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/stanPoczatkowyKoncowy?" + "&dataOD=" + odDnia.ToString("yyyy-MM-dd") + "&DataDO=" + doDnia.ToString("yyyy-MM-dd") + "&idProduktu=" + idProduktu.ToString()) ;
                 if (response.IsSuccessStatusCode == true)
                 {
-                    StanPoczKonc[]
-                        ret = await response.Content.ReadAsJsonAsync<StanPoczKonc[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<StanPoczKonc[]>();
                 }
                 else
                 {
@@ -176,9 +166,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/funWykonanieNormyWgKategorii?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
                 if (response.IsSuccessStatusCode == true)
                 {
-                    WykonanieNormyWgKategorii[]
-                        ret = await response.Content.ReadAsJsonAsync<WykonanieNormyWgKategorii[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<WykonanieNormyWgKategorii[]>();
                 }
                 else
                 {
@@ -195,9 +183,7 @@ namespace Obiadek43.WywolanieWebApi
                 HttpResponseMessage response = await client.GetAsync(ObiadekApiBaseAddress + "/funSkladnikiNormaWykonanie?" + "&naDzien=" + naDzien.ToString("yyyy-MM-dd") + "&grupaPosilkow=" + pGrupaPosilkow.ToString());
                 if (response.IsSuccessStatusCode == true)
                 {
-                    SkladnikiNormaWykonanie[]
-                        ret = await response.Content.ReadAsJsonAsync<SkladnikiNormaWykonanie[]>();
-                    return ret;
+                    return await response.Content.ReadAsJsonAsync<SkladnikiNormaWykonanie[]>();
                 }
                 else
                 {
