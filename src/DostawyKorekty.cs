@@ -14,7 +14,7 @@ using System.Windows.Forms.VisualStyles;
 using System.Xml.Schema;
 using Obiadek43.WywolanieWebApi;
 using Narzedzia;
-using Obiadek43.Właściwości;
+using Obiadek43.Properties;
 
 
 
