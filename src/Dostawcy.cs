@@ -15,8 +15,7 @@ namespace Obiadek43
         {
             // The returned object replaces the argument, so the caller must use the result to see
             // values filled in by the service.
-            dostawcyDto = await CallObiadekApi.Dostawcy_Dopisz(dostawcyDto);
-            return dostawcyDto;
+            return await CallObiadekApi.Dostawcy_Dopisz(dostawcyDto);
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace Obiadek43
         /// <returns>Obiekt</returns>
         public static async Task<DostawcyDto> DajObiekt(int pIdentDostawcy)
         {
-            var wynik = await CallObiadekApi.Dostawcy_DajObiekt(pIdentDostawcy);
-            return wynik;
+            return await CallObiadekApi.Dostawcy_DajObiekt(pIdentDostawcy);
         }
 
         /// <summary>
@@ -72,8 +70,7 @@ namespace Obiadek43
         {
             // The lookup is by the supplier's name-like Id text, not by the numeric identifier
             // used in DajObiekt.
-            var wynik = await CallObiadekApi.Dostawcy_DajObiektNazwa(pIdDostawcy);
-            return wynik;
+            return await CallObiadekApi.Dostawcy_DajObiektNazwa(pIdDostawcy);
         }
 
         /// <summary>

@@ -92,8 +92,7 @@ namespace Obiadek43
         /// <returns>Obiekt</returns>
         public static async Task<FakturyDto> DajObiekt(int pIdentDostawcy, string pFaktura)
         {
-            FakturyDto wynik = await CallObiadekApi.Faktury_DajObiekt(pIdentDostawcy, pFaktura);
-            return wynik;
+            return await CallObiadekApi.Faktury_DajObiekt(pIdentDostawcy, pFaktura);
         }
 
         /// <summary>

@@ -93,10 +93,7 @@ namespace Obiadek43
         /// <returns>FakturyZbiorczeDto</returns>
         public static async Task<FakturyZbiorczeDto> DajObiekt(int pIdentDostawcy, string pFakturaZbiorcza)
         {
-            FakturyZbiorczeDto wynik
-                = await CallObiadekApi.FakturyZbiorcze_DajObiekt(pIdentDostawcy, pFakturaZbiorcza);
-
-            return wynik;
+            return await CallObiadekApi.FakturyZbiorcze_DajObiekt(pIdentDostawcy, pFakturaZbiorcza);
         }
 
         /// <summary>
