@@ -203,8 +203,8 @@ namespace Obiadek43
                 // filled.
                 try { o.Podmiot = int.Parse(dr["Podmiot"].ToString()); } catch { };
                 try { o.IdentDostawcy = int.Parse(dr["IdentDostawcy"].ToString()); } catch { };
-                try { o.Faktura = dr.IsNull("Faktura") ? (string)null : dr["Faktura"].ToString(); } catch { };
-                try { o.FakturaZbiorcza = dr.IsNull("FakturaZbiorcza") ? (string)null : dr["FakturaZbiorcza"].ToString(); } catch { };
+                try { o.Faktura = dr.IsNull("Faktura") ? null : dr["Faktura"].ToString(); } catch { };
+                try { o.FakturaZbiorcza = dr.IsNull("FakturaZbiorcza") ? null : dr["FakturaZbiorcza"].ToString(); } catch { };
                 // The DokWZ cell must read as "True" or "False" in its text form; anything else,
                 // including a null cell, leaves DokWz false.
                 try { o.DokWz = bool.Parse(dr["DokWZ"].ToString()); } catch { };
@@ -217,7 +217,7 @@ namespace Obiadek43
                 try { o.Wartosc = decimal.Parse(dr["Wartosc"].ToString()); } catch { };
                 try { o.WartoscNetto = decimal.Parse(dr["WartoscNetto"].ToString()); } catch { };
                 try { o.WartoscVat = decimal.Parse(dr["WartoscVAT"].ToString()); } catch { };
-                try { o.Oper = dr.IsNull("Oper") ? (string)null : dr["Oper"].ToString(); } catch { };
+                try { o.Oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString(); } catch { };
                 // DataCzas has no null check; a null cell fails to parse and leaves the property
                 // at its default value.
                 try { o.DataCzas = DateTime.Parse(dr["DataCzas"].ToString()); } catch { };
