@@ -301,8 +301,8 @@ namespace Obiadek43
             if (Podmiot1WartoscPZ.Count > 0)
             {
                 jpk.PZ = new Jpk.Forms.JPK_MAG_1.JPKPZ();
-                jpk.PZ.PZWartosc = (JPKPZPZWartosc[])(Podmiot1WartoscPZ.ToArray());
-                jpk.PZ.PZWiersz = (JPKPZPZWiersz[])(Podmiot1WierszPZ.ToArray());
+                jpk.PZ.PZWartosc = Podmiot1WartoscPZ.ToArray();
+                jpk.PZ.PZWiersz = Podmiot1WierszPZ.ToArray();
                 JPKPZPZCtrl ctrl = new JPKPZPZCtrl()
                 {
                     LiczbaPZ = ilD.ToString(), // liczba dokumentów PZ wystawionych w okresie
@@ -386,8 +386,8 @@ namespace Obiadek43
             if (Podmiot1WartoscRW.Count > 0)
             {
                 jpk.RW = new JPKRW();
-                jpk.RW.RWWartosc = (JPKRWRWWartosc[])(Podmiot1WartoscRW.ToArray());
-                jpk.RW.RWWiersz = (JPKRWRWWiersz[])(Podmiot1WierszRW.ToArray());
+                jpk.RW.RWWartosc = Podmiot1WartoscRW.ToArray();
+                jpk.RW.RWWiersz = Podmiot1WierszRW.ToArray();
                 JPKRWRWCtrl ctrl = new JPKRWRWCtrl()
                 {
                     LiczbaRW = ilD.ToString(), // liczba dokumentów RW wystawionych w okresie
