@@ -146,17 +146,17 @@ namespace Obiadek43
             {
                 // With no period, a very wide date range and the true flag fetch every summary,
                 // and all invoices are loaded without date filtering.
-                var dd1 = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(new DateTime(1900, 1, 1), new DateTime(2200, 12, 31), true);
-                Pomoc.ConvertToDataSet(dd1, ds, "FakturyZbiorcze");
-                var ff = await Faktury.DajWszystko();
-                Pomoc.ConvertToDataSet(ff, ds, "Faktury");
+                var zbiorcze = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(new DateTime(1900, 1, 1), new DateTime(2200, 12, 31), true);
+                Pomoc.ConvertToDataSet(zbiorcze, ds, "FakturyZbiorcze");
+                var faktury = await Faktury.DajWszystko();
+                Pomoc.ConvertToDataSet(faktury, ds, "Faktury");
             }
             else
             {
-                var dd1 = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(pDataOd, pDataDo, false);
-                Pomoc.ConvertToDataSet(dd1, ds, "FakturyZbiorcze");
-                var dd2 = await Faktury.DostawyOdDo(pDataOd, pDataDo);
-                Pomoc.ConvertToDataSet(dd2, ds, "Faktury");
+                var zbiorcze = await FakturyZbiorcze.FakturyZbiorczeSumy_WystawioneOdDo(pDataOd, pDataDo, false);
+                Pomoc.ConvertToDataSet(zbiorcze, ds, "FakturyZbiorcze");
+                var faktury = await Faktury.DostawyOdDo(pDataOd, pDataDo);
+                Pomoc.ConvertToDataSet(faktury, ds, "Faktury");
             }
 
             // Only invoice rows with a known supplier, a known invoice number and no DokWZ flag
