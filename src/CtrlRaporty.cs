@@ -241,11 +241,11 @@ namespace Obiadek43
         {
             wybranaGrupa = 0;
             // A checked first item means no single group was chosen, and wybranaGrupa stays 0.
-            Boolean b = clbWybraneGrupy.GetItemCheckState(0) == CheckState.Checked;
+            Boolean wszystkieGrupy = clbWybraneGrupy.GetItemCheckState(0) == CheckState.Checked;
             // Otherwise the number is read from characters 1 to 5 of the first checked item's
             // text. For example, "X00012 soup" gives 12. This throws when nothing is checked, when
             // the text is shorter than six characters, or when those characters are not digits.
-            if (!b) wybranaGrupa = Int32.Parse(clbWybraneGrupy.CheckedItems[0].ToString().Substring(1, 5));
+            if (!wszystkieGrupy) wybranaGrupa = Int32.Parse(clbWybraneGrupy.CheckedItems[0].ToString().Substring(1, 5));
         }
 
         public async Task<String> DajNazwePlikuWydruku()
