@@ -1171,23 +1171,23 @@ namespace Obiadek43
 		/// </summary>
 		private void cbxFiltr_CheckedChanged(object sender, EventArgs e)
 		{
-			string p = bdsFakturyZbiorcze.Filter;
-			int zestaw = p.IndexOf(" and (WskFaktZb=1");
+			string filtr = bdsFakturyZbiorcze.Filter;
+			int pozycja = filtr.IndexOf(" and (WskFaktZb=1");
 			if (cbxFiltr.Checked)
 			{
-				if (zestaw > 0)
+				if (pozycja > 0)
 				{
-					p = p.Substring(0, zestaw);
+					filtr = filtr.Substring(0, pozycja);
 				}
 			}
 			else
 			{
-				if (zestaw < 0 && p.Length > 0)
+				if (pozycja < 0 && filtr.Length > 0)
 				{
-					p = p + " and (WskFaktZb=1 or FakturaZbiorcza='0BRAK')";
+					filtr = filtr + " and (WskFaktZb=1 or FakturaZbiorcza='0BRAK')";
 				}
 			}
-			bdsFakturyZbiorcze.Filter = p;
+			bdsFakturyZbiorcze.Filter = filtr;
 		}
 		private string vIdDostawcyFZ = "";
 		// Pobieranie danych po zmianie datOD (pierwsze w Load).
