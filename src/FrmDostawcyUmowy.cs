@@ -67,10 +67,9 @@ namespace Obiadek43
                                 where x.IdentDostawcy.HasValue && x.DataOd >= new DateTime(Module1.BIEZACA_DATA.Year, 1, 1) && x.DataDo <= new DateTime(Module1.BIEZACA_DATA.Year, 12, 31)
                                 select x).ToArray();
       DostawcyDto[] dosty = await Dostawcy.DajWszystko();
-      UmowyRamoweDto[] umowyDto = umowy;
-      for (int j = 0; j < umowyDto.Length; j = j + 1)
+      for (int j = 0; j < umowy.Length; j = j + 1)
       {
-        UmowyRamoweDto umowa = umowyDto[j];
+        UmowyRamoweDto umowa = umowy[j];
         // Fills the supplier short name shown in the grid by matching IdentDostawcy against the
         // supplier list.
         umowa.NazwaSkr = (from x in dosty
