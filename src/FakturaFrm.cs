@@ -82,8 +82,7 @@ namespace Obiadek43
 
     private async Task Zapisz()
     {
-      var idFakt = "";
-      idFakt = txtNazwa.Text;
+      var idFakt = txtNazwa.Text;
       if (trybNowy)
       {
         if (string.IsNullOrWhiteSpace( idFakt ))
@@ -191,8 +190,7 @@ namespace Obiadek43
     }
     private async Task ZapiszZbiorcza()
     {
-      var idFakt = "";
-      idFakt = txtNazwa.Text;
+      var idFakt = txtNazwa.Text;
       if (trybNowy)
       {
         // For collective invoices the uniqueness rule is the same, checked against both kinds of
