@@ -954,8 +954,7 @@ namespace Obiadek43
 		private async Task SzczegolyFaktury()
 		{
 			string pIdDostawcy = gridDostawcy._BiezacyRekord["IdDostawcy"].ToString();
-			string pFaktura = "";
-			pFaktura = gridFaktury._BiezacyRekord["Faktura"].ToString();
+			string pFaktura = gridFaktury._BiezacyRekord["Faktura"].ToString();
 			try
 			{
 				int wiersz = gridDostawcy.Row;
