@@ -230,21 +230,21 @@ namespace Obiadek43
                     Podmiot = Module1.podmiot,
                     Nazwa = w.Nazwa,
                     Kalorie = w.Kalorie * 10,
-                    BialkaR = (decimal)(w.Bialka * 10m),
+                    BialkaR = w.Bialka * 10m,
                     BialkaRosl = 0m,
                     BialkaZw = 0m,
-                    Tluszcze = (decimal)(w.Tluszcze * 10m),
-                    Weglowodany = (decimal)(w.Weglowodany * 10m),
-                    Ca = (decimal)(w.Ca * 10m),
-                    P = (decimal)(w.P * 10m),
-                    Fe = (decimal)(w.Fe * 10m),
-                    Mg = (decimal)(w.Mg * 10m),
-                    WitA = (decimal)(w.WitA * 10m),
-                    WitB1 = (decimal)(w.WitB1 * 10m),
-                    WitB2 = (decimal)(w.WitB2 * 10m),
-                    WitC = (decimal)(w.WitC * 10m),
-                    Odpad = (decimal)(w.Odpad),
-                    Blonnik = (decimal)(w.Blonnik * 10m),
+                    Tluszcze = w.Tluszcze * 10m,
+                    Weglowodany = w.Weglowodany * 10m,
+                    Ca = w.Ca * 10m,
+                    P = w.P * 10m,
+                    Fe = w.Fe * 10m,
+                    Mg = w.Mg * 10m,
+                    WitA = w.WitA * 10m,
+                    WitB1 = w.WitB1 * 10m,
+                    WitB2 = w.WitB2 * 10m,
+                    WitC = w.WitC * 10m,
+                    Odpad = w.Odpad,
+                    Blonnik = w.Blonnik * 10m,
                     CenaUmowna = 0m,
                     DataCzas = DateTime.Now,
                     IdCpvwzz = "",
@@ -252,12 +252,12 @@ namespace Obiadek43
                     NrCpv = null,
                     Oper = "Obiadek",
                     Przelicz = 1,
-                    Sol = (decimal)(w.Sol * 10m),
+                    Sol = w.Sol * 10m,
                     Symbol = "",
-                    TluszczeNasycone = (decimal)(w.TluszczeNasycone * 10m),
+                    TluszczeNasycone = w.TluszczeNasycone * 10m,
                     Vatnazwa = vVATNazwa,
                     Vatprocent = (short)vVat,
-                    WeglowodanyCukry = (decimal)(w.WeglowodanyCukry * 10m),
+                    WeglowodanyCukry = w.WeglowodanyCukry * 10m,
                     Zlozony = false,
                 };
 
@@ -290,22 +290,22 @@ namespace Obiadek43
             ProduktyDto p = produkt;
 
             p.Kalorie = w.Kalorie * 10;
-            p.BialkaR = (decimal)(w.Bialka * 10m);
-            p.Tluszcze = (decimal)(w.Tluszcze * 10m);
-            p.Weglowodany = (decimal)(w.Weglowodany * 10m);
-            p.Ca = (decimal)(w.Ca * 10m);
-            p.P = (decimal)(w.P * 10m);
-            p.Fe = (decimal)(w.Fe * 10m);
-            p.Mg = (decimal)(w.Mg * 10m);
-            p.WitA = (decimal)(w.WitA * 10m);
-            p.WitB1 = (decimal)(w.WitB1 * 10m);
-            p.WitB2 = (decimal)(w.WitB2 * 10m);
-            p.WitC = (decimal)(w.WitC * 10m);
-            p.Sol = (decimal)(w.Sol * 10m);
-            p.Blonnik = (decimal)(w.Blonnik * 10m);
-            p.TluszczeNasycone = (decimal)(w.TluszczeNasycone * 10m);
-            p.WeglowodanyCukry = (decimal)(w.WeglowodanyCukry * 10m);
-            p.Odpad = (decimal)(w.Odpad);
+            p.BialkaR = w.Bialka * 10m;
+            p.Tluszcze = w.Tluszcze * 10m;
+            p.Weglowodany = w.Weglowodany * 10m;
+            p.Ca = w.Ca * 10m;
+            p.P = w.P * 10m;
+            p.Fe = w.Fe * 10m;
+            p.Mg = w.Mg * 10m;
+            p.WitA = w.WitA * 10m;
+            p.WitB1 = w.WitB1 * 10m;
+            p.WitB2 = w.WitB2 * 10m;
+            p.WitC = w.WitC * 10m;
+            p.Sol = w.Sol * 10m;
+            p.Blonnik = w.Blonnik * 10m;
+            p.TluszczeNasycone = w.TluszczeNasycone * 10m;
+            p.WeglowodanyCukry = w.WeglowodanyCukry * 10m;
+            p.Odpad = w.Odpad;
 
             await Produkty.Modyfikuj(p);
         }
