@@ -4,7 +4,7 @@ using System.Web;
 using System.Windows.Forms;
 using Narzedzia;
 using ObiadekKlasyDto.Administrator;
-using Obiadek43.Właściwości;
+using Obiadek43.Properties;
 
 namespace Obiadek43.OProgramie
 {

@@ -8,7 +8,7 @@ using Narzedzia;
 using ObiadekKlasyDto.Administrator;
 using Obiadek43.DataSety;
 using Obiadek43.WywolanieWebApi;
-using Obiadek43.Właściwości;
+using Obiadek43.Properties;
 
 namespace Obiadek43.OProgramie
 {
