@@ -95,10 +95,10 @@ namespace Obiadek43
         /// </summary>
         public static void ZapiszLog(string komunikat)
         {
-            var flderLogi = @".\Logi";
-            if(!Directory.Exists(flderLogi))
+            var folderLogi = @".\Logi";
+            if(!Directory.Exists(folderLogi))
             {
-                Directory.CreateDirectory(flderLogi);
+                Directory.CreateDirectory(folderLogi);
             }
 
             string sciezkaLog = @".\Logi\LogObiadek" + Module1.podmiot.ToString("0000") + ".txt";
