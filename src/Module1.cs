@@ -137,7 +137,6 @@ namespace Obiadek43
         /// </summary>
         public static int DajProcentZVATNazwa(string s)
         {
-            int Procent = 0;
             int vat = 0;
             if (s == "23%")
             {
@@ -163,8 +162,7 @@ namespace Obiadek43
             {
                 vat = 0;
             }
-            Procent = Convert.ToInt16(vat);
-            return Procent;
+            return vat;
         }
 
         /// <summary>
