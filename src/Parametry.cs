@@ -25,9 +25,9 @@ namespace Obiadek43
         {
             // The array fetched from the service is written into the table "Parametry" of the
             // given DataSet, and the same DataSet is returned.
-            ParametryDto[] ParametryDto = await CallObiadekApi.ParametryDajWszystko();
+            ParametryDto[] parametry = await CallObiadekApi.ParametryDajWszystko();
 
-            Pomoc.ConvertToDataSet(ParametryDto, ds, "Parametry");
+            Pomoc.ConvertToDataSet(parametry, ds, "Parametry");
 
             return ds;
         }
