@@ -82,10 +82,10 @@ namespace Obiadek43
             // appending to them.
             if (ds.Tables.Contains("GrupyPosilkow")) ds.Tables["GrupyPosilkow"].Clear();
 
-            GrupyPosilkowDto[] grupyPosilkows =
+            GrupyPosilkowDto[] grupy =
                               await GrupyPosilkow.DajWszystkoBezInwentaryzacji();
 
-            Pomoc.ConvertToDataSet(grupyPosilkows, ds, "GrupyPosilkow");
+            Pomoc.ConvertToDataSet(grupy, ds, "GrupyPosilkow");
         
         }
 
