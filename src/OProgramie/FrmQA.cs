@@ -40,15 +40,15 @@ namespace Obiadek43.OProgramie {
         public void PokazPlik(string pNazwaPliku, byte[] pPlik) {
             // The GUID prefix gives every download its own file, so reopening a document never
             // overwrites one that a viewer still holds open.
-            string str = Path.GetTempPath() + Guid.NewGuid().ToString() + pNazwaPliku;
+            string sciezka = Path.GetTempPath() + Guid.NewGuid().ToString() + pNazwaPliku;
             // Closing the writer here, before the viewer starts, flushes all the bytes to disk; a
             // failed write closes the file too.
-            using (FileStream output = new FileStream(str, FileMode.Create))
-            using (BinaryWriter o = new BinaryWriter(output))
+            using (FileStream output = new FileStream(sciezka, FileMode.Create))
+            using (BinaryWriter zapis = new BinaryWriter(output))
             {
-                o.Write(pPlik);
+                zapis.Write(pPlik);
             }
-            Process.Start(str);
+            Process.Start(sciezka);
         }
 
         protected override void Dispose(bool disposing) {
