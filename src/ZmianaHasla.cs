@@ -18,14 +18,14 @@ namespace Obiadek43
         {
             if (StareHasloTxt.Text != (await Podmioty.DajObiekt()).HasloPodm)
             {
-                MessageBox.Show("Niepoprawne hasło do bazy danych!", (string)null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Niepoprawne hasło do bazy danych!", null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 StareHasloTxt.Text = "";
                 StareHasloTxt.Focus();
                 return;
             }
             if (NoweHasloTxt.Text != PowtorzHasloTxt.Text)
             {
-                MessageBox.Show("Nowe hasło i jego powtórzenie różnią się.", (string)null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Nowe hasło i jego powtórzenie różnią się.", null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 PowtorzHasloTxt.Text = "";
                 PowtorzHasloTxt.Focus();
                 return;
