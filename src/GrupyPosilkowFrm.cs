@@ -9,8 +9,8 @@ using System.Windows.Forms;
 using Infra.Tools;
 using Narzedzia;
 using C1.Win.C1FlexGrid;
-using Infra_.Narzedzia;
-using Infra.Formularze;
+using Infra.Narzedzia;
+using Infra.Formy;
 
 namespace Obiadek43
 {
