@@ -42,8 +42,7 @@ namespace Obiadek43
 
         public static async Task<WydanieDto[]> DajWszystko()
         {
-            var dkt = await CallObiadekApi.Wydanie_DajWszystko();
-            return dkt;
+            return await CallObiadekApi.Wydanie_DajWszystko();
         }
         //***
         public static async Task<bool> CzyIstnieje(DateTime pDataPosilku, int pTyp, int pIdDostawy)
@@ -54,14 +53,12 @@ namespace Obiadek43
         //***
         public static async Task<bool> CzyIstniejeIdDostawy(int pIdDostawy)
         {
-            var dkt = await CallObiadekApi.Wydanie_CzyIstniejeIdDostawy(pIdDostawy);
-            return dkt;
+            return await CallObiadekApi.Wydanie_CzyIstniejeIdDostawy(pIdDostawy);
         }
         //***
         public static async Task<bool> CzyIstniejeDataPosilku(DateTime pDataPosilku)
         {
-            var dkt = await CallObiadekApi.Wydanie_CzyIstniejeDataPosilku(pDataPosilku);
-            return dkt;
+            return await CallObiadekApi.Wydanie_CzyIstniejeDataPosilku(pDataPosilku);
         }
         //***
         public static async Task<bool> CzyIstniejeDataPosilku(DateTime pDataPosilku, int pGrupaPosilkow, bool prognoza)
@@ -73,32 +70,27 @@ namespace Obiadek43
         //***
         public static async Task<WydanieDto[]> DlaPosilkuProduktu(DateTime pDataPosilku, int pTyp, int pIdProduktu)
         {
-            var dkt = await CallObiadekApi.Wydanie_DlaPosilkuProduktu(pDataPosilku, pTyp, pIdProduktu);
-            return dkt;
+            return await CallObiadekApi.Wydanie_DlaPosilkuProduktu(pDataPosilku, pTyp, pIdProduktu);
         }
         //***
         public static async Task<WydanieDto[]> ZDostawyZaOkres(int pIdDostawy, DateTime pDataPosilkuOd, DateTime pDataPosilkuDo)
         {
-            var dkt = await CallObiadekApi.Wydanie_ZDostawyZaOkres(pIdDostawy, pDataPosilkuOd, pDataPosilkuDo);
-            return dkt;
+            return await CallObiadekApi.Wydanie_ZDostawyZaOkres(pIdDostawy, pDataPosilkuOd, pDataPosilkuDo);
         }
         //***
         public static async Task<WydanieDto[]> ZaOkres(DateTime pDataPosilkuOd, DateTime pDataPosilkuDo)
         {
-            var dkt = await CallObiadekApi.Wydanie_ZaOkres(pDataPosilkuOd, pDataPosilkuDo);
-            return dkt;
+            return await CallObiadekApi.Wydanie_ZaOkres(pDataPosilkuOd, pDataPosilkuDo);
         }
         //***
         public static async Task<WydanieInwentDto[]> DoInwentaryzacji(int pIdproduktu)
         {
-            var dkt = await CallObiadekApi.Wydanie_DoInwentaryzacji(pIdproduktu);
-            return dkt;
+            return await CallObiadekApi.Wydanie_DoInwentaryzacji(pIdproduktu);
         }
         //***
         public static async Task<WydaniePosilkowNaDzien[]> WydaniePosilkowNaDzien(DateTime pDataPosilku, int pGrupaPosilkow, bool prognoza)
         {
-            var dkt = await CallObiadekApi.DajWydaniePosilkowNaDzien(pDataPosilku, pGrupaPosilkow, prognoza);
-            return dkt;
+            return await CallObiadekApi.DajWydaniePosilkowNaDzien(pDataPosilku, pGrupaPosilkow, prognoza);
         }
         //***
         static public WydanieDto DataRow2WydanieDto(DataRow dr)

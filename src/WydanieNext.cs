@@ -42,8 +42,7 @@ namespace Obiadek43
 
         public static async Task<WydanieNextDto[]> DajWszystko()
         {
-            var dkt = await CallObiadekApi.WydanieNext_DajWszystko();
-            return dkt;
+            return await CallObiadekApi.WydanieNext_DajWszystko();
         }
         //***
         public static async Task<bool> CzyIstnieje(DateTime pDataPosilku, int pTyp, int pIdProduktu)
@@ -54,8 +53,7 @@ namespace Obiadek43
         //***
         public static async Task<WydanieNextDto[]> DlaPosilku(DateTime pDataPosilku, int pTyp)
         {
-            var dkt = await CallObiadekApi.WydanieNext_DlaPosilku(pDataPosilku, pTyp);
-            return dkt;
+            return await CallObiadekApi.WydanieNext_DlaPosilku(pDataPosilku, pTyp);
         }
 
         //***
