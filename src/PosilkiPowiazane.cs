@@ -78,8 +78,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiPowiazaneDto[]>
                 DajPowiazaniaDoPosilkuDtoWDniu (short pTyp, DateTime pData)
         {
-            ObiadekKlasyDto.Klient.PosilkiPowiazaneDto[] temp = await CallObiadekApi.PosilkiPowiazaneDoPosilkuWDniu(pTyp, pData);
-            return temp;
+            return await CallObiadekApi.PosilkiPowiazaneDoPosilkuWDniu(pTyp, pData);
         }
 
         /// <summary>
