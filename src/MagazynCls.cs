@@ -67,17 +67,13 @@ namespace Obiadek43
         /// </summary>
         public decimal DajStan(string ids)
         {
-            decimal stan=0;
-            stan = produktyCol[ids].StanMag;
-            return stan;
+            return produktyCol[ids].StanMag;
         }
 
         public string DajStanP(string ids)
         {
-            string stanp="";
             ProduktCls p = produktyCol[ids];
-            stanp = p.StanMag.ToString() + " ("+ p.Jedn + ")";
-            return stanp;
+            return p.StanMag.ToString() + " ("+ p.Jedn + ")";
         }
 
         /// <summary>
