@@ -244,7 +244,7 @@ namespace Obiadek43
             decimal wVAT = (decimal)warVAT.Value;
 
             // Every record saved here gets the supplier found under this fixed name.
-            var identDostawcy = (await Dostawcy.DajObiektNazwa("0BRAK")).IdentDostawcy;
+            var identDostawcy = (await Dostawcy.DajObiektNazwa(Module1.BRAK_DF)).IdentDostawcy;
 
             // Checks whether the rounded unit price times the quantity reproduces the gross value.
             // If it does, the message stays empty and no prompt appears.
@@ -324,7 +324,7 @@ namespace Obiadek43
                         LpFaktury = 0,
                         DataCzas = DateTime.Now,
                         Oper = "",
-                        Faktura = "INWENT(0)",
+                        Faktura = Module1.INWENT0,
                         IdDostawy = 0
                     };
 
@@ -352,7 +352,7 @@ namespace Obiadek43
                 LpFaktury = 0,
                 DataCzas = DateTime.Now,
                 Oper = "",
-                Faktura = "INWENT(0)",
+                Faktura = Module1.INWENT0,
                 IdDostawy = 0
             };
 
