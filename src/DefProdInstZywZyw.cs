@@ -15,8 +15,7 @@ namespace Obiadek43
         {
             // The service's reply replaces the argument, so callers must use the returned object
             // to get the values it filled in.
-            defProdInstZywZywDto = await CallObiadekApi.DefProdInstZywZyw_Dopisz(defProdInstZywZywDto);
-            return defProdInstZywZywDto;
+            return await CallObiadekApi.DefProdInstZywZyw_Dopisz(defProdInstZywZywDto);
         }
 
         /// <summary>

@@ -75,9 +75,7 @@ namespace Obiadek43
         /// <returns>GramaturyDto</returns>
         public static async Task<GramaturyDto> DajObiekt(int pIdProduktu, int pTyp)
         {
-            GramaturyDto wynik = await CallObiadekApi.Gramatury_DajObiekt(pIdProduktu, pTyp);
-
-            return wynik;
+            return await CallObiadekApi.Gramatury_DajObiekt(pIdProduktu, pTyp);
         }
 
         /// <summary>

@@ -22,9 +22,7 @@ namespace Obiadek43
         {
             // Unlike the other Dopisz methods, this one returns the object given back by the
             // service, which may carry values assigned on the server, such as the id.
-            pKategorieDto = await CallObiadekApi.Kategorie_Dopisz(pKategorieDto);
-
-            return pKategorieDto;
+            return await CallObiadekApi.Kategorie_Dopisz(pKategorieDto);
         }
 
         /// <summary>

@@ -18,9 +18,7 @@ namespace Obiadek43
         /// <returns>Zapisany produkt z nadanym IdProduktu</returns>
         public static async Task<ProduktyDto> Dopisz(ProduktyDto pProduktyDto)
         {
-            pProduktyDto = await CallObiadekApi.Produkty_Dopisz(pProduktyDto);
-
-            return pProduktyDto;
+            return await CallObiadekApi.Produkty_Dopisz(pProduktyDto);
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace Obiadek43
         {
             // The object returned by the service replaces the argument, so callers must use the
             // returned value to see fields the service filled in.
-            pProduktyDodInfoDto = await CallObiadekApi.ProduktyDodInfo_Dopisz(pProduktyDodInfoDto);
-            return pProduktyDodInfoDto;
+            return await CallObiadekApi.ProduktyDodInfo_Dopisz(pProduktyDodInfoDto);
         }
 
 
@@ -49,8 +48,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.ProduktyDodInfoDto>
                 DajObiekt (int pIdProduktu)
         {
-            ObiadekKlasyDto.Klient.ProduktyDodInfoDto wynik = await CallObiadekApi.ProduktyDodInfo_DajObiekt(pIdProduktu);
-            return wynik;
+            return await CallObiadekApi.ProduktyDodInfo_DajObiekt(pIdProduktu);
         }
 
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.ProduktyDodInfoDto[]>

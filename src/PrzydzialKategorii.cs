@@ -47,8 +47,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PrzydzialKategoriiDto>
                 DajObiekt (int pIdProduktu,int pIdKategorii)
         {
-            ObiadekKlasyDto.Klient.PrzydzialKategoriiDto wynik = await CallObiadekApi.PrzydzialKategorii_DajObiekt(pIdProduktu, pIdKategorii);
-            return wynik;
+            return await CallObiadekApi.PrzydzialKategorii_DajObiekt(pIdProduktu, pIdKategorii);
         }
 
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PrzydzialKategoriiDto[]>
@@ -60,8 +59,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PrzydzialKategoriiDto[]>
                 DlaProduktu (int pIdProduktu)
         {
-            ObiadekKlasyDto.Klient.PrzydzialKategoriiDto[] wynik = await CallObiadekApi.PrzydzialKategorii_Produkt(pIdProduktu);
-            return wynik;
+            return await CallObiadekApi.PrzydzialKategorii_Produkt(pIdProduktu);
 
         }
 

@@ -35,14 +35,12 @@ namespace Obiadek43
         //***
         public static async Task<UmowyCPVWZZDto> DajObiekt(string pIdUmowy, string pIdCPVWZZ)
         {
-            UmowyCPVWZZDto wynik = await CallObiadekApi.UmowyCPVWZZ_DajObiekt(pIdUmowy, pIdCPVWZZ);
-            return wynik;
+            return await CallObiadekApi.UmowyCPVWZZ_DajObiekt(pIdUmowy, pIdCPVWZZ);
         }
 
         public static async Task<UmowyCPVWZZDto[]> DajWszystko()
         {
-            var dkt = await CallObiadekApi.UmowyCPVWZZ_DajWszystko();
-            return dkt;
+            return await CallObiadekApi.UmowyCPVWZZ_DajWszystko();
         }
         //***
         public static async Task<bool> CzyIstnieje(string pIdUmowy, string pIdCPVWZZ)
@@ -53,14 +51,12 @@ namespace Obiadek43
 
         public static async Task<UmowyCPVWZZDto[]> DajDlaUmowy(string pIdUmowy)
         {
-            var dkt = await CallObiadekApi.UmowyCPVWZZ_Umowa(pIdUmowy); 
-            return dkt;
+            return await CallObiadekApi.UmowyCPVWZZ_Umowa(pIdUmowy);
         }
 
         public static async Task<UmowyCPVWZZDto[]> DajDlaIdCPVWZZ(string pIdCPVWZZ)
         {
-            var dkt = await CallObiadekApi.UmowyCPVWZZ_IdCPVWZZ(pIdCPVWZZ);
-            return dkt;
+            return await CallObiadekApi.UmowyCPVWZZ_IdCPVWZZ(pIdCPVWZZ);
         }
 
 

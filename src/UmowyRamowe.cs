@@ -47,9 +47,7 @@ namespace Obiadek43
         /// </summary>
         public static async Task<UmowyRamoweDto> DajObiekt(string pIdUmowy)
         {
-            UmowyRamoweDto wynik = await CallObiadekApi.UmowyRamoweDajObiekt(pIdUmowy);
-
-            return wynik;
+            return await CallObiadekApi.UmowyRamoweDajObiekt(pIdUmowy);
         }
 
         /// <summary>
