@@ -70,9 +70,7 @@ namespace Obiadek43
         /// <returns></returns>
         public static async Task<GrupyNormDto> DajObiekt(string pGrupaNorm)
         {
-            GrupyNormDto wynik = await CallObiadekApi.GrupyNorm_DajObiekt(pGrupaNorm);
-
-            return wynik;
+            return await CallObiadekApi.GrupyNorm_DajObiekt(pGrupaNorm);
         }
 
         /// <summary>

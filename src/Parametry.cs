@@ -39,9 +39,7 @@ namespace Obiadek43
         /// <returns>ParametryDto</returns>						
         public static async Task<ParametryDto> DajObiekt(string symbol)
         {
-            ParametryDto parametry = await CallObiadekApi.ParametryDajObiekt(symbol);
-
-            return parametry;
+            return await CallObiadekApi.ParametryDajObiekt(symbol);
         }
 
         /// <summary>
@@ -98,9 +96,7 @@ namespace Obiadek43
         public static async Task<String> DajWartoscParametru(string symbol)
         {
             // The value comes back as a raw string; the caller has to convert it.
-            string par_wartosc = await CallObiadekApi.ParametryDajWartosc(symbol);
-
-            return par_wartosc;
+            return await CallObiadekApi.ParametryDajWartosc(symbol);
         }
 
         /// <summary>

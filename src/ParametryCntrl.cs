@@ -98,8 +98,7 @@ namespace Obiadek43
         public async Task<int> DajOstatniNastepnyGrupyPosilkow()
         {
             // The next group number is the last one plus one, e.g. last 12 gives 13.
-            int wynik = await GrupyPosilkow.DajOstatniNumerGrupy() + 1;    
-            return wynik;
+            return await GrupyPosilkow.DajOstatniNumerGrupy() + 1;
         }
 
         public async Task DajDefPosilkow(int pIdGrupy, DataSet ds)

@@ -49,8 +49,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiDto>
                 DajObiekt (DateTime pDataPosilku,int pTyp)
         {
-            ObiadekKlasyDto.Klient.PosilkiDto wynik = await CallObiadekApi.Posilki_DajObiekt(pDataPosilku,pTyp);
-            return wynik;
+            return await CallObiadekApi.Posilki_DajObiekt(pDataPosilku,pTyp);
         }
 
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiDto[]>

@@ -44,8 +44,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiNextDto>
                 DajObiekt (DateTime pDataPosilku,int pTyp)
         {
-            ObiadekKlasyDto.Klient.PosilkiNextDto wynik = await CallObiadekApi.PosilkiNext_DajObiekt(pDataPosilku,pTyp);
-            return wynik;
+            return await CallObiadekApi.PosilkiNext_DajObiekt(pDataPosilku,pTyp);
         }
 
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiNextDto[]>
@@ -85,8 +84,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiNextDto[]>
             NaDzien (DateTime pdataPosilku)
         {
-            ObiadekKlasyDto.Klient.PosilkiNextDto[] wynik = await CallObiadekApi.PosilkiNext_NaDzien(pdataPosilku);
-            return wynik;
+            return await CallObiadekApi.PosilkiNext_NaDzien(pdataPosilku);
 
         }
 
@@ -96,8 +94,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiNextDto[]>
                 NaDzienGrupa (DateTime pdataPosilku, int pIdGrupyPosilkow)
         {
-            ObiadekKlasyDto.Klient.PosilkiNextDto[] wynik = await CallObiadekApi.PosilkiNext_NaDzienGrupa(pdataPosilku, pIdGrupyPosilkow);
-            return wynik;
+            return await CallObiadekApi.PosilkiNext_NaDzienGrupa(pdataPosilku, pIdGrupyPosilkow);
 
         }
 

@@ -31,8 +31,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiPowiazaneDto>
                 DajObiekt (short pTyp1, short pTyp2)
         {
-            ObiadekKlasyDto.Klient.PosilkiPowiazaneDto wynik = await CallObiadekApi.PosilkiPowiazaneDajObiekt(pTyp1, pTyp2);
-            return wynik;
+            return await CallObiadekApi.PosilkiPowiazaneDajObiekt(pTyp1, pTyp2);
         }
 
         public static async System.Threading.Tasks.Task<bool>
@@ -67,8 +66,7 @@ namespace Obiadek43
         public static async System.Threading.Tasks.Task<ObiadekKlasyDto.Klient.PosilkiPowiazaneDto[]>
                 DajPowiazaniaDoPosilkuDto (short pTyp)
         {
-            ObiadekKlasyDto.Klient.PosilkiPowiazaneDto[] wynik = await CallObiadekApi.PosilkiPowiazaneDoPosilku(pTyp);
-            return wynik;
+            return await CallObiadekApi.PosilkiPowiazaneDoPosilku(pTyp);
 
         }
 

@@ -36,8 +36,7 @@ namespace Obiadek43
         //***
         public static async Task<WydanieDto> DajObiekt(DateTime pDataPosilku, int pTyp, int pIdDostawy)
         {
-            WydanieDto wynik = await CallObiadekApi.Wydanie_DajObiekt(pDataPosilku, pTyp, pIdDostawy);
-            return wynik;
+            return await CallObiadekApi.Wydanie_DajObiekt(pDataPosilku, pTyp, pIdDostawy);
         }
 
         public static async Task<WydanieDto[]> DajWszystko()

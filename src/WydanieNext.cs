@@ -36,8 +36,7 @@ namespace Obiadek43
         //***
         public static async Task<WydanieNextDto> DajObiekt(DateTime pDataPosilku, int pTyp, int pIdProduktu)
         {
-            WydanieNextDto wynik = await CallObiadekApi.WydanieNext_DajObiekt(pDataPosilku, pTyp, pIdProduktu);
-            return wynik;
+            return await CallObiadekApi.WydanieNext_DajObiekt(pDataPosilku, pTyp, pIdProduktu);
         }
 
         public static async Task<WydanieNextDto[]> DajWszystko()
